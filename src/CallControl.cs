@@ -473,6 +473,109 @@ namespace _050Plus
         /// ネットワーク通知番号（From）
         /// </summary>
         public const int CCNT_FROM_USER = 3;
+
+        public const int CCOK = CCERR_SUCCESS;
+
+        public enum CCProperty
+        {
+            CCPROP_MYNUMBER = CallControl.CCPROP_MYNUMBER,
+            CCPROP_DYMMY_RTP_ADDRESS = CallControl.CCPROP_DYMMY_RTP_ADDRESS,
+            CCPROP_DYMMY_RTP_PORT = CallControl.CCPROP_DYMMY_RTP_PORT,
+            CCPROP_SOUNDDEVICE_OUT = CallControl.CCPROP_SOUNDDEVICE_OUT,
+            CCPROP_SOUNDDEVICE_IN = CallControl.CCPROP_SOUNDDEVICE_IN,
+            CCPROP_AUDIO_PARAM_FILE = CallControl.CCPROP_ECHOCANCELER_PARAM,
+            CCPROP_SIPDOMAIN = CallControl.CCPROP_SIPDOMAIN,
+            CCPROP_TIMER_P = CallControl.CCPROP_TIMER_P,
+            CCPROP_TIMER_Q = CallControl.CCPROP_TIMER_Q,
+            CCPROP_TIMER_N = CallControl.CCPROP_TIMER_N,
+            CCPROP_TIMER_X21 = CallControl.CCPROP_TIMER_X21,
+            CCPROP_TIMER_X22 = CallControl.CCPROP_TIMER_X22,
+            CCPROP_NO_CERT_CHECK = CallControl.CCPROP_NO_CERT_CHECK,
+            CCPROP_LOG_LEVEL = CallControl.CCPROP_LOG_LEVEL,
+            CCPROP_LOG_ENABLE = CallControl.CCPROP_LOG_ENABLE,
+            CCPROP_RTP_INTERVAL = CallControl.CCPROP_RTP_INTERVAL,
+            CCPROP_DUMMY_RTP_ENABLE = CallControl.CCPROP_DUMMY_RTP_ENABLE,
+            CCPROP_DUMMY_RTP_INTERVAL = CallControl.CCPROP_DUMMY_RTP_INTERVAL,
+            CCPROP_SIP_TRANSPORT = CallControl.CCPROP_SIP_TRANSPORT_TYPE,
+            CCPROP_RTP_TRANSPORT = CallControl.CCPROP_RTP_TRANSPORT_TYPE,
+            CCPROP_SIP_LOCAL_PORT = CallControl.CCPROP_SIP_LOCAL_PORT,
+            CCPROP_PINGPONG_ENABLE = CallControl.CCPROP_PINGPONG_ENABLE,
+            CCPROP_NVE_PARAM_FILE = CallControl.CCPROP_NTTGIJILIB_PARAM,
+            CCPROP_TIMER_R = CallControl.CCPROP_TIMER_R,
+            CCPROP_TIMER_S = CallControl.CCPROP_TIMER_S,
+            CCPROP_TIMER_WBASE = CallControl.CCPROP_TIMER_WBASE,
+            CCPROP_TIMER_WMAX = CallControl.CCPROP_TIMER_WMAX,
+            CCPROP_TIMER_U = CallControl.CCPROP_TIMER_U,
+            CCPROP_TIMER_V = CallControl.CCPROP_TIMER_V,
+            CCPROP_SRTP_CRYPTO_TYPE = CallControl.CCPROP_SRTP_CRYPTO_TYPE,
+        }
+
+        public enum CC_SOUND_DIR
+        {
+            CC_SOUND_DIR_OUT = CC_DEVTYPE_SPEAKER,
+            CC_SOUND_DIR_IN = CC_DEVTYPE_MIC,
+        }
+
+        public enum Privacy
+        {
+            PRIVACY_DISABLE = CC_CALL_PRIVACY_NONE,
+            PRIVACY_ENABLE = CC_CALL_PRIVACY_ANONYMOUS,
+        }
+
+        /// <summary>
+        /// IDLE is a GetCallState value; the others are call-state callback codes.
+        /// </summary>
+        public enum CallState
+        {
+            CCCALL_STATE_IDLE = CC_CSTATE_IDLE,
+            CCCALL_STATE_RINGING = EVENT_CALL_INCOMING,
+            CCCALL_STATE_DISCONNECTED = EVENT_CALL_DISCONNECTED,
+            CCCALL_STATE_ERROR = EVENT_CALL_REJECTED,
+        }
+
+        /// <summary>
+        /// GetCallState values while a call is in progress.
+        /// </summary>
+        public enum EnumCCCallState
+        {
+            CCCALL_STATE_ALERTING = CC_CSTATE_INCOMING,
+            CCCALL_STATE_CONNECTING = CC_CSTATE_OUTGOING,
+            CCCALL_STATE_ACTIVE = CC_CSTATE_CONNECTED,
+        }
+
+        /// <summary>
+        /// Registration callback states.
+        /// </summary>
+        public enum MainformRegisterState
+        {
+            CCREGSTATE_REGISTERED = CCEV_REG_REGISTER_COMPLETE,
+            CCREGSTATE_WAIT_RETRY = CCEV_REG_EXPIRED,
+            CCREGSTATE_DEREGISTERED = CCEV_REG_DISCONNECTED,
+        }
+
+        /// <summary>
+        /// Param1 of the registration callback in the WAIT_RETRY state.
+        /// </summary>
+        public enum CCRegisterState
+        {
+            CCREGSTATE_RETRY_NEW = 1,
+            CCREGSTATE_RETRY_HTTP = 2,
+            CCREGSTATE_ERROR_REGISTER = 3,
+        }
+
+        /// <summary>
+        /// Param1 of the call-state callback on disconnect: the Q.850 cause.
+        /// </summary>
+        public enum CCDissconnectMethod
+        {
+            CCPROP_CAUSE_NO_ROUTE_DESTINATION = 3,
+            CCPROP_CAUSE_NORMAL_CALL_CLEARING = 16,
+            CCPROP_CAUSE_USER_BUSY = 17,
+            CCPROP_CAUSE_NO_USER_RESPONDING = 18,
+            CCPROP_CAUSE_NOT_REACHABLE = 20,
+            CCPROP_CAUSE_DESTINATION_OUT_OF_ORDER = 27,
+            CCPROP_CAUSE_NORMAL_CLEARING = 31,
+        }
         #endregion
 
         #region Public interface
@@ -821,5 +924,11 @@ namespace _050Plus
         }
 
         #endregion
+    }
+
+    public enum CC_PROP
+    {
+        SOUNDDEVICE_OUT = CallControl.CCPROP_SOUNDDEVICE_OUT,
+        SOUNDDEVICE_IN = CallControl.CCPROP_SOUNDDEVICE_IN,
     }
 }

@@ -135,7 +135,7 @@ namespace _050Plus
 			IntPtr pContactEmail = System.IntPtr.Zero;
 			IntPtr pContactAddress = System.IntPtr.Zero;
 
-			result = dataCommon.ContactCreate(out pContact);
+			result = dataCommon.ContactCreate(ref pContact);
 			if (result != DataCommon.DC_RESULT.DC_RESULT_OK)
 			{
 				Log.Error("ContactCreate error " + result.ToString());
@@ -178,7 +178,7 @@ namespace _050Plus
 			string url = dataCommon.ContactGetWebUrl(pContact);
 			itemWeburl.setValue(EJGetString.getString("STR_S5_3_10"), url);
 
-			result = dataCommon.ContactAddressCreate(out pContactAddress);
+			result = dataCommon.ContactAddressCreate(ref pContactAddress);
 			if (result != DataCommon.DC_RESULT.DC_RESULT_OK)
 			{
 				Log.Error("ContactAddressCreate error " + result.ToString());
@@ -199,7 +199,7 @@ namespace _050Plus
 			itemMemo.setValue(EJGetString.getString("STR_S5_3_14"), memo);
 
 			// One phone handle is reused for every slot.
-			result = dataCommon.ContactPhoneCreate(out pContactPhone);
+			result = dataCommon.ContactPhoneCreate(ref pContactPhone);
 			if (result != DataCommon.DC_RESULT.DC_RESULT_OK)
 			{
 				Log.Error("ContactPhoneCreate error " + result.ToString());
@@ -229,7 +229,7 @@ namespace _050Plus
 				}
 			}
 
-			result = dataCommon.ContactEmailCreate(out pContactEmail);
+			result = dataCommon.ContactEmailCreate(ref pContactEmail);
 			if (result != DataCommon.DC_RESULT.DC_RESULT_OK)
 			{
 				Log.Error("ContactEmailCreate error " + result.ToString());

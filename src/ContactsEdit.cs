@@ -179,7 +179,7 @@ namespace _050Plus
         /// <returns>連絡先名</returns>
         public String getName()
         {
-            string lang = DataCommon.getInstance().GetLang();
+            DataCommon.DC_LANG lang = DataCommon.getInstance().GetLang();
             string result = "";
             string familyName = textFamilyName.Text;
             string givenName = textGivenName.Text;

@@ -15,6 +15,11 @@ namespace _050Plus
         public enum DC_RESULT
         {
             DC_RESULT_SUCCESSFUL = 0,
+            DC_OK = DC_RESULT_SUCCESSFUL,
+            DC_RESULT_OK = DC_RESULT_SUCCESSFUL,
+            DC_RESULT_SUCCESS = DC_RESULT_SUCCESSFUL,
+            DC_SUCCESS = DC_RESULT_SUCCESSFUL,
+            CONTACTMANAGER_ERROR_NONE = DC_RESULT_SUCCESSFUL,
             DC_RESULT_PROGRAM_ERROR = -1,
             DC_RESULT_SYSTEM_ERROR = -2,
             DC_RESULT_INVALID_PARAM = -3,
@@ -37,6 +42,7 @@ namespace _050Plus
         public enum DC_CARRIER_PLAN
         {
             DC_CARRIER_PLAN_TORVETIA_050PLUS = 1001,
+            DC_CARRIER_PLAN_NTTCOM_050PLUS = DC_CARRIER_PLAN_TORVETIA_050PLUS,
 
             DC_CARRIER_DOCOMO = 2000,
             DC_CARRIER_PLAN_DOCOMO_SVALUE = 2001,
@@ -138,7 +144,26 @@ namespace _050Plus
         {
             DC_LANG_JP = 0,
             DC_LANG_ENG = 1,
+            DC_LANG_JA = DC_LANG_JP,
+            DC_LANG_EN = DC_LANG_ENG,
         };
+
+        /// <summary>
+        /// Charge plan codes as the server sends them in chargPlan.
+        /// </summary>
+        public enum DC_CHARGE_PLAN
+        {
+            DC_CHARGE_PLAN_TOLL = 0,
+            DC_CHARGE_PLAN_FREE = 1,
+        };
+
+        /// <summary>
+        /// Callback flag of a received call: 0 = not called back.
+        /// </summary>
+        public static class DC_CALL_CALLBACK_FLAG
+        {
+            public const int ADD = 1;
+        }
 
         public enum DC_RECENTS_DIR
         {
@@ -2629,5 +2654,20 @@ namespace _050Plus
             DateTime timeStamp = new DateTime(1970, 1, 1).AddSeconds(epochTime);
             return timeStamp;
         }
+    }
+
+    public static class ErrorCode
+    {
+        public const int NO_ERROR = (int)DataCommon.DC_RESULT.DC_RESULT_SUCCESSFUL;
+    }
+
+    public static class ResultCode
+    {
+        public const DataCommon.DC_RESULT SUCCESS = DataCommon.DC_RESULT.DC_RESULT_SUCCESSFUL;
+    }
+
+    public static class E_PHONETRANSFORM_RESULT
+    {
+        public const DataCommon.DC_RESULT E_PHONETRANSFORM_SUCCESS = DataCommon.DC_RESULT.DC_RESULT_SUCCESSFUL;
     }
 }

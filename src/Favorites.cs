@@ -6,7 +6,6 @@ using System.Drawing.Drawing2D;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using _050Plus.Properties;
-using _050Plus.UIComponents;
 
 
 namespace _050Plus {

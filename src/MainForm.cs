@@ -36,7 +36,7 @@ namespace _050Plus
         public static int nSipTransport = 0;  //UDP
         public static int nRtpTransport = 0;  //RTP
         public static int nRtpInterval = 80; //Tx間隔[ms]
-        public static int nRtpCrypt = (int)ManageFile.eCryptType.NoCrypto;       //RTP暗号方式
+        public static int nRtpCrypt = CallControl.CC_CRYPTO_AES_CM_128_HMAC_SHA1_80;       //RTP暗号方式
         public static bool bEndflg = false; //終了判断 
         public static bool bRegistered = false; //終了判断
         public static int  nRtpDummy        = 1;

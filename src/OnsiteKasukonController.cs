@@ -19,6 +19,7 @@ namespace _050Plus
         #region DEFINE
 
         public const int ONSITE_KASUKON_RESULT_SUCCESS                          = 0;
+        public const int ONSITE_ERROR_SUCCESS = ONSITE_KASUKON_RESULT_SUCCESS;
         public const int ONSITE_KASUKON_RESULT_INVALID_URL                      =   -1;     //    86.1.  Invalid URL for kasukon server.
         public const int ONSITE_KASUKON_RESULT_INVALID_STATE                    =   -8;     //    86.8.  Invalid state of kasukon server.
         public const int ONSITE_KASUKON_RESULT_ESTABLISH_HTTP_CONNECTION_FAILED =   -2;     //    86.2.  The web browser could not establish connection with the kasukon server.

@@ -15,6 +15,12 @@ namespace _050Plus
 		public const int PARSE_RESULT_SUCCESS = 0;
 		public const int PARSE_RESULT_FAILED = -1;
 
+		public enum ParseResult
+		{
+			Success = PARSE_RESULT_SUCCESS,
+			Failed = PARSE_RESULT_FAILED,
+		}
+
         // 本パスワード認証済み_パスワードが未申請の状態(ユーザ状態)
         public const int USER_STATE_REAL_PASSWORD_AUTHENTICATION_COMPLETED = 0;
 
@@ -73,6 +79,7 @@ namespace _050Plus
         public enum ElemAuthTrigger
         {
             Setup,
+            parent_conf_app = Setup,
             Initialize,
             Login
         }
@@ -642,6 +649,7 @@ namespace _050Plus
         /// </summary>
         public class UserInfoResponse : CommonResponseResult
         {
+            public static readonly string PASS_STATE_REAL_LACK = OnsiteKasukonMessageParser.PASS_STATE_REAL_LACK;
             public string userDv { get; set; }
             public string chargPlan { get; set; }
             public string optServNm { get; set; }

@@ -1,5 +1,5 @@
 using _050Plus.Properties;
-using DataCommon;
+using static _050Plus.DataCommon;
 using System;
 using System.ComponentModel;
 using System.Drawing;

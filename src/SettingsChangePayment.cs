@@ -13,6 +13,7 @@ namespace _050Plus
         public static readonly string PAYMENT_METHOD_CREDIT_CARD = "03";
         public static readonly string PAYMENT_METHOD_TRANSFER = "99";
 
+        public delegate void OnMoveToReloginDelegate();
         private OnsiteKasukonMessageParser.UserInfoResponse userInfoResult;
         private OnMoveToReloginDelegate onMoveToReloginDelegate = null;
         private bool IsOCNMethod = false;

@@ -1,6 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
-using OnsiteKasukonMessageParser;
+using static _050Plus.OnsiteKasukonMessageParser;
 using System;
 using System.Globalization;
 using _050Plus.Properties;
@@ -27,7 +27,7 @@ namespace _050Plus
         private SettingsDetailedTelephoneBill settingsDetailedTelephoneBill;
         private SettingsOption settingsOption;
         private SettingsInternationalPhone settingsInternationalPhone;
-        private SettingsCancelContractConfirm settingsCancelContractConfirm;
+        private SettingsCancellationServices settingsCancelContractConfirm;
 
         // Private
         private UserInfoResponse userInfoResult;
@@ -102,7 +102,7 @@ namespace _050Plus
 
             // Receives the private onCancelServiceCompleted method rather than the stored
             // delegate, so this control hides itself before the outer callback runs.
-            settingsCancelContractConfirm = new SettingsCancelContractConfirm(onCancelServiceCompleted, OnMoveToRelogin, OnMoveToSettings);
+            settingsCancelContractConfirm = new SettingsCancellationServices(onCancelServiceCompleted, OnMoveToRelogin, OnMoveToSettings);
             Controls.Add(settingsCancelContractConfirm);
             settingsCancelContractConfirm.BringToFront();
 

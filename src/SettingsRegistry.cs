@@ -11,6 +11,16 @@ namespace _050Plus
 	/// </summary>
 	public class SettingsRegistry
 	{
+		/// <summary>
+		/// Saved sub-page (SubPage) values that MainForm acts on at start.
+		/// </summary>
+		public enum subSetting
+		{
+			m_ContractFin = 3,
+			m_CancellationConfirm = 4,
+			m_Cancellationcom = 5,
+		}
+
 		private static SettingsRegistry instance = new SettingsRegistry();
 
 		private static readonly string KEY_NAME = "HKEY_CURRENT_USER\\Software\\050plus\\settings";
@@ -494,7 +504,7 @@ namespace _050Plus
 				Console.WriteLine("getMobilePlan: " + e.Message);
 
 				// レジストリの更新(不当な値が設定されていた場合)
-				int value = DataCommon.DC_CARRIER_PLAN.DC_CARRIER_PLAN_DOCOMO_XI;
+				int value = (int)DataCommon.DC_CARRIER_PLAN.DC_CARRIER_PLAN_DOCOMO_XI;
 				setMobilePlan(value);
 				return value;
 			}
@@ -650,7 +660,7 @@ namespace _050Plus
 			setCallerId(false);
 			setAmount(true);
 			setStartup(true);
-			setMobilePlan(DataCommon.DC_CARRIER_PLAN.DC_CARRIER_PLAN_DOCOMO_XI);
+			setMobilePlan((int)DataCommon.DC_CARRIER_PLAN.DC_CARRIER_PLAN_DOCOMO_XI);
 			SettingsRegistry.setRingtone(true);
 			setVolumeRing(100);
 			setVolumeMic(100);
@@ -692,5 +702,22 @@ namespace _050Plus
 				return "";
 			}
 		}
+	}
+
+	/// <summary>
+	/// Sub-page of the phone-number authentication step of the initial setup.
+	/// </summary>
+	public enum SubIndexType
+	{
+		SETTING_SUBINDEX_134CALL = 1,
+	}
+
+	/// <summary>
+	/// Setup progress kept in the config key ONSITE_STATE.
+	/// </summary>
+	public enum OnsiteState
+	{
+		STATE_LOGIN_STEP3 = 3,
+		STATE_COMPLETE = 4,
 	}
 }

@@ -1,0 +1,34 @@
+# Build and test: make test      Start: make run ARGS="..."
+OUT     := src/bin/Debug/net48
+TESTOUT := tests/bin/Debug/net48
+SRVOUT  := stubs/AccountServer/bin/Debug/net48
+LIBS    := build/libDataCommon.so build/libCallControlLib.so build/libuser32.so
+CFLAGS  := -shared -fPIC -O2 -Wall
+PORT    ?= 18080
+
+.PHONY: build test run
+
+build/libDataCommon.so: $(wildcard stubs/DataCommon/*.c stubs/DataCommon/*.h)
+	mkdir -p build
+	gcc $(CFLAGS) -o $@ stubs/DataCommon/*.c -lsqlcipher
+
+build/libCallControlLib.so: $(wildcard stubs/CallControlLib/*.c)
+	mkdir -p build
+	gcc $(CFLAGS) -o $@ stubs/CallControlLib/*.c -lpthread
+
+build/libuser32.so: $(wildcard stubs/user32/*.c)
+	mkdir -p build
+	gcc $(CFLAGS) -o $@ stubs/user32/*.c
+
+build: $(LIBS)
+	dotnet build src
+	dotnet build stubs/AccountServer
+	dotnet build tests
+	cp $(LIBS) $(OUT)/
+	cp $(LIBS) $(TESTOUT)/
+
+test: build
+	xvfb-run -a dotnet test tests --no-build
+
+run: build
+	./stubs/run.sh $(ARGS)

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace _050Plus
+{
+    public class SettingsCancellationComplete : UserControl
+    {
+    }
+}
