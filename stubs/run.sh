@@ -1,0 +1,20 @@
+#!/usr/bin/env bash
+# Start command (make run): does the host's part, then runs the program with the given arguments.
+set -e
+cd "$(dirname "$0")/.."
+OUT=src/bin/Debug/net48
+PORT=${PORT:-18080}
+export MONO_IOMAP=all
+# Keys that Windows always has and the program opens without a check.
+mkdir -p ~/.mono/registry/CurrentUser/software/microsoft/windows/currentversion/run
+mkdir -p /etc/mono/registry/LocalMachine/software/microsoft/windows/currentversion/uninstall
+# The account server replacement, unless one is running already.
+if ! (exec 3<>/dev/tcp/127.0.0.1/$PORT) 2>/dev/null; then
+    mono stubs/AccountServer/bin/Debug/net48/AccountServer.exe $PORT >> build/AccountServer.log 2>&1 &
+    sleep 1
+fi
+cp stubs/debug_config.txt $OUT/
+if [ -z "$DISPLAY" ]; then
+    exec xvfb-run -a mono $OUT/_050Plus.exe "$@"
+fi
+exec mono $OUT/_050Plus.exe "$@"
