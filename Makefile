@@ -27,8 +27,14 @@ build: $(LIBS)
 	cp $(LIBS) $(OUT)/
 	cp $(LIBS) $(TESTOUT)/
 
+# The tests run as the start command runs the program, in a home folder of their own.
+TESTHOME := $(CURDIR)/build/testhome
 test: build
-	xvfb-run -a dotnet test tests --no-build
+	rm -rf $(TESTHOME)
+	mkdir -p $(TESTHOME)/.mono/registry/CurrentUser/software/microsoft/windows/currentversion/run
+	mkdir -p /etc/mono/registry/LocalMachine/software/microsoft/windows/currentversion/uninstall
+	cp stubs/debug_config.txt $(TESTOUT)/
+	HOME=$(TESTHOME) DOTNET_CLI_HOME=$(HOME) MONO_IOMAP=all xvfb-run -a dotnet test tests --no-build
 
 run: build
 	./stubs/run.sh $(ARGS)
