@@ -91,7 +91,7 @@ public class AppFixture : IDisposable
     {
         UI(() =>
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is CommonDialog || f is WarningDialog).ToArray())
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is _050Plus.CommonDialog || f is WarningDialog).ToArray())
             {
                 f.DialogResult = result;
             }
