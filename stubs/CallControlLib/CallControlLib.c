@@ -8,6 +8,7 @@
 #include <stdlib.h>
 #include <string.h>
 #include <time.h>
+#include <unistd.h>
 #include <arpa/inet.h>
 #include <sys/socket.h>
 
@@ -47,9 +48,9 @@ static long now_ms(void)
     return ts.tv_sec * 1000L + ts.tv_nsec / 1000000;
 }
 
-/* Queues an event due in ms milliseconds, behind events due no later (caller holds mu). */
 static void *worker(void *arg);
 
+/* Queues an event due in ms milliseconds, behind events due no later (caller holds mu). */
 static void post(int call, int state, const char *num, int p1, int p2, int ms)
 {
     ev *e = calloc(1, sizeof *e), **pp = &queue;
@@ -134,23 +135,19 @@ static void *listener(void *arg)
     return NULL;
 }
 
-/* Sets up the event clock and, when CALLCONTROL_STUB_PORT is set, the incoming-call listener. */
-static void setup(void)
+/* Binds the incoming-call port named by CALLCONTROL_STUB_PORT, once it is set. */
+static void listen_port(void)
 {
+    static int bound;
     pthread_t t;
-    pthread_condattr_t ca;
-    pthread_condattr_init(&ca);
-    pthread_condattr_setclock(&ca, CLOCK_MONOTONIC);
-    pthread_cond_init(&cv, &ca);
     const char *p = getenv("CALLCONTROL_STUB_PORT");
     int port = p ? atoi(p) : 0;
-    if (port <= 0 || port > 65535) return;
+    if (bound || port <= 0 || port > 65535) return;
     int s = socket(AF_INET, SOCK_DGRAM, 0);
     struct sockaddr_in a = { .sin_family = AF_INET, .sin_port = htons(port) };
     a.sin_addr.s_addr = htonl(INADDR_LOOPBACK);
-    if (s < 0 || bind(s, (struct sockaddr *)&a, sizeof a) < 0) { perror("CallControlLib stub: UDP bind"); return; }
-    pthread_create(&t, NULL, listener, (void *)(intptr_t)s);
-    pthread_detach(t);
+    if (s < 0 || bind(s, (struct sockaddr *)&a, sizeof a) < 0) { perror("CallControlLib stub: UDP bind"); if (s >= 0) close(s); return; }
+    if ((bound = !pthread_create(&t, NULL, listener, (void *)(intptr_t)s))) pthread_detach(t);
 }
 
 static int empty(const char *s) { return !s || !*s; }
@@ -160,7 +157,14 @@ int CCInitialize(reg_cb r, call_cb c, err_cb te, err_cb re, log_cb l)
 {
     pthread_mutex_lock(&mu);
     on_reg = r; on_call = c;
-    if (!once) { once = 1; setup(); }
+    if (!once) {
+        pthread_condattr_t ca;
+        pthread_condattr_init(&ca);
+        pthread_condattr_setclock(&ca, CLOCK_MONOTONIC);
+        pthread_cond_init(&cv, &ca);
+        once = 1;
+    }
+    listen_port();
     inited = 1;
     pthread_mutex_unlock(&mu);
     return OK;
