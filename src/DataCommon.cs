@@ -830,7 +830,7 @@ namespace _050Plus
                 datFileDelete();
             }
 
-            result = DCDatabaseSetFilePath(Encoding.UTF8.GetBytes(datfile));
+            result = DCDatabaseSetFilePath(Encoding.UTF8.GetBytes(datfile + "\0"));
             if (result != DC_RESULT.DC_RESULT_SUCCESSFUL)
             {
                 Log.Error("DCDatabaseSetFilePath error " + result.ToString());
@@ -1072,7 +1072,7 @@ namespace _050Plus
                 Log.Error("DCRecentCallCreate error " + result.ToString());
             }
 
-            result = DCRecentCallSetDateTime(recentCall, Encoding.UTF8.GetBytes(dateTime));
+            result = DCRecentCallSetDateTime(recentCall, Encoding.UTF8.GetBytes(dateTime + "\0"));
             if (result != DC_RESULT.DC_RESULT_SUCCESSFUL)
             {
                 Log.Error("DCRecentCallSetDateTime error value = " + dateTime + " " + result.ToString());
@@ -1134,7 +1134,7 @@ namespace _050Plus
                 }
             }
 
-            result = DCRecentCallSetPhoneNumber(recentCall, Encoding.UTF8.GetBytes(Number));
+            result = DCRecentCallSetPhoneNumber(recentCall, Encoding.UTF8.GetBytes(Number + "\0"));
             if (result != DC_RESULT.DC_RESULT_SUCCESSFUL)
             {
                 Log.Error("DCRecentCallSetPhoneNumber error = " + result.ToString());
@@ -1827,13 +1827,13 @@ namespace _050Plus
         public DC_RESULT ContactBookFindContactByPhoneNumber(
             string phoneNumber, System.IntPtr contact)
         {
-                return DCContactBookFindContactByPhoneNumber(Encoding.UTF8.GetBytes(phoneNumber), contact);
+                return DCContactBookFindContactByPhoneNumber(Encoding.UTF8.GetBytes(phoneNumber + "\0"), contact);
         }
 
         public DC_RESULT ContactBookFindContactByEmailAddress(
             string emailAddress, System.IntPtr contact)
         {
-                return DCContactBookFindContactByEmailAddress(Encoding.UTF8.GetBytes(emailAddress), contact);
+                return DCContactBookFindContactByEmailAddress(Encoding.UTF8.GetBytes(emailAddress + "\0"), contact);
         }
 
         public DC_RESULT ContactBookFindContactByPhoneNumberAndName(
@@ -1841,9 +1841,9 @@ namespace _050Plus
             System.IntPtr contact)
         {
                 return DCContactBookFindContactByPhoneNumberAndName(
-                    Encoding.UTF8.GetBytes(phoneNumber),
-                    Encoding.UTF8.GetBytes(givenName),
-                    Encoding.UTF8.GetBytes(familyName), contact);
+                    Encoding.UTF8.GetBytes(phoneNumber + "\0"),
+                    Encoding.UTF8.GetBytes(givenName + "\0"),
+                    Encoding.UTF8.GetBytes(familyName + "\0"), contact);
         }
 
         public int ContactBookFindIndex(
@@ -1890,7 +1890,7 @@ namespace _050Plus
         public DC_RESULT ContactGroupSetLabel(
             System.IntPtr group, string label)
         {
-                return DCContactGroupSetLabel(group, Encoding.UTF8.GetBytes(label));
+                return DCContactGroupSetLabel(group, Encoding.UTF8.GetBytes(label + "\0"));
         }
 
         public string ContactGroupGetLabel(
@@ -1967,13 +1967,13 @@ namespace _050Plus
         public DC_RESULT ContactSetGivenName(
             System.IntPtr contact, string name)
         {
-                return DCContactSetGivenName(contact, Encoding.UTF8.GetBytes(name));
+                return DCContactSetGivenName(contact, Encoding.UTF8.GetBytes(name + "\0"));
         }
 
         public DC_RESULT ContactSetGivenNameKana(
             System.IntPtr contact, string kana)
         {
-                return DCContactSetGivenNameKana(contact, Encoding.UTF8.GetBytes(kana));
+                return DCContactSetGivenNameKana(contact, Encoding.UTF8.GetBytes(kana + "\0"));
         }
 
         public string ContactGetFamilyName(
@@ -1993,13 +1993,13 @@ namespace _050Plus
         public DC_RESULT ContactSetFamilyName(
             System.IntPtr contact, string name)
         {
-                return DCContactSetFamilyName(contact, Encoding.UTF8.GetBytes(name));
+                return DCContactSetFamilyName(contact, Encoding.UTF8.GetBytes(name + "\0"));
         }
 
         public DC_RESULT ContactSetFamilyNameKana(
             System.IntPtr contact, string kana)
         {
-                return DCContactSetFamilyNameKana(contact, Encoding.UTF8.GetBytes(kana));
+                return DCContactSetFamilyNameKana(contact, Encoding.UTF8.GetBytes(kana + "\0"));
         }
 
         public int ContactGetPhoneCount(
@@ -2081,7 +2081,7 @@ namespace _050Plus
         public DC_RESULT ContactSetWebUrl(
             System.IntPtr contact, string webUrl)
         {
-                 return  DCContactSetWebUrl(contact, Encoding.UTF8.GetBytes(webUrl));
+                 return  DCContactSetWebUrl(contact, Encoding.UTF8.GetBytes(webUrl + "\0"));
         }
 
         public string ContactGetOrganization(
@@ -2094,7 +2094,7 @@ namespace _050Plus
         public DC_RESULT ContactSetOrganization(
             System.IntPtr contact, string organization)
         {
-                return DCContactSetOrganization(contact, Encoding.UTF8.GetBytes(organization));
+                return DCContactSetOrganization(contact, Encoding.UTF8.GetBytes(organization + "\0"));
         }
 
         public DC_RESULT ContactGetAddress(
@@ -2119,7 +2119,7 @@ namespace _050Plus
         public DC_RESULT ContactSetBirthDay(
             System.IntPtr contact, string birthDay)
         {
-                return DCContactSetBirthDay(contact, Encoding.UTF8.GetBytes(birthDay));
+                return DCContactSetBirthDay(contact, Encoding.UTF8.GetBytes(birthDay + "\0"));
         }
 
         public string ContactGetMemo(
@@ -2132,7 +2132,7 @@ namespace _050Plus
         public DC_RESULT ContactSetMemo(
             System.IntPtr contact, string memo)
         {
-                return DCContactSetMemo(contact, Encoding.UTF8.GetBytes(memo));
+                return DCContactSetMemo(contact, Encoding.UTF8.GetBytes(memo + "\0"));
         }
 
         public DC_CONTACT_RANGE ContactGetIndexRange(
@@ -2148,7 +2148,7 @@ namespace _050Plus
 
         public DC_RESULT ContactBookSetContactCheckByString(string filter)
         {
-                return DCContactBookSetContactCheckByString(Encoding.UTF8.GetBytes(filter));
+                return DCContactBookSetContactCheckByString(Encoding.UTF8.GetBytes(filter + "\0"));
         }
 
         /// <summary>
@@ -2213,7 +2213,7 @@ namespace _050Plus
         public DC_RESULT ContactPhoneSetLabel(
             System.IntPtr contactPhone, string label)
         {
-                return DCContactPhoneSetLabel(contactPhone, Encoding.UTF8.GetBytes(label));
+                return DCContactPhoneSetLabel(contactPhone, Encoding.UTF8.GetBytes(label + "\0"));
         }
 
         public string ContactPhoneGetNumber(
@@ -2227,7 +2227,7 @@ namespace _050Plus
         public DC_RESULT ContactPhoneSetNumber(
             System.IntPtr contactPhone, string originalNumber)
         {
-                return DCContactPhoneSetNumber(contactPhone, Encoding.UTF8.GetBytes(originalNumber));
+                return DCContactPhoneSetNumber(contactPhone, Encoding.UTF8.GetBytes(originalNumber + "\0"));
         }
 
         public DC_RESULT ContactEmailCreate(
@@ -2253,7 +2253,7 @@ namespace _050Plus
         public DC_RESULT ContactEmailSetLabel(
             System.IntPtr contactEmail, string label)
         {
-                return DCContactEmailSetLabel(contactEmail, Encoding.UTF8.GetBytes(label));
+                return DCContactEmailSetLabel(contactEmail, Encoding.UTF8.GetBytes(label + "\0"));
         }
 
         public string ContactEmailGetAddress(
@@ -2268,7 +2268,7 @@ namespace _050Plus
             System.IntPtr contactEmail, string address)
         {
                 return DCContactEmailSetAddress(
-                    contactEmail, Encoding.UTF8.GetBytes(address));
+                    contactEmail, Encoding.UTF8.GetBytes(address + "\0"));
         }
 
         public DC_RESULT ContactAddressCreate(
@@ -2294,7 +2294,7 @@ namespace _050Plus
         public DC_RESULT ContactAddressSetLabel(
             System.IntPtr contactAddress, string label)
         {
-                return DCContactAddressSetLabel(contactAddress, Encoding.UTF8.GetBytes(label));
+                return DCContactAddressSetLabel(contactAddress, Encoding.UTF8.GetBytes(label + "\0"));
         }
 
         public string ContactAddressGetStreet(
@@ -2308,7 +2308,7 @@ namespace _050Plus
         public DC_RESULT ContactAddressSetStreet(
             System.IntPtr contactAddress, string street)
         {
-                return DCContactAddressSetStreet(contactAddress, Encoding.UTF8.GetBytes(street));
+                return DCContactAddressSetStreet(contactAddress, Encoding.UTF8.GetBytes(street + "\0"));
         }
 
         public string ContactAddressGetCity(
@@ -2322,7 +2322,7 @@ namespace _050Plus
         public DC_RESULT ContactAddressSetCity(
             System.IntPtr contactAddress, string city)
         {
-                return DCContactAddressSetCity(contactAddress, Encoding.UTF8.GetBytes(city));
+                return DCContactAddressSetCity(contactAddress, Encoding.UTF8.GetBytes(city + "\0"));
         }
 
         public string ContactAddressGetRegion(
@@ -2336,7 +2336,7 @@ namespace _050Plus
         public DC_RESULT ContactAddressSetRegion(
             System.IntPtr contactAddress, string region)
         {
-                return DCContactAddressSetRegion(contactAddress, Encoding.UTF8.GetBytes(region));
+                return DCContactAddressSetRegion(contactAddress, Encoding.UTF8.GetBytes(region + "\0"));
         }
 
         public string ContactAddressGetPostalCode(
@@ -2351,7 +2351,7 @@ namespace _050Plus
             System.IntPtr contactAddress, string postalCode)
         {
                 return DCContactAddressSetPostalCode(
-                    contactAddress, Encoding.UTF8.GetBytes(postalCode));
+                    contactAddress, Encoding.UTF8.GetBytes(postalCode + "\0"));
         }
 
         public string ContactAddressGetCountry(
@@ -2365,7 +2365,7 @@ namespace _050Plus
         public DC_RESULT ContactAddressSetCountry(
             System.IntPtr contactAddress, string country)
         {
-                return DCContactAddressSetCountry(contactAddress, Encoding.UTF8.GetBytes(country));
+                return DCContactAddressSetCountry(contactAddress, Encoding.UTF8.GetBytes(country + "\0"));
         }
 
         public DC_RESULT OneTouchSetup()
@@ -2446,7 +2446,7 @@ namespace _050Plus
             int beAnonymous, ref int isAnonymous, StringBuilder userPart, uint bufLen)
         {
                 return DCPhoneMakeUserPart(
-                    Encoding.UTF8.GetBytes(originalNumber), beAnonymous,
+                    Encoding.UTF8.GetBytes(originalNumber + "\0"), beAnonymous,
                     ref isAnonymous, userPart, bufLen);
         }
 
@@ -2455,26 +2455,26 @@ namespace _050Plus
         /// </summary>
         public bool PhoneIsApproved(string number)
         {
-                return DCPhoneIsApproved(Encoding.UTF8.GetBytes(number)) != 0;
+                return DCPhoneIsApproved(Encoding.UTF8.GetBytes(number + "\0")) != 0;
         }
 
         public bool PhoneIsFree(string number)
         {
-                return DCPhoneIsFree(Encoding.UTF8.GetBytes(number)) != 0;
+                return DCPhoneIsFree(Encoding.UTF8.GetBytes(number + "\0")) != 0;
         }
 
         public DC_RESULT PhoneTransformNumber(
             string originalNumber, StringBuilder transformedNumber, int bufLen)
         {
                 return DCPhoneTransformNumber(
-                    Encoding.UTF8.GetBytes(originalNumber), transformedNumber, bufLen);
+                    Encoding.UTF8.GetBytes(originalNumber + "\0"), transformedNumber, bufLen);
         }
 
         public DC_RESULT PhoneNormalizeNumber(
             string originalNumber, StringBuilder normalizeNumber, int bufLen)
         {
                 return DCPhoneNormalizeNumber(
-                    Encoding.UTF8.GetBytes(originalNumber), normalizeNumber, bufLen);
+                    Encoding.UTF8.GetBytes(originalNumber + "\0"), normalizeNumber, bufLen);
         }
 
         public DC_RESULT RecentsSetup(DC_RECENTS_DIR dir)
@@ -2608,7 +2608,7 @@ namespace _050Plus
             DC_CARRIER_PLAN carrierPlan, uint durationInSec)
         {
                 return DCBillCheck(ref amount,
-                    Encoding.UTF8.GetBytes(normalizedNumber),
+                    Encoding.UTF8.GetBytes(normalizedNumber + "\0"),
                     carrierPlan, durationInSec);
         }
 
@@ -2641,7 +2641,7 @@ namespace _050Plus
 
         public DC_RESULT TimeInitialize(string accessDTime)
         {
-                return DCTimeInitialize(Encoding.UTF8.GetBytes(accessDTime));
+                return DCTimeInitialize(Encoding.UTF8.GetBytes(accessDTime + "\0"));
         }
 
         /// <summary>
