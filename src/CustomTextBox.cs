@@ -109,10 +109,10 @@ namespace _050Plus
         {
             get
             {
-                // ユーザが未入力の場合は空文字ではなくnull
+                // ユーザが未入力の場合は空文字 (Mono's TextBox reads Text itself and fails on null)
                 if (empty)
                 {
-                    return null;
+                    return string.Empty;
                 }
                 // そうでない場合はBaseメソッドからTextを返す
                 return base.Text;

@@ -20,7 +20,8 @@ namespace _050Plus
         [STAThread]
         static void Main(string[] args)
         {
-            ChannelServices.RegisterChannel(new IpcClientChannel(), false);
+            IpcClientChannel client = new IpcClientChannel();
+            ChannelServices.RegisterChannel(client, false);
             try
             {
                 IRemoteObject running = (IRemoteObject)Activator.GetObject(typeof(IRemoteObject), "ipc://" + IPC_PORT_NAME + "/" + IPC_OBJECT_URI);
@@ -38,8 +39,10 @@ namespace _050Plus
             {
                 return;
             }
-            // The served MainForm lives as long as the process, not for a lease.
+            // The served MainForm lives as long as the process, not for a lease. Under Mono the
+            // client and server channels share one name, so the client goes first.
             LifetimeServices.LeaseTime = TimeSpan.Zero;
+            ChannelServices.UnregisterChannel(client);
             ChannelServices.RegisterChannel(new IpcServerChannel(IPC_PORT_NAME), false);
             RemotingServices.Marshal(mainForm, IPC_OBJECT_URI, typeof(IRemoteObject));
             Application.Run(mainForm);

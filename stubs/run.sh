@@ -5,6 +5,8 @@ cd "$(dirname "$0")/.."
 OUT=src/bin/Debug/net48
 PORT=${PORT:-18080}
 export MONO_IOMAP=all
+# Incoming calls: a datagram with the caller's number to 127.0.0.1 on this port.
+export CALLCONTROL_STUB_PORT=${CALLCONTROL_STUB_PORT:-15060}
 # Keys that Windows always has and the program opens without a check.
 mkdir -p ~/.mono/registry/CurrentUser/software/microsoft/windows/currentversion/run
 mkdir -p /etc/mono/registry/LocalMachine/software/microsoft/windows/currentversion/uninstall
