@@ -44,7 +44,13 @@ public class AppFixture : IDisposable
         ready.WaitOne(60000);
         Assert.Null(error);
         Assert.False(Main.bCrash);
+        // The server's update file names a newer version, so the start shows the update notice
+        // (J32); it is kept for that test and closed so that it does not cover the others.
+        StartUpdateNotice = WaitForForm<UpdateNotify>(20000);
+        if (StartUpdateNotice != null) UI(() => StartUpdateNotice.DialogResult = DialogResult.Cancel);
     }
+
+    public UpdateNotify StartUpdateNotice { get; private set; }
 
     /// <summary>What the account server printed so far (the SMS codes).</summary>
     public string ServerOutput { get { lock (serverOutput) return serverOutput.ToString(); } }
