@@ -3,6 +3,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -23,6 +24,7 @@ public class AccountServerFixture : IDisposable
     /// <summary>Lines the server prints: SMS codes and mailed temporary passwords.</summary>
     public readonly BlockingCollection<string> Output = new BlockingCollection<string>();
     private readonly Process server;
+    private readonly bool fakeMainForm;
     private static readonly FieldInfo MainFormField = typeof(Program).GetField("mainForm", BindingFlags.NonPublic | BindingFlags.Static);
 
     public AccountServerFixture()
@@ -43,22 +45,27 @@ public class AccountServerFixture : IDisposable
         Url = "http://127.0.0.1:" + port;
         OnsiteKasukonController.GetInstance().SetOnsiteKasukonParams(Url, Url);
         // A reply with an error code makes the parser ask Program.GetMainForm() whether to show its
-        // dialog; the program always has a main form, so the tests give it one that is never shown
-        // (InvokeRequired false: no dialog, as when the reply is parsed on the UI thread).
-        MainForm form = (MainForm)FormatterServices.GetUninitializedObject(typeof(MainForm));
-        GC.SuppressFinalize(form);
-        MainFormField.SetValue(null, form);
+        // dialog. The program always has a main form: when no test has started one, the tests give
+        // it one that is never shown (InvokeRequired false: no dialog); otherwise Call closes the
+        // dialogs that the running one shows.
+        if (Program.GetMainForm() == null)
+        {
+            MainForm form = (MainForm)FormatterServices.GetUninitializedObject(typeof(MainForm));
+            GC.SuppressFinalize(form);
+            MainFormField.SetValue(null, form);
+            fakeMainForm = true;
+        }
     }
 
     public void Dispose()
     {
-        MainFormField.SetValue(null, null);
+        if (fakeMainForm) MainFormField.SetValue(null, null);
         server.Kill();
         server.WaitForExit();
     }
 }
 
-[CollectionDefinition("AccountServer")]
+[CollectionDefinition("AccountServer", DisableParallelization = true)]
 public class AccountServerCollection : ICollectionFixture<AccountServerFixture> { }
 
 [Collection("AccountServer")]
@@ -77,7 +84,18 @@ public class AccountServerTests
         T result = null;
         ManualResetEventSlim done = new ManualResetEventSlim();
         send(r => { result = r; done.Set(); });
-        Assert.True(done.Wait(30000), "no reply from the controller");
+        for (int i = 0; i < 300 && !done.Wait(100); i++)
+        {
+            MainForm main = Program.GetMainForm();
+            if (main != null && main.IsHandleCreated)
+            {
+                main.BeginInvoke((Action)(() =>
+                {
+                    foreach (_050Plus.CommonDialog d in System.Windows.Forms.Application.OpenForms.OfType<_050Plus.CommonDialog>().ToArray()) d.DialogResult = System.Windows.Forms.DialogResult.OK;
+                }));
+            }
+        }
+        Assert.True(done.IsSet, "no reply from the controller");
         return result;
     }
 
