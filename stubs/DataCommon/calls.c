@@ -76,18 +76,20 @@ int DCRecentsAddCall(Call *r)
     if (!r) return DC_PARAM;
     if (rdir < 0) return DC_STATE;
     if (rdir < 2) r->dir = rdir;
+    lock();
     if (run("INSERT INTO recent(dir,type,duration,callback,contact,dt,number) VALUES(?,?,?,?,?,?,?)", "iiiiiss",
-            r->dir, r->type, r->dur, r->cb, r->contact, r->dt, r->num)) return DC_DB;
+            r->dir, r->type, r->dur, r->cb, r->contact, r->dt, r->num)) return unlock(DC_DB);
     r->id = (int)sqlite3_last_insert_rowid(db);
-    return DC_OK;
+    return unlock(DC_OK);
 }
 
 int DCRecentsUpdateCall(Call *r)
 {
     if (!r) return DC_PARAM;
+    lock();
     if (run("UPDATE recent SET type=?,duration=?,callback=?,contact=?,dt=?,number=? WHERE id=?", "iiiissi",
-            r->type, r->dur, r->cb, r->contact, r->dt, r->num, r->id)) return DC_DB;
-    return sqlite3_changes(db) ? DC_OK : DC_NOTFOUND;
+            r->type, r->dur, r->cb, r->contact, r->dt, r->num, r->id)) return unlock(DC_DB);
+    return unlock(sqlite3_changes(db) ? DC_OK : DC_NOTFOUND);
 }
 
 int DCRecentsDeleteCallByIndex(int i)
@@ -162,10 +164,11 @@ int DCOneTouchGetEntry(int i, Entry *e)
 int DCOneTouchAddEntry(Entry *e)
 {
     if (!e) return DC_PARAM;
+    lock();
     if (run("INSERT INTO onetouch(pos,contact,phone,number) VALUES((SELECT ifnull(max(pos),0)+1 FROM onetouch),?,?,?)",
-            "iis", e->contact, e->phone, e->num)) return DC_DB;
+            "iis", e->contact, e->phone, e->num)) return unlock(DC_DB);
     e->id = (int)sqlite3_last_insert_rowid(db);
-    return DC_OK;
+    return unlock(DC_OK);
 }
 
 int DCOneTouchDeleteEntryByIndex(int i)

@@ -395,17 +395,19 @@ int DCContactBookGetGroup(int i, Group *g)
 int DCContactBookInsertGroup(Group *g)
 {
     if (!g) return DC_PARAM;
-    if (run("INSERT INTO grp(type,label,color) VALUES(3,?,?)", "si", g->label, g->color)) return DC_DB;
+    lock();
+    if (run("INSERT INTO grp(type,label,color) VALUES(3,?,?)", "si", g->label, g->color)) return unlock(DC_DB);
     g->id = (int)sqlite3_last_insert_rowid(db);
     g->type = G_CUSTOM;
-    return DC_OK;
+    return unlock(DC_OK);
 }
 
 int DCContactBookUpdateGroup(Group *g)
 {
     if (!g) return DC_PARAM;
-    if (run("UPDATE grp SET label=?,color=? WHERE id=?", "sii", g->label, g->color, g->id)) return DC_DB;
-    return sqlite3_changes(db) ? DC_OK : DC_NOTFOUND;
+    lock();
+    if (run("UPDATE grp SET label=?,color=? WHERE id=?", "sii", g->label, g->color, g->id)) return unlock(DC_DB);
+    return unlock(sqlite3_changes(db) ? DC_OK : DC_NOTFOUND);
 }
 
 /* Only custom groups can be deleted. */

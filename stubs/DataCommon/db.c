@@ -11,6 +11,7 @@ sqlite3 *db;
 static char *path, *pass;
 static int lang;
 static long long toff;
+/* Config calls also come from thread-pool threads: the lock keeps them out of transactions and rowid reads. */
 static pthread_mutex_t mu = PTHREAD_MUTEX_INITIALIZER;
 
 const char *S(const char *s) { return s ? s : ""; }
@@ -135,7 +136,14 @@ int DCTimeInitialize(const char *s)
 
 long long DCTimeGet(void) { return wallnow() + toff; }
 
-int DCDatabaseSetFilePath(const char *p) { return p && *p ? setstr(&path, p) : DC_PARAM; }
+/* The program passes a Windows path; its folders are the ones Mono (MONO_IOMAP) made from it. */
+int DCDatabaseSetFilePath(const char *p)
+{
+    if (!p || !*p || setstr(&path, p)) return DC_PARAM;
+    for (char *c = path; *c; c++)
+        if (*c == '\\') *c = '/';
+    return DC_OK;
+}
 int DCDatabaseSetPassphrase(const char *p) { return p ? setstr(&pass, p) : DC_PARAM; }
 
 static const char *SCHEMA =
