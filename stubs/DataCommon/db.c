@@ -195,10 +195,11 @@ int DCDatabaseMigrate(void)
 int DCDatabaseClose(void)
 {
     if (!db) return DC_STATE;
+    lock();
     list_clear();
     sqlite3_close(db);
     db = NULL;
-    return DC_OK;
+    return unlock(DC_OK);
 }
 
 int DCConfigGetValue(const char *key, char *buf, int n)
