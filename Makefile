@@ -24,8 +24,8 @@ build: $(LIBS)
 	dotnet build src
 	dotnet build stubs/AccountServer
 	dotnet build tests
-	cp $(LIBS) $(OUT)/
-	cp $(LIBS) $(TESTOUT)/
+	cp --remove-destination $(LIBS) $(OUT)/
+	cp --remove-destination $(LIBS) $(TESTOUT)/
 
 # The tests run as the start command runs the program, in a home folder of their own.
 TESTHOME := $(CURDIR)/build/testhome
