@@ -241,7 +241,7 @@ namespace _050Plus
             }
             else
             {
-                if (InvokeRequired)
+                if (IsHandleCreated)
                 {
                     this.BeginInvoke((MethodInvoker)delegate
                     {
