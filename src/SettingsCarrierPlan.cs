@@ -11,9 +11,6 @@ namespace _050Plus
     /// </summary>
     public class SettingsCarrierPlan : UserControl
     {
-        private Panel panelHeader;
-        private Button btnApplication;
-        private Label lbTitle;
         private Label lbCarrier;
         private ComboBox cbCarrier;
         private Label lbPlan;
@@ -75,50 +72,15 @@ namespace _050Plus
             ((Settings)Parent).showApplication();
         }
 
-        private void OnButtonMouseDown(object sender, MouseEventArgs e)
-        {
-            if (e.Button == MouseButtons.Left)
-            {
-                ((Button)sender).BackgroundImage = Properties.Resources.header_btn_common_on;
-            }
-        }
-
-        private void OnButtonMouseUp(object sender, MouseEventArgs e)
-        {
-            ((Button)sender).BackgroundImage = Properties.Resources.header_btn_common;
-        }
-
         private void InitializeComponent()
         {
-            panelHeader = new Panel();
-            btnApplication = new Button();
-            lbTitle = new Label();
             lbCarrier = new Label();
             cbCarrier = new ComboBox();
             lbPlan = new Label();
             cbPlan = new ComboBox();
             btnOk = new Button();
             SuspendLayout();
-            panelHeader.BackgroundImage = Properties.Resources.header_background;
-            panelHeader.SetBounds(0, 0, 400, 48);
-            panelHeader.Controls.Add(btnApplication);
-            panelHeader.Controls.Add(lbTitle);
-            btnApplication.Name = "btnApplication";
-            btnApplication.SetBounds(8, 8, 90, 32);
-            btnApplication.FlatStyle = FlatStyle.Flat;
-            btnApplication.FlatAppearance.BorderSize = 0;
-            btnApplication.BackgroundImage = Properties.Resources.header_btn_common;
-            btnApplication.BackgroundImageLayout = ImageLayout.Stretch;
-            btnApplication.ForeColor = Color.White;
-            btnApplication.Text = EJGetString.getString("STR_S6_9_2");
-            btnApplication.Click += OnButtonClick;
-            btnApplication.MouseDown += OnButtonMouseDown;
-            btnApplication.MouseUp += OnButtonMouseUp;
-            lbTitle.SetBounds(104, 8, 288, 32);
-            lbTitle.BackColor = Color.Transparent;
-            lbTitle.ForeColor = Color.White;
-            lbTitle.TextAlign = ContentAlignment.MiddleLeft;
-            lbTitle.Text = EJGetString.getString("STR_S6_9_1");
+            this.AddHeader(EJGetString.getString("STR_S6_9_2"), EJGetString.getString("STR_S6_9_1"), OnButtonClick);
             lbCarrier.SetBounds(16, 64, 368, 24);
             lbCarrier.Text = EJGetString.getString("STR_S6_9_3");
             cbCarrier.SetBounds(16, 92, 368, 24);
@@ -132,7 +94,6 @@ namespace _050Plus
             btnOk.SetBounds(100, 208, 200, 40);
             btnOk.Text = EJGetString.getString("STR_S6_9_5");
             btnOk.Click += OnButtonClick;
-            Controls.Add(panelHeader);
             Controls.Add(lbCarrier);
             Controls.Add(cbCarrier);
             Controls.Add(lbPlan);

@@ -11,9 +11,7 @@ namespace _050Plus
     /// </summary>
     public class SettingsSendLog : UserControl
     {
-        private Panel panelHeader;
         private Button btnSettings;
-        private Label lbTitle;
         private Label lbMessage;
         private Label lbMailAddress;
         private Label lbSupportCode;
@@ -98,49 +96,14 @@ namespace _050Plus
             }
         }
 
-        private void OnButtonMouseDown(object sender, MouseEventArgs e)
-        {
-            if (e.Button == MouseButtons.Left)
-            {
-                ((Button)sender).BackgroundImage = Properties.Resources.header_btn_common_on;
-            }
-        }
-
-        private void OnButtonMouseUp(object sender, MouseEventArgs e)
-        {
-            ((Button)sender).BackgroundImage = Properties.Resources.header_btn_common;
-        }
-
         private void InitializeComponent()
         {
-            panelHeader = new Panel();
-            btnSettings = new Button();
-            lbTitle = new Label();
             lbMessage = new Label();
             lbMailAddress = new Label();
             lbSupportCode = new Label();
             btnSend = new Button();
             SuspendLayout();
-            panelHeader.BackgroundImage = Properties.Resources.header_background;
-            panelHeader.SetBounds(0, 0, 400, 48);
-            panelHeader.Controls.Add(btnSettings);
-            panelHeader.Controls.Add(lbTitle);
-            btnSettings.Name = "btnSettings";
-            btnSettings.SetBounds(8, 8, 90, 32);
-            btnSettings.FlatStyle = FlatStyle.Flat;
-            btnSettings.FlatAppearance.BorderSize = 0;
-            btnSettings.BackgroundImage = Properties.Resources.header_btn_common;
-            btnSettings.BackgroundImageLayout = ImageLayout.Stretch;
-            btnSettings.ForeColor = Color.White;
-            btnSettings.Text = EJGetString.getString("STR_S6_12_2");
-            btnSettings.Click += OnButtonClick;
-            btnSettings.MouseDown += OnButtonMouseDown;
-            btnSettings.MouseUp += OnButtonMouseUp;
-            lbTitle.SetBounds(104, 8, 288, 32);
-            lbTitle.BackColor = Color.Transparent;
-            lbTitle.ForeColor = Color.White;
-            lbTitle.TextAlign = ContentAlignment.MiddleLeft;
-            lbTitle.Text = EJGetString.getString("STR_S6_12_1");
+            btnSettings = this.AddHeader(EJGetString.getString("STR_S6_12_2"), EJGetString.getString("STR_S6_12_1"), OnButtonClick);
             lbMessage.SetBounds(16, 64, 368, 96);
             lbMessage.Text = EJGetString.getString("STR_S6_12_3");
             lbMailAddress.SetBounds(16, 168, 368, 24);
@@ -149,7 +112,6 @@ namespace _050Plus
             btnSend.SetBounds(100, 240, 200, 40);
             btnSend.Text = EJGetString.getString("STR_S6_12_5");
             btnSend.Click += OnButtonClick;
-            Controls.Add(panelHeader);
             Controls.Add(lbMessage);
             Controls.Add(lbMailAddress);
             Controls.Add(lbSupportCode);
