@@ -20,11 +20,17 @@ public class SettingsTests
     private T OpenPage<T>(string button) where T : Control
     {
         Settings settings = app.UI(() => (Settings)app.Main.Controls.Find("Settings", true)[0]);
-        app.UI(() => { settings.showSettings(); app.Find<TabControl>().SelectedIndex = 4; });
+        // Selecting the settings tab again re-checks the send-log period.
+        app.UI(() => { SelectTab(0); SelectTab(4); settings.showSettings(); });
         app.UI(() => ((Button)settings.Controls.Find(button, true)[0]).PerformClick());
         T page = null;
         Assert.True(AppFixture.WaitUntil(() => (page = app.Find<T>()) != null));
         return page;
+    }
+
+    private void SelectTab(int index)
+    {
+        app.Main.GetChildControls<TabControl>().First().SelectedIndex = index;
     }
 
     [Fact]
@@ -76,6 +82,7 @@ public class SettingsTests
         SetupTests.EnsureSetUp(app);
         SettingsMyNumber page = OpenPage<SettingsMyNumber>("btnMyNumber");
         string shown = app.UI(() => page.Controls.Find("lblMyNumber", true)[0].Text);
+        Assert.NotEqual("", MainForm.strMyNumber);
         Assert.Equal(MainForm.strMyNumber, shown.Replace("-", ""));
     }
 
@@ -112,7 +119,7 @@ public class SettingsTests
             Assert.Contains(zip.Entries, e => e.FileName.EndsWith(".zip"));
         }
         SettingsRegistry.setSendLogTime(new DateTime().ToString());
-        app.UI(() => { app.Find<TabControl>().SelectedIndex = 0; app.Find<TabControl>().SelectedIndex = 4; });
+        app.UI(() => { SelectTab(0); SelectTab(4); });
         Assert.Null(app.Find<SettingsSendLog>());
     }
 }
