@@ -143,7 +143,9 @@ public class SetupTests
         Assert.Equal(Password, Config("password"));
         Assert.Equal(Normal, MainForm.strMyNumber);
         Assert.Equal(2, app.UI(() => app.Find<TabControl>().SelectedIndex));
-        Assert.NotNull(app.Find<Keypad>());
+        Control label = Named(app, Page<Keypad>(app), "lblRegister");
+        string registered = new System.Resources.ResourceManager("_050Plus.Strings", typeof(MainForm).Assembly).GetString("STR_S1_1_4");
+        Assert.True(AppFixture.WaitUntil(() => app.UI(() => label.Text) == registered));
     }
 
     [Fact]
