@@ -251,7 +251,7 @@ namespace _050Plus
             }
 
 
-            if (this.InvokeRequired)
+            if (this.IsHandleCreated)
             {
                 this.Invoke(new MethodInvoker(() =>
                 {

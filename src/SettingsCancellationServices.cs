@@ -312,7 +312,7 @@ namespace _050Plus
                 {
                     if (result.resCd == OnsiteKasukonMessageParser.RESPONSE_CODE_SUCCESS)
                     {
-                        if (this.InvokeRequired)
+                        if (this.IsHandleCreated)
                         {
                             this.Invoke(new MethodInvoker(() =>
                             {

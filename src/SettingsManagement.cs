@@ -344,9 +344,8 @@ namespace _050Plus
             userInfoResult = result;
             int serviceType = 0;
             // Convert.ToInt32 turns null into 0, so a missing optServNm also disables the button,
-            // while non-numeric text throws. Nothing in this class enables the button again.
-            if (Convert.ToInt32(result.optServNm) == serviceType)
-                btnInternationalPhone.Enabled = false;
+            // while non-numeric text throws. Set at every login: an earlier account may have disabled it.
+            btnInternationalPhone.Enabled = Convert.ToInt32(result.optServNm) != serviceType;
 
             // Check need to force change password
             if (result.userDv == null && result.passState == UserInfoResponse.PASS_STATE_REAL_LACK)
