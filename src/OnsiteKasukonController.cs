@@ -959,7 +959,7 @@ namespace _050Plus
                     
                     try
                     {
-                        this.httpWebRequest.BeginGetRequestStream( new AsyncCallback( onGotRequestStream ), bPostData );
+                        this.httpWebRequest.BeginGetRequestStream( new AsyncCallback( ar => ThreadPool.QueueUserWorkItem( s => onGotRequestStream( ar ) ) ), bPostData );
                     }
                     catch ( Exception e )
                     {

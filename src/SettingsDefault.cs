@@ -241,7 +241,7 @@ namespace _050Plus
             }
             else
             {
-                if (IsHandleCreated)
+                if (InvokeRequired)
                 {
                     this.BeginInvoke((MethodInvoker)delegate
                     {

@@ -62,27 +62,21 @@ public class SetupTests
     /// <summary>Answers the message the program shows and waits until it is gone.</summary>
     static void Dismiss(AppFixture app)
     {
-        Assert.NotNull(app.WaitForForm<CommonDialog>());
+        Assert.NotNull(app.WaitForForm<CommonDialog>(30000));
         app.CloseDialogs();
         Assert.True(AppFixture.WaitUntil(() => app.UI(() => !Application.OpenForms.OfType<CommonDialog>().Any(f => f.Visible))));
     }
 
-    /// <summary>Asks on the sign-up wait page until approved; returns how many "pending" messages came.</summary>
-    static int AskUntilApproved(AppFixture app)
+    /// <summary>Asks at once on the sign-up wait page: "pending" messages, then the approval.</summary>
+    static void AskUntilApproved(AppFixture app, int pending)
     {
         SettingsSignupWait wait = Page<SettingsSignupWait>(app);
-        int pending = 0;
-        for (int i = 0; i < 10 && app.Find<SettingsDefaultStart>() == null; i++)
+        for (int i = 0; i < pending; i++)
         {
-            // The page drops a reply that comes back on the UI thread; it is then asked again.
             Click(app, wait, "btnClose");
-            if (app.WaitForForm<CommonDialog>(3000) != null)
-            {
-                pending++;
-                Dismiss(app);
-            }
+            Dismiss(app);
         }
-        return pending;
+        Click(app, wait, "btnClose");
     }
 
     static string Config(string key)
@@ -203,8 +197,7 @@ public class SetupTests
         Type(app, change, "tbNewPassword", "Strong123");
         Type(app, change, "tbRepeatNewPassword", "Strong123");
         Click(app, change, "btnChangePassword");
-        // SettingsChangePassword shows its message only for a reply off the UI thread.
-        if (app.WaitForForm<CommonDialog>(5000) != null) Dismiss(app);
+        Dismiss(app);
         Finish(app);
         Assert.Equal("Strong123", Config("password"));
         SetUp(app, Normal, Password);
@@ -223,7 +216,7 @@ public class SetupTests
         SettingsSignup signup = Page<SettingsSignup>(app);
         Type(app, signup, "tbPassCode", "1234");
         Click(app, signup, "btnSubmit");
-        Assert.Equal(0, AskUntilApproved(app));
+        AskUntilApproved(app, 0);
         Finish(app);
         Assert.Equal(no, MainForm.strMyNumber);
         SetUp(app, Normal, Password);
@@ -240,7 +233,7 @@ public class SetupTests
         Assert.False(app.UI(() => code.Parent.Controls["btnSubmit"].Enabled));
         Type(app, signup, "tbPassCode", "4321");
         Click(app, signup, "btnSubmit");
-        Assert.True(AskUntilApproved(app) > 0);
+        AskUntilApproved(app, 2);
         Finish(app);
         Assert.Equal("05011110005", MainForm.strMyNumber);
         SetUp(app, Normal, Password);
