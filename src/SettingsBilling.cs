@@ -251,7 +251,7 @@ namespace _050Plus
             }
 
 
-            if (this.IsHandleCreated)
+            if (this.InvokeRequired)
             {
                 this.Invoke(new MethodInvoker(() =>
                 {

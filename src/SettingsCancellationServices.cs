@@ -312,7 +312,7 @@ namespace _050Plus
                 {
                     if (result.resCd == OnsiteKasukonMessageParser.RESPONSE_CODE_SUCCESS)
                     {
-                        if (this.IsHandleCreated)
+                        if (this.InvokeRequired)
                         {
                             this.Invoke(new MethodInvoker(() =>
                             {

@@ -262,9 +262,9 @@ namespace _050Plus
             DataCommon.getInstance().ConfigSetValue(DCSettingParameter.ONSITE_PASSWORD, tbNewPassword.Text);
             DataCommon.getInstance().ConfigSetValue(DCSettingParameter.PASSWORD_CHANGED, "1");
 
-            // The dialog, Hide and relogin run once the control has a window (Mono may reply on the UI thread).
+            // The dialog, Hide and relogin run only when this callback arrives off the UI thread.
             // Invoke is synchronous, so they finish before the method returns.
-            if (this.IsHandleCreated)
+            if (this.InvokeRequired)
             {
                 this.Invoke(new MethodInvoker(() =>
                 {
@@ -347,7 +347,7 @@ namespace _050Plus
             DataCommon.getInstance().ConfigSetValue(DCSettingParameter.ONSITE_PASSWORD, tbNewPassword.Text);
             DataCommon.getInstance().ConfigSetValue(DCSettingParameter.PASSWORD_CHANGED, "1");
 
-            if (this.IsHandleCreated)
+            if (this.InvokeRequired)
             {
                 this.Invoke(new MethodInvoker(() =>
                 {

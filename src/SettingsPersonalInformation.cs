@@ -776,7 +776,7 @@ namespace _050Plus
 				// This is stored before the picker opens because onAddressSelected indexes into
 				// it.
 				searchAddressResult = result;
-				if (this.IsHandleCreated)
+				if (this.InvokeRequired)
 				{
 					this.Invoke(new MethodInvoker(() =>
 					{
@@ -883,7 +883,7 @@ namespace _050Plus
 						moveTo2StepSettings = true;
 					}
 				}
-				if (this.IsHandleCreated)
+				if (this.InvokeRequired)
 				{
 					// The local copy is refreshed from the edited fields so the screen matches
 					// what was saved.
