@@ -11,9 +11,7 @@ namespace _050Plus
     /// </summary>
     public class SettingsCarrierPlan : UserControl
     {
-        private Label lbCarrier;
         private ComboBox cbCarrier;
-        private Label lbPlan;
         private ComboBox cbPlan;
         private Button btnOk;
 
@@ -74,34 +72,15 @@ namespace _050Plus
 
         private void InitializeComponent()
         {
-            lbCarrier = new Label();
-            cbCarrier = new ComboBox();
-            lbPlan = new Label();
-            cbPlan = new ComboBox();
-            btnOk = new Button();
-            SuspendLayout();
-            this.AddHeader(EJGetString.getString("STR_S6_9_2"), EJGetString.getString("STR_S6_9_1"), OnButtonClick);
-            lbCarrier.SetBounds(16, 64, 368, 24);
-            lbCarrier.Text = EJGetString.getString("STR_S6_9_3");
-            cbCarrier.SetBounds(16, 92, 368, 24);
-            cbCarrier.DropDownStyle = ComboBoxStyle.DropDownList;
+            Panel content = SetupPage.Build(this, "SettingsCarrierPlan", "STR_S6_9_1", "STR_S6_9_2", OnButtonClick);
+            SetupPage.AddLabel(content, "STR_S6_9_3", 16, 16, 288, 24);
+            cbCarrier = new ComboBox { Bounds = new Rectangle(16, 44, 288, 24), DropDownStyle = ComboBoxStyle.DropDownList };
             cbCarrier.SelectedIndexChanged += OnCarrierChanged;
-            lbPlan.SetBounds(16, 132, 368, 24);
-            lbPlan.Text = EJGetString.getString("STR_S6_9_4");
-            cbPlan.SetBounds(16, 160, 368, 24);
-            cbPlan.DropDownStyle = ComboBoxStyle.DropDownList;
-            btnOk.Name = "btnOk";
-            btnOk.SetBounds(100, 208, 200, 40);
-            btnOk.Text = EJGetString.getString("STR_S6_9_5");
-            btnOk.Click += OnButtonClick;
-            Controls.Add(lbCarrier);
-            Controls.Add(cbCarrier);
-            Controls.Add(lbPlan);
-            Controls.Add(cbPlan);
-            Controls.Add(btnOk);
-            Name = "SettingsCarrierPlan";
-            Size = new Size(400, 560);
-            ResumeLayout(false);
+            SetupPage.AddLabel(content, "STR_S6_9_4", 16, 84, 288, 24);
+            cbPlan = new ComboBox { Bounds = new Rectangle(16, 112, 288, 24), DropDownStyle = ComboBoxStyle.DropDownList };
+            content.Controls.Add(cbCarrier);
+            content.Controls.Add(cbPlan);
+            btnOk = SetupPage.AddButton(content, "btnOk", "STR_S6_9_5", Properties.Resources.startup_btn_blue, Properties.Resources.startup_btn_blue_on, 60, 160, 200, 40, OnButtonClick);
         }
     }
 }

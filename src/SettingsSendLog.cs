@@ -12,7 +12,6 @@ namespace _050Plus
     public class SettingsSendLog : UserControl
     {
         private Button btnSettings;
-        private Label lbMessage;
         private Label lbMailAddress;
         private Label lbSupportCode;
         private Button btnSend;
@@ -98,27 +97,12 @@ namespace _050Plus
 
         private void InitializeComponent()
         {
-            lbMessage = new Label();
-            lbMailAddress = new Label();
-            lbSupportCode = new Label();
-            btnSend = new Button();
-            SuspendLayout();
-            btnSettings = this.AddHeader(EJGetString.getString("STR_S6_12_2"), EJGetString.getString("STR_S6_12_1"), OnButtonClick);
-            lbMessage.SetBounds(16, 64, 368, 96);
-            lbMessage.Text = EJGetString.getString("STR_S6_12_3");
-            lbMailAddress.SetBounds(16, 168, 368, 24);
-            lbSupportCode.SetBounds(16, 200, 368, 24);
-            btnSend.Name = "btnSend";
-            btnSend.SetBounds(100, 240, 200, 40);
-            btnSend.Text = EJGetString.getString("STR_S6_12_5");
-            btnSend.Click += OnButtonClick;
-            Controls.Add(lbMessage);
-            Controls.Add(lbMailAddress);
-            Controls.Add(lbSupportCode);
-            Controls.Add(btnSend);
-            Name = "SettingsSendLog";
-            Size = new Size(400, 560);
-            ResumeLayout(false);
+            Panel content = SetupPage.Build(this, "SettingsSendLog", "STR_S6_12_1", "STR_S6_12_2", OnButtonClick);
+            btnSettings = (Button)Controls.Find("btnBack", true)[0];
+            SetupPage.AddLabel(content, "STR_S6_12_3", 16, 16, 288, 96);
+            lbMailAddress = SetupPage.AddLabel(content, "STR_S6_12_10", 16, 120, 288, 24);
+            lbSupportCode = SetupPage.AddLabel(content, "STR_S6_12_4", 16, 152, 288, 24);
+            btnSend = SetupPage.AddButton(content, "btnSend", "STR_S6_12_5", Properties.Resources.startup_btn_blue, Properties.Resources.startup_btn_blue_on, 60, 192, 200, 40, OnButtonClick);
         }
     }
 }

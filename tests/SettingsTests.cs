@@ -108,7 +108,7 @@ public class SettingsTests
         SettingsRegistry.setSendLog(true);
         SettingsRegistry.setSendLogTime(DateTime.Now.ToString());
         SettingsSendLog page = OpenPage<SettingsSendLog>("btnSendLog");
-        Assert.Contains(MainForm.strLogMailAddress, app.UI(() => string.Join(" ", page.Controls.Cast<Control>().Select(c => c.Text))));
+        Assert.Contains(MainForm.strLogMailAddress, app.UI(() => string.Join(" ", app.FindAll<Label>(page).Select(c => c.Text))));
         app.Post(() => ((Button)page.Controls.Find("btnSend", true)[0]).PerformClick());
         _050Plus.CommonDialog done = app.WaitForForm<_050Plus.CommonDialog>();
         Assert.NotNull(done);
