@@ -19,6 +19,7 @@ namespace _050Plus
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             this.imgListMainControl = new System.Windows.Forms.ImageList(this.components);
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
             this.plusを開くToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.終了ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.imgSelectListMainControl = new System.Windows.Forms.ImageList(this.components);
@@ -173,6 +174,11 @@ namespace _050Plus
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing_1);
             this.Load += new System.EventHandler(this.MainForm_Load);
             this.Shown += new System.EventHandler(this.OnShown);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainForm_Closed);
+            this.notifyIcon1.ContextMenuStrip = this.contextMenuStrip1;
+            this.notifyIcon1.Icon = this.Icon;
+            this.notifyIcon1.Visible = true;
+            this.notifyIcon1.DoubleClick += new System.EventHandler(this.OnTaskiconContextMenu);
             this.contextMenuStrip1.ResumeLayout(false);
             this.tabItemFavorites.ResumeLayout(false);
             this.tabControlMain.ResumeLayout(false);
@@ -189,6 +195,7 @@ namespace _050Plus
         private System.Windows.Forms.TabPage tabItemFavorites;
         private System.Windows.Forms.TabControl tabControlMain;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.NotifyIcon notifyIcon1;
         private System.Windows.Forms.ToolStripMenuItem plusを開くToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 終了ToolStripMenuItem;
         private System.Windows.Forms.Button btnDummy;

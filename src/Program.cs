@@ -41,7 +41,7 @@ namespace _050Plus
             }
             // The served MainForm lives as long as the process, not for a lease. Under Mono the
             // client and server channels share one name, so the client goes first.
-            LifetimeServices.LeaseTime = TimeSpan.Zero;
+            LifetimeServices.LeaseTime = TimeSpan.FromDays(36500); // Mono expires a zero lease at once
             ChannelServices.UnregisterChannel(client);
             ChannelServices.RegisterChannel(new IpcServerChannel(IPC_PORT_NAME), false);
             RemotingServices.Marshal(mainForm, IPC_OBJECT_URI, typeof(IRemoteObject));

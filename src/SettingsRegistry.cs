@@ -24,7 +24,7 @@ namespace _050Plus
 		private static SettingsRegistry instance = new SettingsRegistry();
 
 		private static readonly string KEY_NAME = "HKEY_CURRENT_USER\\Software\\050plus\\settings";
-		private static readonly string SHORT_KEY_NAME = "Software\\050plus\\settings\\";
+		private static readonly string SHORT_KEY_NAME = "Software\\050plus\\settings";
 
 		// パラメータ（レジストリエントリ）
 
