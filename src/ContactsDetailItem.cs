@@ -105,7 +105,7 @@ namespace _050Plus
             this.labelType.ForeColor = SystemColors.HotTrack;
             this.labelType.Location = new Point(5, 19);
             this.labelType.Name = "labelType";
-            this.labelType.Size = new Size(65, 14);
+            this.labelType.Size = new Size(65, 18);
             this.labelType.TabIndex = 0;
             this.labelType.Click += new EventHandler(this.OnClick);
             this.labelValue.BackColor = Color.Transparent;

@@ -67,7 +67,7 @@ namespace _050Plus
             this.labelName.ForeColor = System.Drawing.Color.Black;
             this.labelName.Location = new System.Drawing.Point(54, 7);
             this.labelName.Name = "labelName";
-            this.labelName.Size = new System.Drawing.Size(215, 14);
+            this.labelName.Size = new System.Drawing.Size(215, 18);
             this.labelName.TabIndex = 5;
             this.labelName.Click += new System.EventHandler(this.click);
             // 

@@ -319,7 +319,7 @@ namespace _050Plus
             this.lblTelType.ForeColor = System.Drawing.Color.Gray;
             this.lblTelType.Location = new System.Drawing.Point(66, 30);
             this.lblTelType.Name = "lblTelType";
-            this.lblTelType.Size = new System.Drawing.Size(151, 14);
+            this.lblTelType.Size = new System.Drawing.Size(151, 18);
             this.lblTelType.TabIndex = 9;
             this.lblTelType.Click += new System.EventHandler(this.onClick);
             // 
@@ -329,7 +329,7 @@ namespace _050Plus
             this.lblTelNum.Font = new System.Drawing.Font("MS UI Gothic", 13.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(128)));
             this.lblTelNum.Location = new System.Drawing.Point(66, 8);
             this.lblTelNum.Name = "lblTelNum";
-            this.lblTelNum.Size = new System.Drawing.Size(182, 14);
+            this.lblTelNum.Size = new System.Drawing.Size(182, 18);
             this.lblTelNum.TabIndex = 8;
             this.lblTelNum.Click += new System.EventHandler(this.onClick);
             // 

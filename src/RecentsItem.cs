@@ -433,7 +433,7 @@ namespace _050Plus
 			this.labelType.ForeColor = Color.Gray;
 			this.labelType.Location = new Point(82, 30);
 			this.labelType.Name = "labelType";
-			this.labelType.Size = new Size(65, 14);
+			this.labelType.Size = new Size(65, 18);
 			this.labelType.TabIndex = 4;
 			this.labelType.Text = "携帯電話";
 			this.labelType.TextAlign = ContentAlignment.BottomLeft;
