@@ -132,7 +132,7 @@ public class DataCommonTests : IDisposable
         }
         Assert.Equal(1, dc.ContactIsInGroup(c, g));
 
-        IntPtr friends = Group(3), free = Group(2);
+        IntPtr friends = Group(2), free = Group(1);
         Assert.Equal("Friends", dc.ContactGroupGetLabel(friends));
         Assert.Equal(2, dc.ContactBookGetContactCountInGroup(friends));
         Assert.Equal(1, dc.ContactBookGetContactCountInGroup(free));

@@ -358,7 +358,7 @@ int DCContactBookFindContactByPhoneNumber(const char *number, Contact *c)
     return id < 0 ? DC_NOTFOUND : contact_load(c, id);
 }
 
-/* ---- groups: index 0 = all, then stand-alone, free dial (built in, empty labels), then custom ---- */
+/* ---- groups: index 0 = all, free dial, then custom, stand-alone last (built in, empty labels) ---- */
 int DCContactGroupCreate(Group **h) { NEW(h, Group); (*h)->id = -1; (*h)->type = G_CUSTOM; return DC_OK; }
 int DCContactGroupDelete(Group *g) { if (g) { free(g->label); free(g); } return DC_OK; }
 int DCContactGroupGetId(Group *g) { return g ? g->id : -1; }
@@ -380,7 +380,7 @@ int DCContactBookGetGroupCount(void)
 int DCContactBookGetGroup(int i, Group *g)
 {
     if (!g || i < 0) return DC_PARAM;
-    sqlite3_stmt *st = q("SELECT id,type,color,label FROM grp ORDER BY id LIMIT 1 OFFSET ?", "i", i);
+    sqlite3_stmt *st = q("SELECT id,type,color,label FROM grp ORDER BY (type=1)*4+type, id LIMIT 1 OFFSET ?", "i", i);
     int r = !st ? DC_DB : sqlite3_step(st) != SQLITE_ROW ? DC_PARAM : DC_OK;
     if (!r) {
         g->id = sqlite3_column_int(st, 0);
@@ -418,7 +418,7 @@ static int group_del(int id)
 }
 
 int DCContactBookDeleteGroup(Group *g) { return g ? group_del(g->id) : DC_PARAM; }
-int DCContactBookDeleteGroupByIndex(int i) { return group_del(qint("SELECT id FROM grp ORDER BY id LIMIT 1 OFFSET ?", "i", i)); }
+int DCContactBookDeleteGroupByIndex(int i) { return group_del(qint("SELECT id FROM grp ORDER BY (type=1)*4+type, id LIMIT 1 OFFSET ?", "i", i)); }
 
 int DCContactBookGetContactCountInGroup(Group *g)
 {
