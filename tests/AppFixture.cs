@@ -29,6 +29,9 @@ public class AppFixture : IDisposable
         server.OutputDataReceived += (s, e) => { lock (serverOutput) serverOutput.AppendLine(e.Data); };
         server.BeginOutputReadLine();
         Assert.True(WaitUntil(() => { try { using (new TcpClient("127.0.0.1", ServerPort)) return true; } catch (SocketException) { return false; } }, 20000), "account server did not start");
+        // Another server on the port would answer from its own state.
+        Thread.Sleep(1000);
+        Assert.False(server.HasExited, "the account server could not listen on its port");
         Exception error = null;
         ManualResetEvent ready = new ManualResetEvent(false);
         Thread ui = new Thread(() =>
