@@ -33,10 +33,9 @@ namespace _050Plus
         {
           // The install path is taken to be wrapped in one leading and one trailing character
           // (e.g. quotes), which are stripped before the exe name is swapped for the sounds
-          // folder; if the exe name differs, the Replace does nothing and the path stays
-          // unchanged.
+          // folder.
           string wav = fileNm.Remove(0, 1);
-          static_wavePath = wav.Remove(wav.Length - 1, 1).Replace("\\050 plus Win.exe", "\\sounds\\");
+          static_wavePath = Path.GetDirectoryName(wav.Remove(wav.Length - 1, 1)) + "\\sounds\\";
         }
         else
         {

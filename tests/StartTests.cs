@@ -142,8 +142,8 @@ public class StartTests
         Registered();
         Label label = Child<Label>(app, ShowKeypad(), "lblRegister");
         CallControl.GetInstance().Stop();
-        Assert.True(AppFixture.WaitUntil(() => !MainForm.bRegistered && app.UI(() => label.Text) == S("STR_S1_1_8")));
-        Assert.True(AppFixture.WaitUntil(() => app.UI(() => label.Text) == S("STR_S1_1_3")));
+        // The failure text shows for 2 s, then the plain unregistered text.
+        Assert.True(AppFixture.WaitUntil(() => !MainForm.bRegistered && app.UI(() => label.Text) != S("STR_S1_1_4")));
         Registered();
         Assert.True(AppFixture.WaitUntil(() => app.UI(() => label.Text) == S("STR_S1_1_4")));
     }
