@@ -17,17 +17,21 @@ using Xunit;
 public class AppFixture : IDisposable
 {
     public const int ServerPort = 18080;
-    public MainForm Main { get; private set; }
-    private readonly Process server;
-    private readonly StringBuilder serverOutput = new StringBuilder();
+    public MainForm Main { get { return main; } }
+    // One program per test run, shared by the "App" and "Start" collections.
+    private static MainForm main;
+    private static Process server;
+    private static readonly StringBuilder serverOutput = new StringBuilder();
 
     public AppFixture()
     {
+        if (main != null) return;
         string dir = AppDomain.CurrentDomain.BaseDirectory;
         string exe = Path.GetFullPath(Path.Combine(dir, "../../../../stubs/AccountServer/bin/Debug/net48/AccountServer.exe"));
         server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + ServerPort) { UseShellExecute = false, RedirectStandardOutput = true });
         server.OutputDataReceived += (s, e) => { lock (serverOutput) serverOutput.AppendLine(e.Data); };
         server.BeginOutputReadLine();
+        AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { server.Kill(); } catch (InvalidOperationException) { } };
         Assert.True(WaitUntil(() => { try { using (new TcpClient("127.0.0.1", ServerPort)) return true; } catch (SocketException) { return false; } }, 20000), "account server did not start");
         // Another server on the port would answer from its own state.
         Thread.Sleep(1000);
@@ -36,7 +40,7 @@ public class AppFixture : IDisposable
         ManualResetEvent ready = new ManualResetEvent(false);
         Thread ui = new Thread(() =>
         {
-            try { Main = new MainForm(new string[0]); }
+            try { main = new MainForm(new string[0]); }
             catch (Exception e) { error = e; }
             ready.Set();
             if (Main != null) Application.Run(Main);
@@ -49,11 +53,12 @@ public class AppFixture : IDisposable
         Assert.False(Main.bCrash);
         // The server's update file names a newer version, so the start shows the update notice
         // (J32); it is kept for that test and closed so that it does not cover the others.
-        StartUpdateNotice = WaitForForm<UpdateNotify>(20000);
+        notice = WaitForForm<UpdateNotify>(20000);
         if (StartUpdateNotice != null) UI(() => StartUpdateNotice.DialogResult = DialogResult.Cancel);
     }
 
-    public UpdateNotify StartUpdateNotice { get; private set; }
+    public UpdateNotify StartUpdateNotice { get { return notice; } }
+    private static UpdateNotify notice;
 
     /// <summary>What the account server printed so far (the SMS codes).</summary>
     public string ServerOutput { get { lock (serverOutput) return serverOutput.ToString(); } }
@@ -118,11 +123,16 @@ public class AppFixture : IDisposable
 
     public void Dispose()
     {
-        try { server.Kill(); } catch (InvalidOperationException) { }
     }
 }
 
 [CollectionDefinition("App")]
 public class AppCollection : ICollectionFixture<AppFixture>
+{
+}
+
+/// <summary>The start and call jobs, after the others.</summary>
+[CollectionDefinition("Start", DisableParallelization = true)]
+public class StartCollection : ICollectionFixture<AppFixture>
 {
 }

@@ -17,7 +17,7 @@ using CommonDialog = _050Plus.CommonDialog;
 /// calls through the engine stand-in's datagram (J5), test call (J28), launch links (J35), single
 /// instance, tray icon and exit (J36-J38).
 /// </summary>
-[Collection("App")]
+[Collection("Start")]
 public class StartTests
 {
     readonly AppFixture app;

@@ -9,6 +9,7 @@ using System.Linq;
 using System.Net;
 using System.Security;
 using System.Text;
+using System.Threading;
 using System.Text.RegularExpressions;
 using System.Xml;
 
@@ -47,24 +48,29 @@ class AccountServer
         while (true)
         {
             HttpListenerContext c = listener.GetContext();
-            try
+            // Each request on its own thread, so a client that stops sending holds up no other;
+            // the accounts are changed one request at a time.
+            new Thread(() =>
             {
-                Handle(c);
-            }
-            catch (Exception e)
-            {
-                Console.WriteLine(e);
-                c.Response.StatusCode = 500;
-            }
-            c.Response.Close();
+                try
+                {
+                    string body = new StreamReader(c.Request.InputStream, Encoding.UTF8).ReadToEnd();
+                    lock (data) Handle(c, body);
+                }
+                catch (Exception e)
+                {
+                    Console.WriteLine(e);
+                    c.Response.StatusCode = 500;
+                }
+                c.Response.Close();
+            }) { IsBackground = true }.Start();
         }
     }
 
-    static void Handle(HttpListenerContext c)
+    static void Handle(HttpListenerContext c, string body)
     {
         string path = c.Request.Url.AbsolutePath;
         Dictionary<string, string> f = new Dictionary<string, string>();
-        string body = new StreamReader(c.Request.InputStream, Encoding.UTF8).ReadToEnd();
         foreach (string kv in body.Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
         {
             int i = kv.IndexOf('=');
