@@ -1207,13 +1207,13 @@ namespace _050Plus
                         Log.Error("strEdit:" + strEdit);
                         string urlDec = Uri.UnescapeDataString(strEdit);
                         Log.Error("urlDec:" + urlDec);
-                        byte[] base64src = Convert.FromBase64String(urlDec);
-                        Log.Error("src:" + base64src);
-                        string base64 = System.Text.Encoding.Unicode.GetString(base64src);
-                        Log.Error("base64:" + base64);
                         string decrypt = "";
                         try
                         {
+                            byte[] base64src = Convert.FromBase64String(urlDec);
+                            Log.Error("src:" + base64src);
+                            string base64 = System.Text.Encoding.Unicode.GetString(base64src);
+                            Log.Error("base64:" + base64);
                             _050Plus.Crypt encrypt = new _050Plus.Crypt();
                             decrypt = encrypt.Decrypt(urlDec, strPrivateKey);
                             byte[] utf8decrypt = System.Text.Encoding.UTF8.GetBytes(decrypt);

@@ -246,9 +246,12 @@ public class SetupTests
         byte[] plain = Encoding.UTF8.GetBytes(Normal + "%" + DateTime.Now.ToString("yyyyMMddHHmm") + "%" + Password);
         string info = Convert.ToBase64String(aes.CreateEncryptor().TransformFinalBlock(plain, 0, plain.Length));
         app.CloseDialogs();
-        app.UI(() => app.Main.StartupNextInstance(new object[] { new[] { "com050voip://initset/?info=" + Uri.EscapeDataString(info) } }));
+        // A link that is not base64 opens the form with the fields empty.
+        app.UI(() => app.Main.StartupNextInstance(new object[] { new[] { "com050voip://initset/?info=not-base64!" } }));
         SettingsDefault form = Page<SettingsDefault>(app);
         Control tel = Named(app, form, "tbTelNumber"), pw = Named(app, form, "tbPassword");
+        Assert.True(AppFixture.WaitUntil(() => app.UI(() => tel.Text == "" && pw.Text == "")));
+        app.UI(() => app.Main.StartupNextInstance(new object[] { new[] { "com050voip://initset/?info=" + Uri.EscapeDataString(info) } }));
         Assert.True(AppFixture.WaitUntil(() => app.UI(() => tel.Text == Normal && pw.Text == Password)));
         Click(app, form, "btnSettingStart");
         Click(app, Page<SettingsDefaultCaution>(app), "btnAgree");
