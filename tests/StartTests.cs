@@ -141,9 +141,11 @@ public class StartTests
     {
         Registered();
         Label label = Child<Label>(app, ShowKeypad(), "lblRegister");
-        CallControl.GetInstance().Stop();
-        // The failure text shows for 2 s, then the plain unregistered text.
-        Assert.True(AppFixture.WaitUntil(() => !MainForm.bRegistered && app.UI(() => label.Text) != S("STR_S1_1_4")));
+        // A gateway that stops answering: the engine reports WAIT_RETRY (RETRY_NEW, 408). The
+        // failure text shows for 2 s, then the plain unregistered text.
+        Ring("drop");
+        Assert.True(AppFixture.WaitUntil(() => app.UI(() => label.Text) == S("STR_S1_1_6") + "(408)"));
+        Assert.True(AppFixture.WaitUntil(() => !MainForm.bRegistered && app.UI(() => label.Text) == S("STR_S1_1_3")));
         Registered();
         Assert.True(AppFixture.WaitUntil(() => app.UI(() => label.Text) == S("STR_S1_1_4")));
     }

@@ -1,7 +1,8 @@
 /* Stands in for CallControlLib.dll, the native SIP/RTP call engine driven by src/CallControl.cs.
    No sound or network: registration and calls are simulated, callbacks come from our own thread.
    Incoming call: a UDP datagram with the caller's number to 127.0.0.1:$CALLCONTROL_STUB_PORT;
-   a second datagram while it rings cancels it. */
+   a second datagram while it rings cancels it. The datagram "drop" reports the registration as
+   lost, as a gateway that stops answering would. */
 #include <pthread.h>
 #include <stdint.h>
 #include <stdio.h>
@@ -110,7 +111,8 @@ static void *worker(void *arg)
     return arg;
 }
 
-/* Incoming calls from outside: datagram = caller's number; a second one while ringing = cancel. */
+/* Incoming calls from outside: datagram = caller's number; a second one while ringing = cancel;
+   "drop" = registration lost (WAIT_RETRY, RETRY_NEW, 408). */
 static void *listener(void *arg)
 {
     int s = (int)(intptr_t)arg;
@@ -121,7 +123,9 @@ static void *listener(void *arg)
         while (n > 0 && (unsigned char)buf[n - 1] <= ' ') n--;
         buf[n] = 0;
         pthread_mutex_lock(&mu);
-        if (inited && cstate == CS_IN) {
+        if (!strcmp(buf, "drop")) {
+            if (inited && started) { drop(0); post(0, REG_EXPIRED, NULL, 1, 408, 0); }
+        } else if (inited && cstate == CS_IN) {
             drop(1);
             post(1, EV_REJECTED, number, CAUSE_NORMAL, 487, 0);
             cstate = CS_IDLE;
