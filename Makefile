@@ -34,7 +34,8 @@ test: build
 	mkdir -p $(TESTHOME)/.mono/registry/CurrentUser/software/microsoft/windows/currentversion/run
 	mkdir -p /etc/mono/registry/LocalMachine/software/microsoft/windows/currentversion/uninstall
 	cp stubs/debug_config.txt $(TESTOUT)/
-	HOME=$(TESTHOME) DOTNET_CLI_HOME=$(HOME) MONO_IOMAP=all CALLCONTROL_STUB_PORT=15060 xvfb-run -a dotnet test tests --no-build
+	HOME=$(TESTHOME) DOTNET_CLI_HOME=$(HOME) MONO_IOMAP=all CALLCONTROL_STUB_PORT=15060 xvfb-run -a dotnet test tests --no-build; \
+	rc=$$?; kill $$(cat $(TESTHOME)/AccountServer.pid) 2>/dev/null; exit $$rc
 
 run: build
 	./stubs/run.sh $(ARGS)

@@ -31,6 +31,8 @@ public class AppFixture : IDisposable
         server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + ServerPort) { UseShellExecute = false, RedirectStandardOutput = true });
         server.OutputDataReceived += (s, e) => { lock (serverOutput) serverOutput.AppendLine(e.Data); };
         server.BeginOutputReadLine();
+        // The test command ends the server by this file: the test host may exit without ProcessExit.
+        File.WriteAllText(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "AccountServer.pid"), server.Id.ToString());
         AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { server.Kill(); } catch (InvalidOperationException) { } };
         Assert.True(WaitUntil(() => { try { using (new TcpClient("127.0.0.1", ServerPort)) return true; } catch (SocketException) { return false; } }, 20000), "account server did not start");
         // Another server on the port would answer from its own state.
