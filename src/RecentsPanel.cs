@@ -525,8 +525,12 @@ namespace _050Plus
 		private void OnLayout(object sender, LayoutEventArgs e)
 		{
 			// wBar 0 is SB_HORZ, so the horizontal bar is hidden on every layout and only vertical
-			// scrolling remains.
-			ShowScrollBar(((Control)sender).Handle, 0, 0);
+			// scrolling remains. Not before the window exists: reading Handle in the first layout,
+			// before the panel has a parent, makes the window outside the screen it belongs to.
+			if (((Control)sender).IsHandleCreated)
+			{
+				ShowScrollBar(((Control)sender).Handle, 0, 0);
+			}
 		}
 
 		protected override void Dispose(bool disposing)
