@@ -259,7 +259,7 @@ public class ContactsTests
         RecentsDetail detail = Wait(() => app.Find<RecentsDetail>(recents));
         Tap(detail, "btnAdd");
         ContactsEdit edit = Wait(() => app.Find<ContactsEdit>(recents));
-        Assert.EndsWith("0312341111", app.UI(() => Named<ContactsEditItem>(edit, "editPhone1").getValue()));
+        Assert.Equal("0312341111", app.UI(() => Named<ContactsEditItem>(edit, "editPhone1").getValue()));
         Type(edit, "textFamilyName", "Recnew");
         Tap(edit, "btnOk");
         Assert.True(AppFixture.WaitUntil(() => dc.getNameFromNumber("0312341111") == "Recnew "));

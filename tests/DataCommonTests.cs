@@ -239,10 +239,10 @@ public class DataCommonTests : IDisposable
     }
 
     [Theory]
-    [InlineData("09012345678", 1, "18609012345678", 0)]
-    [InlineData("09012345678", 0, "18409012345678", 1)]
-    [InlineData("18409012345678", 1, "18409012345678", 1)]
-    [InlineData("0120123456", 1, "1860120123456", 0)]
+    [InlineData("09012345678", 1, "09012345678", 0)]
+    [InlineData("09012345678", 0, "09012345678", 1)]
+    [InlineData("18409012345678", 1, "09012345678", 1)]
+    [InlineData("18609012345678", 0, "09012345678", 0)]
     public void NumberMadeIntoUserPart(string number, int beAnonymous, string userPart, int anonymous)
     {
         int isAnonymous = -1;

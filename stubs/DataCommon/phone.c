@@ -117,17 +117,16 @@ int DCPhoneNormalizeNumber(const char *in, char *out, int n)
     return canon(in, c, sizeof c) < 0 ? DC_PARAM : put(out, n, c);
 }
 
-/* User part = 184 (hide) or 186 (show) + number. An explicit prefix wins; otherwise beAnonymous decides,
-   which callers set to 1 for "show caller id" (MainForm.editCallNumber). */
+/* User part = the number itself: a 184 (hide) or 186 (show) the user typed is taken off and decides
+   isAnonymous; otherwise beAnonymous does, which callers set to 1 for "show caller id"
+   (MainForm.editCallNumber). The privacy travels apart, to the engine. */
 int DCPhoneMakeUserPart(const char *in, int beAnonymous, int *isAnonymous, char *out, unsigned len)
 {
-    char c[128], o[140];
+    char c[128];
     if (canon(in, c, sizeof c) < 0) return DC_PARAM;
     const char *k = unprefix(c);
-    int anon = k != c ? c[2] == '4' : !beAnonymous;
-    if (isAnonymous) *isAnonymous = anon;
-    snprintf(o, sizeof o, "%s%s", anon ? "184" : "186", k);
-    return put(out, (int)len, o);
+    if (isAnonymous) *isAnonymous = k != c ? c[2] == '4' : !beAnonymous;
+    return put(out, (int)len, k);
 }
 
 /* Domestic numbers of the right length (11 digits for 050/070/080/090/020/060 and 0800, else 10) and 010 international. */
