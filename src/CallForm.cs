@@ -496,6 +496,8 @@ namespace _050Plus
             foreach (Button btn in new Button[] { btnMute, btnKeypad, btnAudio, btnContacts, btnHold, btnRecord })
             {
                 btn.BackgroundImage = image(btn.Name, isOn(btn));
+                // The caption shows the state too: the images alone may not.
+                if (btn != btnRecord) btn.ForeColor = isOn(btn) ? Color.Orange : Color.White;
             }
         }
 
@@ -604,14 +606,14 @@ namespace _050Plus
             pbRtpWarn.BackgroundImageLayout = ImageLayout.Stretch;
             pbRtpWarn.Visible = false;
             Controls.Add(pbRtpWarn);
-            btnMute = addButton(this, "call_btn_mute", "", 1, 270, 106, 68);
-            btnKeypad = addButton(this, "call_btn_keypad", "", 107, 270, 106, 68);
-            btnAudio = addButton(this, "call_btn_audio", "", 213, 270, 106, 68);
-            btnContacts = addButton(this, "call_btn_contacts", "", 1, 340, 106, 68);
-            btnHold = addButton(this, "call_btn_hold", "", 107, 340, 106, 68);
+            btnMute = addButton(this, "call_btn_mute", "Mute", 1, 270, 106, 68);
+            btnKeypad = addButton(this, "call_btn_keypad", "Keypad", 107, 270, 106, 68);
+            btnAudio = addButton(this, "call_btn_audio", "Audio", 213, 270, 106, 68);
+            btnContacts = addButton(this, "call_btn_contacts", "Contacts", 1, 340, 106, 68);
+            btnHold = addButton(this, "call_btn_hold", "Hold", 107, 340, 106, 68);
             btnRecord = addButton(this, "call_btn_none", "\u25CF", 213, 340, 106, 68);
             btnRecord.ForeColor = Color.Red;
-            btnHangup = addButton(this, "call_btn_hangup", "", 1, 414, 318, 70);
+            btnHangup = addButton(this, "call_btn_hangup", "End", 1, 414, 318, 70);
             AutoScaleMode = AutoScaleMode.None;
             BackColor = Color.Black;
             BackgroundImage = Resources.app_bacground_black;
