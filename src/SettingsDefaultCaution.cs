@@ -56,7 +56,7 @@ namespace _050Plus
                 Settings.getInstance().showDefaultStart();
                 return;
             }
-            showPage(new SettingsDefaultStart(strTelNumber, strPassword, onInitializeFinished, onMoveToSettings));
+            SetupPage.ShowPage(this, new SettingsDefaultStart(strTelNumber, strPassword, onInitializeFinished, onMoveToSettings));
         }
 
         private void OnButtonClick(object sender, EventArgs e)
@@ -85,7 +85,7 @@ namespace _050Plus
             {
                 Settings2StepInvoking invoking = new Settings2StepInvoking(MainForm.strElemAuthContactNm, strTelNumber, strPassword, OnsiteKasukonMessageParser.ElemAuthTrigger.Initialize);
                 invoking.setDelegate(onElemAuthStatus);
-                showPage(invoking);
+                SetupPage.ShowPage(this, invoking);
             }
             else if (userAppState == OnsiteKasukonMessageParser.USER_STATE_TEMP_PASSWORD_AUTHENTICATION_COMPLETED || userAppState == OnsiteKasukonMessageParser.USER_STATE_TEMP_PASSWORD_APPLIED_COMPLETED)
             {
@@ -97,7 +97,7 @@ namespace _050Plus
             {
                 // Under this page SettingsChangePassword sends the forced change.
                 SettingsChangePassword change = new SettingsChangePassword(onMoveToSettings, onMoveToSettings, onPasswordChanged);
-                showPage(change);
+                SetupPage.ShowPage(this, change);
                 change.showForceMessage();
             }
             else if (userAppState == OnsiteKasukonMessageParser.USER_STATE_REAL_PASSWORD_AUTHENTICATION_COMPLETED)
@@ -152,13 +152,6 @@ namespace _050Plus
             Hide();
             if (onMoveToSettingsDelegate != null) onMoveToSettingsDelegate();
         }
-
-        private void showPage(UserControl page)
-        {
-            Controls.Add(page);
-            page.Show();
-            page.BringToFront();
-        }
     }
 
     /// <summary>
@@ -183,6 +176,14 @@ namespace _050Plus
             page.Controls.Add(content);
             page.Controls.Add(header);
             return content;
+        }
+
+        /// <summary>Shows a following page on top of the one that opens it.</summary>
+        public static void ShowPage(UserControl parent, UserControl page)
+        {
+            parent.Controls.Add(page);
+            page.Show();
+            page.BringToFront();
         }
 
         public static Label AddLabel(Control parent, string key, int x, int y, int w, int h)

@@ -76,7 +76,7 @@ namespace _050Plus
                 {
                     SettingsSignupWait wait = new SettingsSignupWait(strTelNumber, strPassword);
                     wait.SetDelegate(onConfirmed, onMoveToSettings);
-                    showPage(wait);
+                    SetupPage.ShowPage(this, wait);
                 }
                 else if (OnsiteKasukonErrorMessage.IsCommonOnsiteResponseCode(result.resCd))
                 {
@@ -84,7 +84,7 @@ namespace _050Plus
                 }
                 else
                 {
-                    showPage(new SettingsSignupFail());
+                    SetupPage.ShowPage(this, new SettingsSignupFail());
                 }
             });
         }
@@ -99,13 +99,6 @@ namespace _050Plus
         {
             Hide();
             if (onMoveToSettingsDelegate != null) onMoveToSettingsDelegate();
-        }
-
-        private void showPage(UserControl page)
-        {
-            Controls.Add(page);
-            page.Show();
-            page.BringToFront();
         }
     }
 }
