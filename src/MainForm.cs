@@ -2395,6 +2395,7 @@ namespace _050Plus
                 bEndflg = true;    // アプリケーション終了フラグをONにする
                 AppEnd_Sequence();
 
+                notifyIcon1.Visible = false;
                 System.Windows.Forms.Application.Exit();
             }
             catch (InvalidOperationException g)
