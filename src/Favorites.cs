@@ -260,47 +260,7 @@ namespace _050Plus {
 
 
         private void OnSelectedContactInfo(string strTelNum, int id) {
-            string strSetCharFullByte = MainForm.editCharacterByte(strTelNum);
-
-            //Register Check
-            if (MainForm.bRegistered == false) {
-                Log.Trace("OnSelectedContactInfo : Register Check NG");
-                return;
-            }
-
-            //Call number Check
-            string str = MainForm.editCallNumber(strSetCharFullByte);
-            // An empty or null dialable number is dropped silently. A number that fails
-            // CheckCallNumber shows an error instead.
-            if ((str == null) || (str.Length == 0)) {
-                Log.Trace("OnSelectedContactInfo : editCallNumber Check NG");
-                return;
-            }
-
-            if (!MainForm.CheckCallNumber(str)) {
-                MainForm.ErrorDialog(EJGetString.getString("STR_S5_1_4"), 0);
-                return;
-            }
-
-            // The main window is hidden while the modal call window runs in its place. Afterwards
-            // the main window reopens where the call window was last placed.
-            formMain.Hide();
-            CallForm callForm = new CallForm(strSetCharFullByte, CallForm.CallAction.Outgoing, str, id);
-
-            callForm.setCallInstance(callForm);
-
-            callForm.StartPosition = FormStartPosition.Manual;
-            callForm.Location = formMain.Location;
-            callForm.ShowDialog();
-
-            formMain.SetCallControlDelegate();
-            formMain.TopLevel = true;
-
-            formMain.Show();
-            formMain.WindowState = FormWindowState.Minimized;
-            formMain.WindowState = FormWindowState.Normal;
-            formMain.StartPosition = FormStartPosition.Manual;
-            formMain.Location = callForm.Location;
+            formMain.OutgoingCall(strTelNum, id);
             this.Refresh();
 
         }

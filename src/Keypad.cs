@@ -76,50 +76,6 @@ namespace _050Plus
         }
 
         /// <summary>
-        /// Places the call the way Favorites does: registered, dialable, approved, then the modal
-        /// call window in the main window's place.
-        /// </summary>
-        private void call()
-        {
-            MainForm formMain = (MainForm)FindForm();
-            string strSetCharFullByte = MainForm.editCharacterByte(tbNumber.Text);
-
-            if (MainForm.bRegistered == false)
-            {
-                Log.Trace("Keypad call : Register Check NG");
-                return;
-            }
-
-            string str = MainForm.editCallNumber(strSetCharFullByte);
-            if ((str == null) || (str.Length == 0))
-            {
-                Log.Trace("Keypad call : editCallNumber Check NG");
-                return;
-            }
-
-            if (!MainForm.CheckCallNumber(str))
-            {
-                MainForm.ErrorDialog(EJGetString.getString("STR_S5_1_4"), 0);
-                return;
-            }
-
-            formMain.Hide();
-            CallForm callForm = new CallForm(strSetCharFullByte, CallForm.CallAction.Outgoing, str, contactId);
-            callForm.setCallInstance(callForm);
-            callForm.StartPosition = FormStartPosition.Manual;
-            callForm.Location = formMain.Location;
-            callForm.ShowDialog();
-
-            formMain.SetCallControlDelegate();
-            formMain.TopLevel = true;
-            formMain.Show();
-            formMain.WindowState = FormWindowState.Minimized;
-            formMain.WindowState = FormWindowState.Normal;
-            formMain.StartPosition = FormStartPosition.Manual;
-            formMain.Location = callForm.Location;
-        }
-
-        /// <summary>
         /// Plays 100 ms of the key's DTMF tone when the keypad tone is on.
         /// </summary>
         private void playTone(char key)
@@ -164,7 +120,7 @@ namespace _050Plus
             Button btn = (Button)sender;
             if (btn == btnCall)
             {
-                call();
+                ((MainForm)FindForm()).OutgoingCall(tbNumber.Text, contactId);
                 return;
             }
             if (btn == btnDelete)
@@ -185,7 +141,7 @@ namespace _050Plus
             if (e.KeyChar == '\r')
             {
                 e.Handled = true;
-                call();
+                ((MainForm)FindForm()).OutgoingCall(tbNumber.Text, contactId);
             }
             else if (!char.IsControl(e.KeyChar))
             {

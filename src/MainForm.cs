@@ -627,6 +627,58 @@ namespace _050Plus
         }
 
         /// <summary>
+        /// Places an outgoing call from Favorites or the keypad: registered, dialable and approved
+        /// numbers only, with id the contact's or -1.
+        /// </summary>
+        public void OutgoingCall(string strTelNum, int id)
+        {
+            string strSetCharFullByte = editCharacterByte(strTelNum);
+
+            //Register Check
+            if (bRegistered == false)
+            {
+                Log.Trace("OutgoingCall : Register Check NG");
+                return;
+            }
+
+            //Call number Check
+            string str = editCallNumber(strSetCharFullByte);
+            // An empty or null dialable number is dropped silently. A number that fails
+            // CheckCallNumber shows an error instead.
+            if ((str == null) || (str.Length == 0))
+            {
+                Log.Trace("OutgoingCall : editCallNumber Check NG");
+                return;
+            }
+
+            if (!CheckCallNumber(str))
+            {
+                ErrorDialog(EJGetString.getString("STR_S5_1_4"), 0);
+                return;
+            }
+
+            // The main window is hidden while the modal call window runs in its place. Afterwards
+            // the main window reopens where the call window was last placed.
+            this.Hide();
+            CallForm callForm = new CallForm(strSetCharFullByte, CallForm.CallAction.Outgoing, str, id);
+
+            callForm.setCallInstance(callForm);
+
+            callForm.StartPosition = FormStartPosition.Manual;
+            callForm.Location = Location;
+            callForm.ShowDialog();
+
+            SetCallControlDelegate();
+            TopLevel = true;
+
+            this.Show();
+            WindowState = FormWindowState.Minimized;
+            WindowState = FormWindowState.Normal;
+            StartPosition = FormStartPosition.Manual;
+            Location = callForm.Location;
+        }
+
+        /// <summary>
         /// keypad用の電話番号を設定する
         /// </summary>
         /// <param name="number">電話番号</param>
