@@ -33,7 +33,6 @@ namespace _050Plus
             Testcall,
         }
 
-        private const string KEYS = "123456789*0#";
         private const int REJECT_BUSY = 486;
 
         public static CallState mCallState = CallState.Idle;
@@ -529,15 +528,7 @@ namespace _050Plus
 
         private void Button_Paint(object sender, PaintEventArgs e)
         {
-            Button btn = (Button)sender;
-            e.Graphics.DrawImage(btn.BackgroundImage, btn.ClientRectangle);
-            StringFormat drawFormat = new StringFormat();
-            drawFormat.Alignment = StringAlignment.Center;
-            drawFormat.LineAlignment = StringAlignment.Center;
-            Brush drawBrush = new SolidBrush(btn.ForeColor);
-            Font btnFont = new Font("MS UI Gothic", 22f, GraphicsUnit.Pixel);
-            e.Graphics.DrawString(btn.Text, btnFont, drawBrush, btn.ClientRectangle, drawFormat);
-            drawBrush.Dispose();
+            Keypad.paintButton((Button)sender, e.Graphics, 22f);
         }
 
         private Button addButton(Control parent, string name, string text, int x, int y, int w, int h)
@@ -590,10 +581,9 @@ namespace _050Plus
             lblDtmf.Font = new Font("MS UI Gothic", 24f, GraphicsUnit.Pixel);
             lblDtmf.ForeColor = Color.White;
             pnlDtmf.Controls.Add(lblDtmf);
-            for (int i = 0; i < KEYS.Length; i++)
+            for (int i = 0; i < Keypad.KEYS.Length; i++)
             {
-                string key = KEYS[i] == '*' ? "asterisk" : (KEYS[i] == '#' ? "sharp" : "number" + KEYS[i]);
-                addButton(pnlDtmf, "call_btn_" + key, KEYS.Substring(i, 1), 1 + i % 3 * 106, 42 + i / 3 * 55, 106, 54);
+                addButton(pnlDtmf, "call_btn_" + Keypad.keyName(i), Keypad.KEYS.Substring(i, 1), 1 + i % 3 * 106, 42 + i / 3 * 55, 106, 54);
             }
             Controls.Add(pnlDtmf);
             lblName = addLabel("lblName", 30, 40, 24f);

@@ -13,7 +13,8 @@ namespace _050Plus
     /// </summary>
     public class Keypad : UserControl
     {
-        private const string KEYS = "123456789*0#";
+        // The keys, also of the call window's DTMF pad.
+        internal const string KEYS = "123456789*0#";
         // DTMF row and column frequencies [Hz] of the keys above, for the key tone.
         private static readonly int[] ROW_HZ = { 697, 770, 852, 941 };
         private static readonly int[] COL_HZ = { 1209, 1336, 1477 };
@@ -183,15 +184,30 @@ namespace _050Plus
 
         private void Button_Paint(object sender, PaintEventArgs e)
         {
-            Button btn = (Button)sender;
-            e.Graphics.DrawImage(btn.BackgroundImage, btn.ClientRectangle);
+            paintButton((Button)sender, e.Graphics, 24f);
+        }
+
+        /// <summary>
+        /// Draws a key of this pad or of the call window: its image, and its text centred at size px.
+        /// </summary>
+        internal static void paintButton(Button btn, Graphics g, float size)
+        {
+            g.DrawImage(btn.BackgroundImage, btn.ClientRectangle);
             StringFormat drawFormat = new StringFormat();
             drawFormat.Alignment = StringAlignment.Center;
             drawFormat.LineAlignment = StringAlignment.Center;
             Brush drawBrush = new SolidBrush(btn.ForeColor);
-            Font btnFont = new Font("MS UI Gothic", 24f, GraphicsUnit.Pixel);
-            e.Graphics.DrawString(btn.Text, btnFont, drawBrush, btn.ClientRectangle, drawFormat);
+            Font btnFont = new Font("MS UI Gothic", size, GraphicsUnit.Pixel);
+            g.DrawString(btn.Text, btnFont, drawBrush, btn.ClientRectangle, drawFormat);
             drawBrush.Dispose();
+        }
+
+        /// <summary>
+        /// The image name part of key i of KEYS: number0-number9, asterisk, sharp.
+        /// </summary>
+        internal static string keyName(int i)
+        {
+            return KEYS[i] == '*' ? "asterisk" : (KEYS[i] == '#' ? "sharp" : "number" + KEYS[i]);
         }
 
         private Button addButton(string name, string text, int x, int y)
@@ -245,8 +261,7 @@ namespace _050Plus
             tbNumber.TextChanged += new EventHandler(OnNumberChanged);
             for (int i = 0; i < KEYS.Length; i++)
             {
-                string key = KEYS[i] == '*' ? "asterisk" : (KEYS[i] == '#' ? "sharp" : "number" + KEYS[i]);
-                addButton("keypad_btn_" + key, KEYS.Substring(i, 1), 1 + i % 3 * 106, 96 + i / 3 * 72);
+                addButton("keypad_btn_" + keyName(i), KEYS.Substring(i, 1), 1 + i % 3 * 106, 96 + i / 3 * 72);
             }
             btnCall = addButton("keypad_btn_outgoing", "\u2706", 107, 384);
             btnCall.Enabled = false;
