@@ -223,47 +223,19 @@ namespace _050Plus
 			}
 		}
 
-		private void OnButtonMouseDown(object sender, MouseEventArgs e)
-		{
-			if (e.Button != MouseButtons.Left)
-				return;
-			Button button = (Button)sender;
-			if (button.Name == "btnMenu")
-				button.BackgroundImage = Properties.Resources.header_btn_menu_on;
-			else if (button.Name == "btnAdd")
-				button.BackgroundImage = Properties.Resources.contacts_btn_add_on;
-			else if (button.Parent == panelMenu)
-				button.BackgroundImage = Properties.Resources.group_btn_footer_on;
-			else
-				button.BackgroundImage = Properties.Resources.header_btn_common_on;
-		}
-
-		private void OnButtonMouseUp(object sender, MouseEventArgs e)
-		{
-			Button button = (Button)sender;
-			if (button.Name == "btnMenu")
-				button.BackgroundImage = Properties.Resources.header_btn_menu;
-			else if (button.Name == "btnAdd")
-				button.BackgroundImage = Properties.Resources.contacts_btn_add;
-			else if (button.Parent == panelMenu)
-				button.BackgroundImage = Properties.Resources.group_btn_footer;
-			else
-				button.BackgroundImage = Properties.Resources.header_btn_common;
-		}
-
 		private void Button_Paint(object sender, PaintEventArgs e)
 		{
 			Button button = (Button)sender;
 			e.Graphics.DrawImage(button.BackgroundImage, button.ClientRectangle);
 			// The chosen group gets a frame.
-			if (button.Parent == panelGroup && (int)button.Tag == groupIndex)
+			if ((int)button.Tag == groupIndex)
 			{
 				e.Graphics.DrawRectangle(new Pen(Color.Red, 4), button.ClientRectangle);
 			}
 			StringFormat format = new StringFormat();
 			format.Alignment = StringAlignment.Center;
 			format.LineAlignment = StringAlignment.Center;
-			Brush brush = new SolidBrush(button.Enabled ? button.ForeColor : Color.Gray);
+			Brush brush = new SolidBrush(button.ForeColor);
 			Font font = new Font("MS UI Gothic", 14.5f, GraphicsUnit.Pixel);
 			e.Graphics.DrawString(button.Text, font, brush, button.ClientRectangle, format);
 			brush.Dispose();
@@ -285,30 +257,6 @@ namespace _050Plus
 		private System.Windows.Forms.Button btnGroupDelete;
 		private System.Windows.Forms.Button btnMenuCancel;
 
-		private Button newButton(string name, string text, Image image, Control parent, int x, int y, int width, int height)
-		{
-			Button button = new Button();
-			button.Name = name;
-			button.Text = text;
-			button.BackColor = Color.Transparent;
-			button.BackgroundImage = image;
-			button.FlatStyle = FlatStyle.Flat;
-			button.FlatAppearance.BorderSize = 0;
-			button.FlatAppearance.MouseDownBackColor = Color.Transparent;
-			button.FlatAppearance.MouseOverBackColor = Color.Transparent;
-			button.ForeColor = Color.White;
-			button.Location = new Point(x, y);
-			button.Size = new Size(width, height);
-			button.TabStop = false;
-			button.UseVisualStyleBackColor = false;
-			button.Click += OnButtonClick;
-			button.Paint += Button_Paint;
-			button.MouseDown += OnButtonMouseDown;
-			button.MouseUp += OnButtonMouseUp;
-			parent.Controls.Add(button);
-			return button;
-		}
-
 		private void InitializeComponent()
 		{
 			this.pbHeader = new System.Windows.Forms.Panel();
@@ -326,8 +274,8 @@ namespace _050Plus
 			this.pbHeader.Location = new System.Drawing.Point(0, 0);
 			this.pbHeader.Name = "pbHeader";
 			this.pbHeader.Size = new System.Drawing.Size(320, 44);
-			this.btnBack = newButton("btnBack", EJGetString.getString("STR_S4_2A_2"), Properties.Resources.header_btn_common, pbHeader, 5, 7, 80, 30);
-			this.btnMenu = newButton("btnMenu", "", Properties.Resources.header_btn_menu, pbHeader, 270, 7, 45, 30);
+			this.btnBack = SetupPage.AddButton(pbHeader, "btnBack", "STR_S4_2A_2", Properties.Resources.header_btn_common, Properties.Resources.header_btn_common_on, 5, 7, 80, 30, OnButtonClick);
+			this.btnMenu = SetupPage.AddButton(pbHeader, "btnMenu", "", Properties.Resources.header_btn_menu, Properties.Resources.header_btn_menu_on, 270, 7, 45, 30, OnButtonClick);
 			this.labelHeader.BackColor = System.Drawing.Color.Transparent;
 			this.labelHeader.Font = new System.Drawing.Font("MS UI Gothic", 16F, System.Drawing.GraphicsUnit.Pixel);
 			this.labelHeader.ForeColor = System.Drawing.Color.White;
@@ -363,7 +311,7 @@ namespace _050Plus
 			this.pbFooter.Location = new System.Drawing.Point(0, 450);
 			this.pbFooter.Name = "pbFooter";
 			this.pbFooter.Size = new System.Drawing.Size(320, 40);
-			this.btnAdd = newButton("btnAdd", "", Properties.Resources.contacts_btn_add, pbFooter, 275, 5, 40, 30);
+			this.btnAdd = SetupPage.AddButton(pbFooter, "btnAdd", "", Properties.Resources.contacts_btn_add, Properties.Resources.contacts_btn_add_on, 275, 5, 40, 30, OnButtonClick);
 			// 
 			// panelMenu
 			// 
@@ -372,12 +320,12 @@ namespace _050Plus
 			this.panelMenu.Location = new System.Drawing.Point(0, 250);
 			this.panelMenu.Name = "panelMenu";
 			this.panelMenu.Size = new System.Drawing.Size(320, 240);
-			this.btnGroupAdd = newButton("btnGroupAdd", EJGetString.getString("STR_S4_2B_1"), Properties.Resources.group_btn_footer, panelMenu, 10, 4, 300, 36);
-			this.btnGroupEdit = newButton("btnGroupEdit", EJGetString.getString("STR_S4_2B_2"), Properties.Resources.group_btn_footer, panelMenu, 10, 43, 300, 36);
-			this.btnGroupNone = newButton("btnGroupNone", EJGetString.getString("STR_S4_2B_3"), Properties.Resources.group_btn_footer, panelMenu, 10, 82, 300, 36);
-			this.btnGroupColor = newButton("btnGroupColor", EJGetString.getString("STR_S4_2B_4"), Properties.Resources.group_btn_footer, panelMenu, 10, 121, 300, 36);
-			this.btnGroupDelete = newButton("btnGroupDelete", EJGetString.getString("STR_S4_2B_5"), Properties.Resources.group_btn_footer, panelMenu, 10, 160, 300, 36);
-			this.btnMenuCancel = newButton("btnMenuCancel", EJGetString.getString("STR_S4_2B_6"), Properties.Resources.group_btn_footer, panelMenu, 10, 199, 300, 36);
+			this.btnGroupAdd = SetupPage.AddButton(panelMenu, "btnGroupAdd", "STR_S4_2B_1", Properties.Resources.group_btn_footer, Properties.Resources.group_btn_footer_on, 10, 4, 300, 36, OnButtonClick);
+			this.btnGroupEdit = SetupPage.AddButton(panelMenu, "btnGroupEdit", "STR_S4_2B_2", Properties.Resources.group_btn_footer, Properties.Resources.group_btn_footer_on, 10, 43, 300, 36, OnButtonClick);
+			this.btnGroupNone = SetupPage.AddButton(panelMenu, "btnGroupNone", "STR_S4_2B_3", Properties.Resources.group_btn_footer, Properties.Resources.group_btn_footer_on, 10, 82, 300, 36, OnButtonClick);
+			this.btnGroupColor = SetupPage.AddButton(panelMenu, "btnGroupColor", "STR_S4_2B_4", Properties.Resources.group_btn_footer, Properties.Resources.group_btn_footer_on, 10, 121, 300, 36, OnButtonClick);
+			this.btnGroupDelete = SetupPage.AddButton(panelMenu, "btnGroupDelete", "STR_S4_2B_5", Properties.Resources.group_btn_footer, Properties.Resources.group_btn_footer_on, 10, 160, 300, 36, OnButtonClick);
+			this.btnMenuCancel = SetupPage.AddButton(panelMenu, "btnMenuCancel", "STR_S4_2B_6", Properties.Resources.group_btn_footer, Properties.Resources.group_btn_footer_on, 10, 199, 300, 36, OnButtonClick);
 			// 
 			// ContactsGroup
 			// 
