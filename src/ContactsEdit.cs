@@ -1380,14 +1380,14 @@ namespace _050Plus
                 if (originalWidth > originalHeight)
                 {
                     resizeHeight = 64;
-                    resizeWidth = originalWidth * (64.0 / originalHeight);
+                    resizeWidth = originalWidth * 64.0 / originalHeight;
                     locationY = 0;
                     locationX = ((int)resizeWidth) / 2 - 32;
                 }
                 else
                 {
                     resizeWidth = 64;
-                    resizeHeight = originalHeight * (64.0 / originalWidth);
+                    resizeHeight = originalHeight * 64.0 / originalWidth;
                     locationX = 0;
                     locationY = ((int)resizeHeight) / 2 - 32;
                 }
