@@ -226,15 +226,15 @@ namespace _050Plus
         }
 
         /// <summary>
-        /// Returns true only for ids that have an entry in change, including entries reverted to
-        /// None. check is true only for Join.
+        /// Returns true only for ids whose entry in change is Join or Leave. check is true only
+        /// for Join.
         /// </summary>
         public Boolean isListChecked(int id, out Boolean check)
         {
             Boolean ret = false;
             check = false;
 
-            if (change != null && change.ContainsKey(id))
+            if (change != null && change.ContainsKey(id) && change[id] != ChangeStatus.None)
             {
                 ret = true;
                 if (change[id] == ChangeStatus.Join)
