@@ -264,6 +264,7 @@ namespace _050Plus
 
 			// The first two pages go into slots 1 and 2. Slot 0 is for a page above, which
 			// panelMove loads when scrolling up.
+			panels[0] = null;
 			panels[1] = getContactPanel(start, out end, "");
 			startIndexList[1] = start;
 			endIndexList[1] = end;
@@ -331,6 +332,7 @@ namespace _050Plus
 			int start = 0;
 			int end = -1;
 
+			panels[0] = null;
 			panels[1] = getContactPanel(start, out end, "");
 			startIndexList[1] = start;
 			endIndexList[1] = end;
@@ -521,6 +523,7 @@ namespace _050Plus
 			int start = 0;
 			int end = -1;
 
+			searchPanels[0] = null;
 			searchPanels[1] = getContactPanel(start, out end, searchWord);
 			searchStartIndexList[1] = start;
 			searchEndIndexList[1] = end;
@@ -2293,7 +2296,7 @@ namespace _050Plus
 					// the same amount to keep the view still.
 					position -= panel.Height;
 					startIndexList[0] = start;
-					endIndexList[0] = start;
+					endIndexList[0] = end;
 					panels[0] = panel;
 					try
 					{
@@ -2361,6 +2364,7 @@ namespace _050Plus
 				for (int i = 0; i < 3; i++)
 				{
 					panelList.Controls.Remove(panels[i]);
+					controlRelease(panels[i]);
 					panels[i] = getContactPanel(start, out end, "");
 					if (panels[i].Controls.Count > 0)
 					{
@@ -2481,7 +2485,7 @@ namespace _050Plus
 					}
 					position -= panel.Height;
 					searchStartIndexList[0] = start;
-					searchEndIndexList[0] = start;
+					searchEndIndexList[0] = end;
 					searchPanels[0] = panel;
 					try
 					{
