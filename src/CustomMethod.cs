@@ -15,7 +15,7 @@ namespace _050Plus
         public static IEnumerable<T> GetChildControls<T>(this Control control) where T : Control
         {
             var controls = control.Controls.OfType<T>();
-            return controls.SelectMany(c => c.GetChildControls<T>()).Concat(controls);
+            return control.Controls.Cast<Control>().SelectMany(c => c.GetChildControls<T>()).Concat(controls);
         }
     }
 }
