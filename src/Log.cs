@@ -366,8 +366,8 @@ namespace _050Plus {
             
             for (int i = 0; i < args.Length; i++) {
                 // Only the {n} markers that match an argument are replaced; format items such as
-                // {0:X} and stray braces stay as written. A null argument throws here.
-                format = format.Replace("{" + i.ToString() + "}", args[i].ToString());
+                // {0:X} and stray braces stay as written. A null argument is written as an empty string.
+                format = format.Replace("{" + i.ToString() + "}", Convert.ToString(args[i]));
             }
 
             string str = "APL  " + time.ToString("HH:mm:ss ")  + format + "\n";
