@@ -788,10 +788,15 @@ namespace _050Plus
                 response.Close();
             }
 
+            bool bTimedOutAbort = false;
             lock( this.objLock )
             {
                 this.bWaitForResponse = false;
+                bTimedOutAbort = this.bTimedOut;
+                this.bTimedOut = false;
             }
+
+            if ( bTimedOutAbort ) { return; }
 
             NotifyHTTPConnectionError( nHTTPErrorCode, bProtocolError );
         }
@@ -804,6 +809,7 @@ namespace _050Plus
             {
                 HttpWebRequest httpWebRequest = state as HttpWebRequest;
 
+                lock( this.objLock ) { this.bTimedOut = true; }
                 httpWebRequest.Abort();
                 this.NotifyHTTPConnectionError(ONSITE_KASUKON_RESULT_REQUEST_TIMEOUT);
             }
@@ -823,6 +829,7 @@ namespace _050Plus
                 {
                     this.bWaitForResponse = true;
                 }
+                this.bTimedOut = false;
             }
 
             int nHTTPErrorCode = ONSITE_KASUKON_RESULT_SUCCESS;
@@ -1112,6 +1119,7 @@ namespace _050Plus
             catch ( Exception e )
             {
                 Log.Error( System.Reflection.MethodBase.GetCurrentMethod().Name + " - HttpWebRequest.EndGetResponse - " + e.Message );
+                this.httpWebResponse = ( e is WebException ) ? ((WebException)e).Response as HttpWebResponse : null;
 
                 Type errType = e.GetType();
                 if ( errType == typeof(WebException) )
@@ -1142,8 +1150,9 @@ namespace _050Plus
             //  Check HTTPWebResponse StatusCode = OK
             if (httpWebResponse.StatusCode != HttpStatusCode.OK)
             {
+                this.FinishRequestWithError( (int)this.httpWebResponse.StatusCode, true, responseStream, this.httpWebResponse );
                 return;
-                // When it receives HTTP response code other than 200 OK, we do nothing. It is handled when it times out.
+                // When it receives HTTP response code other than 200 OK, the request ends with an error.
             }
             Encoding enc = null;
 
@@ -1883,6 +1892,30 @@ namespace _050Plus
                 case OnsiteKasukonAction.ConfirmUserStatus:
                     if (this.onConfirmUserStatus != null) { this.ProcessConfirmUserStatusResponse(null, nErrorCode); }
                     break;
+
+                case OnsiteKasukonAction.ForcePasswordChangeInfo:
+                    if ( this.onForcePasswordChangeInfo != null ) { this.ProcessonForcePasswordChangeInfoResponse( null, nErrorCode ); return; }
+                    break;
+
+                case OnsiteKasukonAction.BeginSMSAuthentication:
+                    if ( this.onBeginSMSAuthentication != null ) { this.ProcessBeginSMSAuthenticationResponse( null, nErrorCode ); return; }
+                    break;
+
+                case OnsiteKasukonAction.SMSAuthentication:
+                    if ( this.onSMSAuthentication != null ) { this.ProcessSMSAuthenticationResponse( null, nErrorCode ); return; }
+                    break;
+
+                case OnsiteKasukonAction.PhoneAuthentication:
+                    if ( this.onPhoneAuthentication != null ) { this.ProcessPhoneAuthenticationResponse( null, nErrorCode ); return; }
+                    break;
+
+                case OnsiteKasukonAction.PhoneAuthenticationStatus:
+                    if ( this.onPhoneAuthenticationStatus != null ) { this.ProcessPhoneAuthenticationStatusResponse( null, nErrorCode ); return; }
+                    break;
+
+                case OnsiteKasukonAction.UnsetElemAuthentication:
+                    if ( this.onUnsetElemAuthentication != null ) { this.ProcessUnsetElemAuthenticationResponse( null, nErrorCode ); return; }
+                    break;
             }
         }
 
@@ -1995,6 +2028,7 @@ namespace _050Plus
         //    Syncronize HTTP request
         private bool bWaitForResponse = false;
         private object objLock = new object();
+        private bool bTimedOut = false;
         private bool bIgnoreIgnoreCertErr = false;
 
         //    Change payment info link.
