@@ -194,7 +194,7 @@ namespace _050Plus
         {
             RecentsItem recentsItem = (RecentsItem)s;
             this.mainForm.setKeypadTelNumber(recentsItem.getId(), recentsItem.getNumber());
-            this.recentsId = this.getRecentsId(recentsItem.getIndex());
+            this.recentsId = this.viewRecv ? this.getRecentsId(recentsItem.getIndex()) : -1;
         }
 
         private void OnItemDelete(object s, EventArgs e)
@@ -206,7 +206,7 @@ namespace _050Plus
         {
             _ = this.recentsDetail.getNumber();
             this.mainForm.setKeypadTelNumber(this.recentsDetail.getId(), this.recentsDetail.getNumber());
-            this.recentsId = this.getRecentsId(this.recentsDetail.getIndex());
+            this.recentsId = this.viewRecv ? this.getRecentsId(this.recentsDetail.getIndex()) : -1;
         }
 
         /// <summary>

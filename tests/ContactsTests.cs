@@ -306,8 +306,20 @@ public class ContactsTests
         Tap(app.FindAll<Label>(missed).First());
         Assert.True(AppFixture.WaitUntil(() => KeypadShows("0312340302")));
         app.UI(() => app.Main.updateCallback());
-        Tab<Recents>(3);
+        recents = Tab<Recents>(3);
         Assert.Equal(1, RecentRow("0312340302").getCallback());
+
+        // A number taken from the sent list marks no received call as called back.
+        MissedCall("0312340303");
+        dc.setRecents(DateTime.Now.ToString("yyyy-MM-dd HH:mm"), DataCommon.DC_RECENTS_DIR.DC_RECENTS_DIR_SEND, DataCommon.DC_RECENTS_TYPE.DC_RECENTS_TYPE_TOLD, 0, "0312340304", 0, -1);
+        app.Main.setRecents();
+        int[] flags = app.FindAll<RecentsItem>(recents).Select(r => r.getCallback()).ToArray();
+        Tap(recents, "btnSend");
+        Tap(app.FindAll<Label>(RecentRow("0312340304")).First());
+        Assert.True(AppFixture.WaitUntil(() => KeypadShows("0312340304")));
+        app.UI(() => app.Main.updateCallback());
+        Tap(Tab<Recents>(3), "btnRecv");
+        Assert.Equal(flags, app.FindAll<RecentsItem>(recents).Select(r => r.getCallback()).ToArray());
     }
 
     [Fact]
