@@ -504,7 +504,9 @@ namespace _050Plus
 		/// </summary>
 		private void controlRelease(Control control)
 		{
-			foreach (Control item in control.Controls)
+			Control[] items = new Control[control.Controls.Count];
+			control.Controls.CopyTo(items, 0);
+			foreach (Control item in items)
 			{
 				if (item.Controls.Count > 0)
 				{
