@@ -355,7 +355,10 @@ namespace _050Plus
         private void settingsSignupWait_OnConfirmAuthenticationStatusSuccess()
         {
             MainForm.bControlLogin = false;
-            settingsSignup.Hide();
+            if (settingsSignup != null)
+            {
+                settingsSignup.Hide();
+            }
         }
 
         public void showIssueRealPassword()
