@@ -104,7 +104,8 @@ namespace _050Plus
                     // triggers just return to the parent.
                     if (this.authTrigger == OnsiteKasukonMessageParser.ElemAuthTrigger.parent_conf_app)
                     {
-                        onStatusDelegate(result);
+                        if (onStatusDelegate != null)
+                            onStatusDelegate(result);
                     }
                     else // 終了
                     {
@@ -117,8 +118,9 @@ namespace _050Plus
             {
                 this.Invoke((MethodInvoker)delegate
                 {
-                    // Success is always passed on, on the UI thread.
-                    onStatusDelegate(result);
+                    // Success is passed on to any set listener, on the UI thread.
+                    if (onStatusDelegate != null)
+                        onStatusDelegate(result);
                 });
             }
         }
