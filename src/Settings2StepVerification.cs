@@ -111,7 +111,7 @@ namespace _050Plus
         {
             // Routing is by control Name, so renaming a button in the designer silently stops its
             // action.
-            string name = ((Button)sender).Name;
+            string name = ((Control)sender).Name;
 
             // The parent must be SettingsManagement, otherwise this cast throws.
             if (name == "btnSettings")
