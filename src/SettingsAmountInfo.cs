@@ -145,11 +145,10 @@ namespace _050Plus {
 			try {
 				lblCount.Text = string.Format( EJGetString.getString( "STR_S6_3_4" ), messageCnt );
 
-				// sendTime is in seconds: 3725 gives "01:02:05", which is split into hours,
-				// minutes and seconds. From one day up TimeSpan prints "d.hh:mm:ss", so 90000
-				// gives "1.01:00:00" and the first part carries the days.
+				// sendTime is in seconds: 3725 gives "01:02:05", split into hours, minutes and
+				// seconds. The hours are the total hours, so 90000 gives "25:00:00".
 				TimeSpan span = new TimeSpan( 0, 0, (int)sendTime );
-				string[] times = span.ToString().Split( ':' );
+				string[] times = { ( (long)span.TotalHours ).ToString( "00" ), span.Minutes.ToString( "00" ), span.Seconds.ToString( "00" ) };
 				lblCalls.Text = string.Format( EJGetString.getString( "STR_S6_3_6" ), times[0], times[1], times[2] );
 
 				// This divides by 100 and rounds up, so 250 shows 3, 200 shows 2 and 0 shows 0.

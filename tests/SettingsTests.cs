@@ -41,6 +41,13 @@ public class SettingsTests
         Label count = app.UI(() => (Label)page.Controls.Find("lblCount", true)[0]);
         Assert.Contains("1", app.UI(() => count.Text));
         Assert.Contains("3", app.UI(() => ((Label)page.Controls.Find("lblCharged", true)[0]).Text));
+
+        // From a day of calls up, the hours are the total hours: 25, not "1.01".
+        Assert.Equal(DataCommon.DC_RESULT.DC_RESULT_SUCCESSFUL, DataCommon.BillAccumulateCheck(0, 0, 90000));
+        page = OpenPage<SettingsAmountInfo>("btnAmountInfo");
+        uint calls = 0, seconds = 0, advantage = 0, total = 0;
+        DataCommon.BillGetCumulativeChecks(0, ref calls, ref seconds, ref advantage, ref total);
+        Assert.Contains(" " + seconds / 3600 + ":", app.UI(() => ((Label)page.Controls.Find("lblCalls", true)[0]).Text));
     }
 
     [Fact]
