@@ -312,9 +312,7 @@ namespace _050Plus
                 {
                     if (result.resCd == OnsiteKasukonMessageParser.RESPONSE_CODE_SUCCESS)
                     {
-                        if (this.InvokeRequired)
-                        {
-                            this.Invoke(new MethodInvoker(() =>
+                        MethodInvoker showCompletePage = new MethodInvoker(() =>
                             {
                                 // サービス利用停止が正常終了の場合は完了画面へ
                                 SettingsCancellationComplete completePage = new SettingsCancellationComplete();
@@ -325,7 +323,14 @@ namespace _050Plus
                                 this.Controls.Add(completePage);
                                 completePage.BringToFront();
                                 completePage.Show();
-                            }));
+                            });
+                        if (this.InvokeRequired)
+                        {
+                            this.Invoke(showCompletePage);
+                        }
+                        else
+                        {
+                            showCompletePage();
                         }
                     }
                 }
