@@ -71,6 +71,7 @@ namespace _050Plus
                 cbExpireMonth.SelectedIndex = int.Parse(strMonth) - 1;
                 cbExpireMonth.BeginUpdate();
                 cbExpireMonth.DropDownStyle = ComboBoxStyle.DropDownList;
+                cbExpireMonth.EndUpdate();
 
                 // Sixteen consecutive years starting with the current one: for year Y the items
                 // are Y through Y+15, and index 0 is Y.
@@ -83,6 +84,7 @@ namespace _050Plus
                 cbExpireYear.SelectedIndex = 0;
                 cbExpireYear.BeginUpdate();
                 cbExpireYear.DropDownStyle = ComboBoxStyle.DropDownList;
+                cbExpireYear.EndUpdate();
 
                 pnChangeCreditCardInfo.Show();
                 pnInquiryPayment.Hide();
@@ -247,7 +249,7 @@ namespace _050Plus
                 // Only E3014 with an errCd known to IsValidationError shows an inline message,
                 // built from the key "VALIDATION_ERROR_" + errCd + "_IF3_19". Other failures show
                 // nothing here.
-                if (result.resCd == "E3014" && IsValidationError(result.errCd))
+                if (result.resCd == "E3014" && (bool)this.Invoke(new Func<bool>(() => IsValidationError(result.errCd))))
                 {
                     this.Invoke(new MethodInvoker(delegate
                     {
