@@ -102,7 +102,7 @@ namespace _050Plus
                 strErrorResponseCode == STR_LIMIT_OF_MAIL_RESEND ||
                 strErrorResponseCode == STR_INCONSISTENCY_OF_MAIL_ADDRESS)
             {
-                lbTelNumberField.ForeColor = Color.Red;
+                this.Invoke(new MethodInvoker(() => lbTelNumberField.ForeColor = Color.Red));
                 return true;
             }
 
@@ -112,7 +112,7 @@ namespace _050Plus
                 strErrorResponseCode == STR_CONTACT_MAIL_ADDRESS_LENGTH ||
                 strErrorResponseCode == STR_CONTACT_MAIL_ADDRESS_MINUS)
             {
-                lbMailAddressField.ForeColor = Color.Red;
+                this.Invoke(new MethodInvoker(() => lbMailAddressField.ForeColor = Color.Red));
                 return true;
             }
 
@@ -133,7 +133,7 @@ namespace _050Plus
                 strErrorResponseCode == STR_CONTACT_MAIL_ADDRESS_LENGTH ||
                 strErrorResponseCode == STR_CONTACT_MAIL_ADDRESS_MINUS)
             {
-                lbMailAddressField.ForeColor = Color.Red;
+                this.Invoke(new MethodInvoker(() => lbMailAddressField.ForeColor = Color.Red));
                 return true;
             }
 
