@@ -306,7 +306,7 @@ namespace _050Plus
         {
             // パスワードを再取得して、認証をやりなおす
             EnterWaitGUI();
-            StringBuilder sbOnsitePassword = new StringBuilder(18 + 3);
+            StringBuilder sbOnsitePassword = new StringBuilder(32);
             DataCommon.getInstance().ConfigGetValue(DCSettingParameter.ONSITE_PASSWORD, sbOnsitePassword, sbOnsitePassword.Capacity);
             tbPassword.Text = sbOnsitePassword.ToString();
             LoginManagementMenu(MainForm.strMyNumber, tbPassword.Text);
