@@ -773,14 +773,17 @@ namespace _050Plus
 			}
 			else
 			{
-				// This is stored before the picker opens because onAddressSelected indexes into
-				// it.
-				searchAddressResult = result;
+				// This is stored only when an address is picked, because onAddressSelected indexes
+				// into it.
 				if (this.InvokeRequired)
 				{
 					this.Invoke(new MethodInvoker(() =>
 					{
-						SettingsSearchAddressResult attr = new SettingsSearchAddressResult(result, onAddressSelected);
+						SettingsSearchAddressResult attr = new SettingsSearchAddressResult(result, index =>
+						{
+							searchAddressResult = result;
+							onAddressSelected(index);
+						});
 						this.Controls.Add(attr);
 						attr.Show();
 						attr.BringToFront();
@@ -887,9 +890,9 @@ namespace _050Plus
 				{
 					// The local copy is refreshed from the edited fields so the screen matches
 					// what was saved.
-					this.UpdateUserInformation();
 					this.Invoke(new MethodInvoker(() =>
 					{
+						this.UpdateUserInformation();
 						CommonDialog dialog = new CommonDialog(EJGetString.getString("STR_S7_2_2"), EJGetString.getString("STR_S7_2"), "");
 						dialog.Owner = Program.GetMainForm();
 						dialog.ShowDialog();
