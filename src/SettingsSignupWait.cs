@@ -258,6 +258,11 @@ namespace _050Plus
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (this.timerConfirmAuthenState != null))
+            {
+                this.timerConfirmAuthenState.Dispose();
+                this.timerConfirmAuthenState = null;
+            }
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
