@@ -577,6 +577,7 @@ namespace _050Plus
                     {
                         strDev = "DefaultDevice";
                     }
+                    this.trackBar_Mic.Enabled = true;
                     ret = CallControl.GetInstance().SetPropertyString((int)CC_PROP.SOUNDDEVICE_IN, strDev);
 
                     if (ret != 0)
@@ -660,6 +661,7 @@ namespace _050Plus
                     {
                         strDev = "DefaultDevice";
                     }
+                    this.trackBar_Spk.Enabled = true;
                     ret = CallControl.GetInstance().SetPropertyString((int)CC_PROP.SOUNDDEVICE_OUT, strDev);
 
                     if (ret != 0)
