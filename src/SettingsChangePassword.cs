@@ -217,7 +217,7 @@ namespace _050Plus
                 // only when resCd is E3011. Example key: errCd "E0321" becomes
                 // "VALIDATION_ERROR_E0321_IF3_13".
                 if (result.resCd == "E3011"
-                    && IsValidationError(result.errCd))
+                    && (bool)this.Invoke(new Func<bool>(() => IsValidationError(result.errCd))))
                 {
                     this.Invoke(new MethodInvoker(() =>
                     {

@@ -136,7 +136,7 @@ namespace _050Plus
                 // The field error is shown only when E3008 comes with a detail code that
                 // IsValidationError accepts. The resource key is built from that code, so errCd
                 // "E0283" looks up "VALIDATION_ERROR_E0283_IF3_5".
-                if (result.resCd == "E3008" && IsValidationError(result.errCd))
+                if (result.resCd == "E3008" && (bool)this.Invoke(new Func<bool>(() => IsValidationError(result.errCd))))
                 {
                     Invoke((MethodInvoker)delegate
                     {

@@ -750,7 +750,7 @@ namespace _050Plus
 				}
 
 				// エラーコード
-				if ((result.resCd == "E3003") && IsValidationErrorIF1_5(result.errCd))
+				if ((result.resCd == "E3003") && (bool)this.Invoke(new Func<bool>(() => IsValidationErrorIF1_5(result.errCd))))
 				{
 					this.Invoke(new MethodInvoker(() =>
 						{
@@ -835,7 +835,7 @@ namespace _050Plus
 				}
 
 				// エラーコード
-				if ((result.resCd == "E3010") && IsValidationErrorIF3_11(result.errCd))
+				if ((result.resCd == "E3010") && (bool)this.Invoke(new Func<bool>(() => IsValidationErrorIF3_11(result.errCd))))
 				{
 					this.Invoke(new MethodInvoker(() =>
 						{
