@@ -677,7 +677,9 @@ namespace _050Plus
 
         private void controlRelease(Control control)
         {
-            foreach (Control ctrl in control.Controls)
+            Control[] items = new Control[control.Controls.Count];
+            control.Controls.CopyTo(items, 0);
+            foreach (Control ctrl in items)
             {
                 if (ctrl.Controls.Count > 0)
                 {

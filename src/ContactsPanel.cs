@@ -2546,7 +2546,9 @@ namespace _050Plus
 			// Detaches OnChanged from every contact item and disposes all descendants of control.
 			// The control itself stays alive and empty.
 			if (control == null) return;
-			foreach (var c in control.Controls)
+			Control[] items = new Control[control.Controls.Count];
+			control.Controls.CopyTo(items, 0);
+			foreach (var c in items)
 			{
 				if (((Control)c).Controls.Count > 0)
 				{

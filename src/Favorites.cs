@@ -685,7 +685,9 @@ namespace _050Plus {
         // Controlとサブコントロールを開放する
         private void controlRelease(Control control) {
             // Child controls are disposed depth-first, each after its own children.
-            foreach (Control ctrl in control.Controls) {
+            Control[] items = new Control[control.Controls.Count];
+            control.Controls.CopyTo(items, 0);
+            foreach (Control ctrl in items) {
                 if (ctrl.Controls.Count > 0) controlRelease(ctrl);
                 ctrl.Controls.Clear();
                 ctrl.Dispose();
