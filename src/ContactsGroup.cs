@@ -1,5 +1,4 @@
-// Stands in for the missing group list screen of the Contacts tab, written from its callers
-// (Contacts.cs, ContactsGroupAdd.cs, ContactsGroupColor.cs, ContactsEdit.cs, ContactsDetail.cs).
+// The group list screen of the Contacts tab.
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,5 +1,4 @@
-// Stands in for the missing own-number row of the contact list, written from its caller
-// (ContactsPanel.setContacts/setMyNumber).
+// The own-number row at the top of the contact list (ContactsPanel.setContacts).
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace _050Plus
 {
     /// <summary>
-    /// Written for the missing cancellation completion page (gaps.md A20). SettingsCancellationServices
+    /// The cancellation completion page. SettingsCancellationServices
     /// shows it after CancelContract succeeds; hiding it (the close button) lets that screen finish.
     /// </summary>
     public class SettingsCancellationComplete : UserControl

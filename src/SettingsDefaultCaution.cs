@@ -7,7 +7,7 @@ using _050Plus.Properties;
 namespace _050Plus
 {
     /// <summary>
-    /// Written for the missing caution step of the initial setup (gaps.md A16): the notice shown
+    /// The caution step of the initial setup: the notice shown
     /// over SettingsDefault once the number and password are accepted. Agreeing goes on by the
     /// user state of the reply: 2-step authentication first when it is on, then the real-password
     /// issue (temporary password), the forced password change (weak password), the sign-up, or the

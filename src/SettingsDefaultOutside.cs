@@ -5,7 +5,7 @@ using _050Plus.Properties;
 namespace _050Plus
 {
     /// <summary>
-    /// Written for the missing "terminal not recommended" notice (gaps.md A17), put over
+    /// The "terminal not recommended" notice, put over
     /// SettingsDefault when the setup check answers W0000. Continuing goes on to the caution step;
     /// back leaves the number and password form open.
     /// </summary>

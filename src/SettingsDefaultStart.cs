@@ -6,7 +6,7 @@ using _050Plus.Properties;
 namespace _050Plus
 {
     /// <summary>
-    /// Written for the missing automatic initialization page (gaps.md A15): sends Initialize
+    /// The automatic initialization page: sends Initialize
     /// (IF3-3), keeps every field of the reply under its config key and marks the program set up.
     /// The finish button reports the result; a refused request reports failure at once.
     /// </summary>

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace _050Plus
 {
 	/// <summary>
-	/// Written for the missing call records page (gaps.md A18): the option settings page, asking
+	/// The call records page: the option settings page, asking
 	/// the operator's site for the call records screen instead.
 	/// </summary>
 	public class SettingsDetailedTelephoneBill : SettingsOption

@@ -49,7 +49,7 @@ namespace _050Plus
                     //[lock]インスタンスロックフラグ解除
                     MainForm.bControlLogin = false;
 
-                    SettingsRegistry.setSubIndex(0);//REQ #21
+                    SettingsRegistry.setSubIndex(0);
                 }
             }
             else if (name == "btnRegister")
@@ -360,7 +360,7 @@ namespace _050Plus
         /// </summary>
         private void showValidationError(string strErrorMessage, bool bAddPrefix = true)
         {
-            //[ROOT_C_1]About to have the initial value for Text of Label and clear text by ""
+            //About to have the initial value for Text of Label and clear text by ""
             lbValidationError.Text = "";
             if (string.IsNullOrEmpty(strErrorMessage))
             {
@@ -407,7 +407,7 @@ namespace _050Plus
         /// </summary>
         private int validateInput()
         {
-            // com#5286#1．The validation of password satisfies following condition at form check.
+            // The validation of password satisfies following condition at form check.
             bool bIsSuccess = true;
             lbRealPasswordField.ForeColor = SystemColors.ControlText;
             lbRepeatRealPasswordField.ForeColor = SystemColors.ControlText;
@@ -422,7 +422,7 @@ namespace _050Plus
                 bIsSuccess = false;
             }
 
-            // com#5286#2．The real password and repeat real password is inconsistent
+            // The real password and repeat real password is inconsistent
             if (bIsSuccess && tbRealPassword.Text != tbRepeatRealPassword.Text)
             {
                 lbRealPasswordField.ForeColor = Color.Red;
@@ -435,7 +435,7 @@ namespace _050Plus
                 bIsSuccess = false;
             }
 
-            // com#5286#15.Same real password and temporary password
+            // Same real password and temporary password
             if (bIsSuccess && tbRealPassword.Text == strOnsitePassword.ToString())
             {
                 lbRealPasswordField.ForeColor = Color.Red;
@@ -457,18 +457,18 @@ namespace _050Plus
         /// </summary>
         private int checkPassword(Label lb, TextBox tb, bool bDisplayError = true)
         {
-            // com#5286#16.[Real password/repeat real password]　Is not entered.
+            // [Real password/repeat real password]　Is not entered.
             string strErrorMessage = "";
             if (string.IsNullOrEmpty(tb.Text))
             {
                 strErrorMessage = EJGetString.getString("VALIDATION_ERROR_PASSWORD_NONE_PW3");
             }
-            // com#5286#18.[Real password/repeat real password] Characters not included in the half-width alphanumeric character range are used.
+            // [Real password/repeat real password] Characters not included in the half-width alphanumeric character range are used.
             else if (!ValidateInput.IsHalfWidthNumberLetterPassword(tb.Text))
             {
                 strErrorMessage = EJGetString.getString("VALIDATION_ERROR_PASSWORD_CHARACTER_CODE_PW3");
             }
-            // com#5286#19.[Real password/repeat real password]　The number of characters is outside the allowed range.
+            // [Real password/repeat real password]　The number of characters is outside the allowed range.
             else if (tb.Text.Length < ValidateInput.PASSWORD_MIN_LENGTH || ValidateInput.PASSWORD_MAX_LENGTH < tb.Text.Length)
             {
                 strErrorMessage = EJGetString.getString("VALIDATION_ERROR_PASSWORD_LENGTH_PW3");

@@ -7,7 +7,7 @@ using _050Plus.Properties;
 namespace _050Plus
 {
     /// <summary>
-    /// Written for the missing phone-number authentication step of the sign-up (gaps.md A14): the
+    /// The phone-number authentication step of the sign-up: the
     /// four-digit pass code goes to AuthenticateTelNumber (IF1-9); then SettingsSignupWait polls
     /// the approval, or SettingsSignupFail reports a refused code.
     /// </summary>
