@@ -223,9 +223,9 @@ namespace _050Plus
 					{
 						Log.Error("ContactGetPhone error " + result.ToString());
 					}
-					string num2 = dataCommon.ContactPhoneGetNumber(pContactPhone, DataCommon.DC_CONTACT_PHONE_NUMBER_TYPE.DC_CONTACT_PHONE_NUMBER_TYPE_ORIGINAL);
+					string phoneNumber = dataCommon.ContactPhoneGetNumber(pContactPhone, DataCommon.DC_CONTACT_PHONE_NUMBER_TYPE.DC_CONTACT_PHONE_NUMBER_TYPE_ORIGINAL);
 					string label = dataCommon.ContactPhoneGetLabel(pContactPhone);
-					itemPhone[i].setValue(Contacts.getLabel(label), num2);
+					itemPhone[i].setValue(Contacts.getLabel(label), phoneNumber);
 				}
 			}
 
@@ -329,7 +329,7 @@ namespace _050Plus
 			string name = ((Button)sender).Name;
 
 			Contacts parent = null;
-			Favorites parentFavoritesEdit = null;
+			Favorites parentFavorites = null;
 
 			// The parent is identified by its control Name. Under any other parent both references
 			// stay null.
@@ -339,7 +339,7 @@ namespace _050Plus
 			}
 			else if (this.Parent.Name == "Favorites")
 			{
-				parentFavoritesEdit = (Favorites)this.Parent;
+				parentFavorites = (Favorites)this.Parent;
 			}
 
 			if (name == "btnBack")
@@ -355,7 +355,7 @@ namespace _050Plus
 						parent.showGroup();
 					}
 				}
-				else if ((parentFavoritesEdit != null)||
+				else if ((parentFavorites != null)||
 					(screen == ContactsEdit.Screen.Favorites_Add)||
 					(screen == ContactsEdit.Screen.CallForm))
 				{
@@ -379,9 +379,9 @@ namespace _050Plus
 						parent.showEdit(ContactsEdit.Screen.Detail_Group, false, this.id, -1);
 					}
 				}
-				else if (parentFavoritesEdit != null)
+				else if (parentFavorites != null)
 				{
-					parentFavoritesEdit.showEdit(screen, false, id);
+					parentFavorites.showEdit(screen, false, id);
 				}
 			}
 			else if (name == "btnCancel")

@@ -478,10 +478,10 @@ namespace _050Plus
             }
             else if (name == "btnSelectNone")
             {
-                int gc = DataCommon.getInstance().ContactBookGetGroupCount();
-                Log.Debug("ContactBookGetGroupCount = \"" + gc + "\"");
-                // gc - 1 is the index of the last group, for example 4 when there are 5 groups.
-                contactsPanel.checkNone(gc - 1);
+                int groupCount = DataCommon.getInstance().ContactBookGetGroupCount();
+                Log.Debug("ContactBookGetGroupCount = \"" + groupCount + "\"");
+                // groupCount - 1 is the index of the last group, for example 4 when there are 5 groups.
+                contactsPanel.checkNone(groupCount - 1);
             }
             else if (name == "btnDeselect")
             {

@@ -35,7 +35,7 @@ namespace _050Plus
 			}
 		}
 
-		private Dictionary<string, int> mIndexHeight = null!;
+		private Dictionary<string, int> mIndexTop = null!;
 
 		private Panel[] panels = new Panel[3];
 		private int[] startIndexList = new int[3];
@@ -610,13 +610,13 @@ namespace _050Plus
 
 			int headcontact_range = pDc.ContactBookGetIndexHead(DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_ALPHABET);
 
-			int alert_count = 0;														/// 通常数
-			int normal_count = 0;														/// 区切り表示数
+			int itemCount = 0;														/// 通常数
+			int headerCount = 0;														/// 区切り表示数
 
 			int index = 0;
-			// alert_count counts only contacts actually added, so a page stops at UNIT_MAX_COUNT
+			// itemCount counts only contacts actually added, so a page stops at UNIT_MAX_COUNT
 			// shown contacts or at the end of the book, whichever comes first.
-			for (index = startIndex; alert_count < UNIT_MAX_COUNT; index++)
+			for (index = startIndex; itemCount < UNIT_MAX_COUNT; index++)
 			{
 				if(index >= count)
 				{
@@ -704,7 +704,7 @@ namespace _050Plus
 						{
 							// Headers and contacts share one running y. A header placed after 20
 							// contacts and 2 earlier headers sits at 50*20 + 17*2 = 1034.
-							int y = UNIT_MAX_COUNT * alert_count + 17 * normal_count;
+							int y = UNIT_MAX_COUNT * itemCount + 17 * headerCount;
 							RecentsDate recentsDate = new RecentsDate(getIndexTitle(range));
 							recentsDate.Top = y;
 							recentsDate.Width = this.Width;
@@ -722,7 +722,7 @@ namespace _050Plus
 								setIndexTop(DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_ALPHABET, recentsDate.Top);
 							}
 
-							normal_count += 1;
+							headerCount += 1;
 						}
 					}
 				}
@@ -769,7 +769,7 @@ namespace _050Plus
 
 				int id = pDc.ContactGetId(pContact);
 
-				int top = UNIT_MAX_COUNT * alert_count + 17 * normal_count;
+				int top = UNIT_MAX_COUNT * itemCount + 17 * headerCount;
 
 				if (setType == SET_TYPE.contact || setType == SET_TYPE.favorite)
 				{
@@ -812,7 +812,7 @@ namespace _050Plus
 					panel.Controls.Add(contactItem);
 				}
 
-				alert_count += 1;
+				itemCount += 1;
 			}
 
 			// index is the first position not yet examined, because the loop also advances past
@@ -831,7 +831,7 @@ namespace _050Plus
 			// Height follows the row layout used throughout: each contact takes UNIT_MAX_COUNT
 			// pixels and each section header 17, so UNIT_MAX_COUNT sets both the page size and the
 			// row height. A page of 50 contacts with 3 headers is 50*50 + 17*3 = 2551 pixels tall.
-			panel.Height = UNIT_MAX_COUNT * alert_count + 17 * normal_count;
+			panel.Height = UNIT_MAX_COUNT * itemCount + 17 * headerCount;
 			panel.Tag = endIndex;
 			panel.Padding = new Padding(0);
 			panel.Margin = new Padding(0);
@@ -1321,9 +1321,9 @@ namespace _050Plus
 		/// </summary>
 		private void indexInitialize()
 		{
-			mIndexHeight = new Dictionary<string, int>();
+			mIndexTop = new Dictionary<string, int>();
 			mIndex = new Dictionary<DataCommon.DC_CONTACT_RANGE, int>();
-			// resetIndex needs the new mIndexHeight. It marks every button position as -1 until a
+			// resetIndex needs the new mIndexTop. It marks every button position as -1 until a
 			// page build records a header.
 			resetIndex();
 			// 接続
@@ -1369,30 +1369,30 @@ namespace _050Plus
 		}
 		private void resetIndex()
 		{
-			mIndexHeight.Clear();
-			mIndexHeight.Add(btnA.Name, -1);
-			mIndexHeight.Add(btnK.Name, -1);
-			mIndexHeight.Add(btnS.Name, -1);
-			mIndexHeight.Add(btnT.Name, -1);
-			mIndexHeight.Add(btnN.Name, -1);
-			mIndexHeight.Add(btnH.Name, -1);
-			mIndexHeight.Add(btnM.Name, -1);
-			mIndexHeight.Add(btnY.Name, -1);
-			mIndexHeight.Add(btnR.Name, -1);
-			mIndexHeight.Add(btnW.Name, -1);
-			mIndexHeight.Add(btnAbc.Name, -1);
-			mIndexHeight.Add(btn123.Name, -1);
-			mIndexHeight.Add(btnEtc.Name, -1);
-			mIndexHeight.Add(btnEnA.Name, -1);
-			mIndexHeight.Add(btnEnD.Name, -1);
-			mIndexHeight.Add(btnEnG.Name, -1);
-			mIndexHeight.Add(btnEnJ.Name, -1);
-			mIndexHeight.Add(btnEnM.Name, -1);
-			mIndexHeight.Add(btnEnP.Name, -1);
-			mIndexHeight.Add(btnEnT.Name, -1);
-			mIndexHeight.Add(btnEnZ.Name, -1);
-			mIndexHeight.Add(btnEn123.Name, -1);
-			mIndexHeight.Add(btnEnEtc.Name, -1);
+			mIndexTop.Clear();
+			mIndexTop.Add(btnA.Name, -1);
+			mIndexTop.Add(btnK.Name, -1);
+			mIndexTop.Add(btnS.Name, -1);
+			mIndexTop.Add(btnT.Name, -1);
+			mIndexTop.Add(btnN.Name, -1);
+			mIndexTop.Add(btnH.Name, -1);
+			mIndexTop.Add(btnM.Name, -1);
+			mIndexTop.Add(btnY.Name, -1);
+			mIndexTop.Add(btnR.Name, -1);
+			mIndexTop.Add(btnW.Name, -1);
+			mIndexTop.Add(btnAbc.Name, -1);
+			mIndexTop.Add(btn123.Name, -1);
+			mIndexTop.Add(btnEtc.Name, -1);
+			mIndexTop.Add(btnEnA.Name, -1);
+			mIndexTop.Add(btnEnD.Name, -1);
+			mIndexTop.Add(btnEnG.Name, -1);
+			mIndexTop.Add(btnEnJ.Name, -1);
+			mIndexTop.Add(btnEnM.Name, -1);
+			mIndexTop.Add(btnEnP.Name, -1);
+			mIndexTop.Add(btnEnT.Name, -1);
+			mIndexTop.Add(btnEnZ.Name, -1);
+			mIndexTop.Add(btnEn123.Name, -1);
+			mIndexTop.Add(btnEnEtc.Name, -1);
 		}
 		private void setIndex()
 		{
@@ -1438,47 +1438,47 @@ namespace _050Plus
 			switch (range)
 			{
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_KANA_A:
-					mIndexHeight[btnA.Name] = top;
+					mIndexTop[btnA.Name] = top;
 					break;
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_KANA_KA:
-					mIndexHeight[btnK.Name] = top;
+					mIndexTop[btnK.Name] = top;
 					break;
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_KANA_SA:
-					mIndexHeight[btnS.Name] = top;
+					mIndexTop[btnS.Name] = top;
 					break;
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_KANA_TA:
-					mIndexHeight[btnT.Name] = top;
+					mIndexTop[btnT.Name] = top;
 					break;
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_KANA_NA:
-					mIndexHeight[btnN.Name] = top;
+					mIndexTop[btnN.Name] = top;
 					break;
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_KANA_HA:
-					mIndexHeight[btnH.Name] = top;
+					mIndexTop[btnH.Name] = top;
 					break;
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_KANA_MA:
-					mIndexHeight[btnM.Name] = top;
+					mIndexTop[btnM.Name] = top;
 					break;
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_KANA_YA:
-					mIndexHeight[btnY.Name] = top;
+					mIndexTop[btnY.Name] = top;
 					break;
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_KANA_RA:
-					mIndexHeight[btnR.Name] = top;
+					mIndexTop[btnR.Name] = top;
 					break;
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_KANA_WA:
-					mIndexHeight[btnW.Name] = top;
+					mIndexTop[btnW.Name] = top;
 					break;
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_ALPHABET:
-					mIndexHeight[btnAbc.Name] = top;
+					mIndexTop[btnAbc.Name] = top;
 					break;
 				// The 123 and etc buttons exist in both index panels, so both get the same
 				// position.
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_NUMBER:
-					mIndexHeight[btn123.Name] = top;
-					mIndexHeight[btnEn123.Name] = top;
+					mIndexTop[btn123.Name] = top;
+					mIndexTop[btnEn123.Name] = top;
 					break;
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_ETC:
-					mIndexHeight[btnEtc.Name] = top;
-					mIndexHeight[btnEnEtc.Name] = top;
+					mIndexTop[btnEtc.Name] = top;
+					mIndexTop[btnEnEtc.Name] = top;
 					break;
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_A:
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_B:
@@ -1486,50 +1486,50 @@ namespace _050Plus
 					// For the grouped English buttons, the first header recorded is kept until
 					// resetIndex, so the button jumps to the first letter of its group that has
 					// been laid out.
-					if (mIndexHeight[btnEnA.Name] < 0)
+					if (mIndexTop[btnEnA.Name] < 0)
 					{
-						mIndexHeight[btnEnA.Name] = top;
+						mIndexTop[btnEnA.Name] = top;
 					}
 					break;
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_D:
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_E:
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_F:
-					if (mIndexHeight[btnEnD.Name] < 0)
+					if (mIndexTop[btnEnD.Name] < 0)
 					{
-						mIndexHeight[btnEnD.Name] = top;
+						mIndexTop[btnEnD.Name] = top;
 					}
 					break;
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_G:
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_H:
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_I:
-					if (mIndexHeight[btnEnG.Name] < 0)
+					if (mIndexTop[btnEnG.Name] < 0)
 					{
-						mIndexHeight[btnEnG.Name] = top;
+						mIndexTop[btnEnG.Name] = top;
 					}
 					break;
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_J:
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_K:
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_L:
-					if (mIndexHeight[btnEnJ.Name] < 0)
+					if (mIndexTop[btnEnJ.Name] < 0)
 					{
-						mIndexHeight[btnEnJ.Name] = top;
+						mIndexTop[btnEnJ.Name] = top;
 					}
 					break;
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_M:
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_N:
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_O:
-					if (mIndexHeight[btnEnM.Name] < 0)
+					if (mIndexTop[btnEnM.Name] < 0)
 					{
-						mIndexHeight[btnEnM.Name] = top;
+						mIndexTop[btnEnM.Name] = top;
 					}
 					break;
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_P:
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_Q:
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_R:
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_S:
-					if (mIndexHeight[btnEnP.Name] < 0)
+					if (mIndexTop[btnEnP.Name] < 0)
 					{
-						mIndexHeight[btnEnP.Name] = top;
+						mIndexTop[btnEnP.Name] = top;
 					}
 					break;
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_T:
@@ -1538,13 +1538,13 @@ namespace _050Plus
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_W:
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_X:
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_Y:
-					if (mIndexHeight[btnEnT.Name] < 0)
+					if (mIndexTop[btnEnT.Name] < 0)
 					{
-						mIndexHeight[btnEnT.Name] = top;
+						mIndexTop[btnEnT.Name] = top;
 					}
 					break;
 				case DataCommon.DC_CONTACT_RANGE.DC_CONTACT_RANGE_Z:
-					mIndexHeight[btnEnZ.Name] = top;
+					mIndexTop[btnEnZ.Name] = top;
 					break;
 			}
 		}
@@ -1842,7 +1842,7 @@ namespace _050Plus
 					// Adding the header's y within the panel gives the scroll target. Example: Top
 					// 120 with scroll -400 gives 520, and a header at 1034 makes it 1554.
 					int pos = panels[index].Top - panelList.AutoScrollPosition.Y;
-					pos += mIndexHeight[btnName];
+					pos += mIndexTop[btnName];
 					panelList.AutoScrollPosition = new Point(0, pos);
 				}
 			}

@@ -368,12 +368,12 @@ namespace _050Plus {
             if (result != DataCommon.DC_RESULT.DC_RESULT_OK) {
                 Log.Error("ContactBookRetrieveContact error value = " + id.ToString() + " " + result.ToString());
             }
-            IntPtr telnos = IntPtr.Zero;
-            result = instance.ContactAddressCreate(ref telnos);
+            IntPtr pPhone = IntPtr.Zero;
+            result = instance.ContactAddressCreate(ref pPhone);
             if (result != DataCommon.DC_RESULT.DC_RESULT_OK) {
                 Log.Error("ContactAddressCreate error " + result.ToString());
             }
-            result = instance.ContactGetPhone(contact, phoneIndex, telnos);
+            result = instance.ContactGetPhone(contact, phoneIndex, pPhone);
             if (result != DataCommon.DC_RESULT.DC_RESULT_OK) {
                 Log.Error("ContactGetPhone error " + result.ToString());
             }
@@ -381,8 +381,8 @@ namespace _050Plus {
             // The number is read into a string before the phone and contact handles are freed
             // below, so it stays usable afterwards. Failed steps are only logged, and the call
             // attempt still follows.
-            string strTelNum = instance.ContactPhoneGetNumber(telnos, DataCommon.DC_CONTACT_PHONE_NUMBER_TYPE.DC_CONTACT_PHONE_NUMBER_TYPE_ORIGINAL);
-            result = instance.ContactPhoneDelete(telnos);
+            string strTelNum = instance.ContactPhoneGetNumber(pPhone, DataCommon.DC_CONTACT_PHONE_NUMBER_TYPE.DC_CONTACT_PHONE_NUMBER_TYPE_ORIGINAL);
+            result = instance.ContactPhoneDelete(pPhone);
             if (result != DataCommon.DC_RESULT.DC_RESULT_OK) {
                 Log.Error("ContactPhoneDelete error " + result.ToString());
             }
@@ -422,8 +422,8 @@ namespace _050Plus {
                 Log.Error("ContactCreate error " + result.ToString());
             }
 
-            IntPtr telnos = IntPtr.Zero;
-            result = instance.ContactAddressCreate(ref telnos);
+            IntPtr pPhone = IntPtr.Zero;
+            result = instance.ContactAddressCreate(ref pPhone);
             if (result != DataCommon.DC_RESULT.DC_RESULT_OK) {
                 Log.Error("ContactAddressCreate error " + result.ToString());
             }
@@ -437,13 +437,13 @@ namespace _050Plus {
                 Log.Error("OneTouchEntryCreate error " + result.ToString());
             }
 
-            int ototch_cnt = instance.OneTouchGetEntryCount();
-            Log.Debug("OneTouchGetEntryCount = \"" + ototch_cnt.ToString() + "\"");
-            DataCommon.DC_LANG eDC_LANG = instance.GetLang();
-            Log.Debug("GetLang = \"" + eDC_LANG.ToString() + "\"");
+            int oneTouchCount = instance.OneTouchGetEntryCount();
+            Log.Debug("OneTouchGetEntryCount = \"" + oneTouchCount.ToString() + "\"");
+            DataCommon.DC_LANG lang = instance.GetLang();
+            Log.Debug("GetLang = \"" + lang.ToString() + "\"");
 
             Bitmap icon = null;
-            for (int i = 0; i < ototch_cnt; i++) {
+            for (int i = 0; i < oneTouchCount; i++) {
                 result = instance.OneTouchGetEntry(i, onetouchentry);
                 if (result != DataCommon.DC_RESULT.DC_RESULT_OK) {
                     Log.Error("OneTouchGetEntry error " + result.ToString());
@@ -456,7 +456,7 @@ namespace _050Plus {
                 int id = -1;
                 // If the slot is not linked to a contact, only the slot's own number is shown,
                 // with an empty name, the default icon and id -1.
-                result = instance.OneTouchEntryGetContact(onetouchentry, contact, telnos);
+                result = instance.OneTouchEntryGetContact(onetouchentry, contact, pPhone);
                 if (result == DataCommon.DC_RESULT.DC_RESULT_OK) {
                     string strFirstName = instance.ContactGetGivenName(contact);
                     string strLastName = instance.ContactGetFamilyName(contact);
@@ -470,8 +470,8 @@ namespace _050Plus {
                     else if (company != "") {
                         strName = company;
                     }
-                    strTelNum = instance.ContactPhoneGetNumber(telnos, DataCommon.DC_CONTACT_PHONE_NUMBER_TYPE.DC_CONTACT_PHONE_NUMBER_TYPE_ORIGINAL);
-                    strLabel = instance.ContactPhoneGetLabel(telnos);
+                    strTelNum = instance.ContactPhoneGetNumber(pPhone, DataCommon.DC_CONTACT_PHONE_NUMBER_TYPE.DC_CONTACT_PHONE_NUMBER_TYPE_ORIGINAL);
+                    strLabel = instance.ContactPhoneGetLabel(pPhone);
                     icon = instance.ContactGetPicture(contact);
                     id = instance.ContactGetId(contact);
                     Log.Debug("ContactGetId = \"" + id.ToString() + "\"");
@@ -494,7 +494,7 @@ namespace _050Plus {
             if (result != DataCommon.DC_RESULT.DC_RESULT_OK) {
                 Log.Error("OneTouchEntryDelete error " + result.ToString());
             }
-            result = instance.ContactPhoneDelete(telnos);
+            result = instance.ContactPhoneDelete(pPhone);
             if (result != DataCommon.DC_RESULT.DC_RESULT_OK) {
                 Log.Error("ContactPhoneDelete error " + result.ToString());
             }

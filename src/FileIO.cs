@@ -539,48 +539,48 @@ namespace _050Plus
                     // This holds even when that line has no trailing newline.
                     while (streamReader.Peek() >= 0)
                     {
-                        string text2 = streamReader.ReadLine();
+                        string strLine = streamReader.ReadLine();
                         // Empty lines and lines whose first character is "#" are skipped. A line
                         // holding only spaces is not empty and goes on to key matching.
-                        if (text2.Length != 0 && string.Compare(text2.Substring(0, 1), "#") != 0)
+                        if (strLine.Length != 0 && string.Compare(strLine.Substring(0, 1), "#") != 0)
                         {
                             // Each value starts one character after the key, whatever that
                             // character is. So "my-number 0312" and "my-number=0312" both give
                             // "0312". Trailing spaces stay in the value.
-                            if (text2.StartsWith(mynum))
+                            if (strLine.StartsWith(mynum))
                             {
                                 // A line that is exactly a key with nothing after it makes
                                 // Substring throw ArgumentOutOfRangeException. That exception
                                 // escapes this method and stops reading the rest of the file.
-                                strMyNumber = text2.Substring(mynum.Length + 1);
+                                strMyNumber = strLine.Substring(mynum.Length + 1);
                             }
-                            else if (text2.StartsWith(nicname))
+                            else if (strLine.StartsWith(nicname))
                             {
-                                strNicName = text2.Substring(nicname.Length + 1);
+                                strNicName = strLine.Substring(nicname.Length + 1);
                             }
-                            else if (text2.StartsWith(friendcode))
+                            else if (strLine.StartsWith(friendcode))
                             {
-                                strFriendCode = text2.Substring(friendcode.Length + 1);
+                                strFriendCode = strLine.Substring(friendcode.Length + 1);
                             }
-                            else if (text2.StartsWith(ifver))
+                            else if (strLine.StartsWith(ifver))
                             {
-                                strIFVersion = text2.Substring(ifver.Length + 1);
+                                strIFVersion = strLine.Substring(ifver.Length + 1);
                             }
-                            else if (text2.StartsWith(appvercheckurl))
+                            else if (strLine.StartsWith(appvercheckurl))
                             {
-                                strAppVersionCheckUrl = text2.Substring(appvercheckurl.Length + 1);
+                                strAppVersionCheckUrl = strLine.Substring(appvercheckurl.Length + 1);
                             }
-                            else if (text2.StartsWith(appver))
+                            else if (strLine.StartsWith(appver))
                             {
-                                strAppVersion = text2.Substring(appver.Length + 1);
+                                strAppVersion = strLine.Substring(appver.Length + 1);
                             }
-                            else if (text2.StartsWith(priena))
+                            else if (strLine.StartsWith(priena))
                             {
                                 // int.Parse throws FormatException on text that is not a number,
                                 // and OverflowException beyond Int32. Either one ends the read.
                                 // Settings on earlier lines keep their new values and later lines
                                 // are not read.
-                                nPrivacyEnable = int.Parse(text2.Substring(priena.Length + 1));
+                                nPrivacyEnable = int.Parse(strLine.Substring(priena.Length + 1));
                                 // Only 0 or 1 are kept. Any other number becomes -1, not the
                                 // nearest bound.
                                 if (nPrivacyEnable > 1 || nPrivacyEnable < 0)
@@ -588,57 +588,57 @@ namespace _050Plus
                                     nPrivacyEnable = -1;
                                 }
                             }
-                            else if (text2.StartsWith(sipdom))
+                            else if (strLine.StartsWith(sipdom))
                             {
-                                strSipDomain = text2.Substring(sipdom.Length + 1);
+                                strSipDomain = strLine.Substring(sipdom.Length + 1);
                             }
-                            else if (text2.StartsWith(sipauth))
+                            else if (strLine.StartsWith(sipauth))
                             {
-                                strAuthUser = text2.Substring(sipauth.Length + 1);
+                                strAuthUser = strLine.Substring(sipauth.Length + 1);
                             }
-                            else if (text2.StartsWith(sippass))
+                            else if (strLine.StartsWith(sippass))
                             {
-                                strAuthPass = text2.Substring(sippass.Length + 1);
+                                strAuthPass = strLine.Substring(sippass.Length + 1);
                             }
-                            else if (text2.StartsWith(sipaddr))
+                            else if (strLine.StartsWith(sipaddr))
                             {
-                                strServerAddress = text2.Substring(sipaddr.Length + 1);
+                                strServerAddress = strLine.Substring(sipaddr.Length + 1);
                             }
-                            else if (text2.StartsWith(rtpaddr))
+                            else if (strLine.StartsWith(rtpaddr))
                             {
-                                strRtpServerAddress = text2.Substring(rtpaddr.Length + 1);
+                                strRtpServerAddress = strLine.Substring(rtpaddr.Length + 1);
                             }
-                            else if (text2.StartsWith(testaddr))
+                            else if (strLine.StartsWith(testaddr))
                             {
-                                strTestServerAddress = text2.Substring(testaddr.Length + 1);
+                                strTestServerAddress = strLine.Substring(testaddr.Length + 1);
                             }
-                            else if (text2.StartsWith(testnum))
+                            else if (strLine.StartsWith(testnum))
                             {
-                                strTestNum = text2.Substring(testnum.Length + 1);
+                                strTestNum = strLine.Substring(testnum.Length + 1);
                             }
-                            else if (text2.StartsWith(logmail))
+                            else if (strLine.StartsWith(logmail))
                             {
-                                strLogMailAddress = text2.Substring(logmail.Length + 1);
+                                strLogMailAddress = strLine.Substring(logmail.Length + 1);
                             }
-                            else if (text2.StartsWith(initsettime))
+                            else if (strLine.StartsWith(initsettime))
                             {
-                                nInitsetTime = int.Parse(text2.Substring(initsettime.Length + 1));
+                                nInitsetTime = int.Parse(strLine.Substring(initsettime.Length + 1));
                             }
-                            else if (text2.StartsWith(initsetkey))
+                            else if (strLine.StartsWith(initsetkey))
                             {
                                 // The key is kept only when it is exactly 16 characters long.
                                 // Anything else leaves it empty. A trailing space counts toward
                                 // the length, so "initset-key" followed by 16 characters and a
                                 // space is rejected.
-                                strInitsetKey = text2.Substring(initsetkey.Length + 1);
+                                strInitsetKey = strLine.Substring(initsetkey.Length + 1);
                                 if (strInitsetKey.Length != 16)
                                 {
                                     strInitsetKey = "";
                                 }
                             }
-                            else if (text2.StartsWith(siptrans))
+                            else if (strLine.StartsWith(siptrans))
                             {
-                                nSipTransport = int.Parse(text2.Substring(siptrans.Length + 1));
+                                nSipTransport = int.Parse(strLine.Substring(siptrans.Length + 1));
                                 // SIP transport accepts 0 to 2. RTP transport and RTP crypt accept
                                 // 0 or 1. Values outside these ranges become -1.
                                 if (nSipTransport > 2 || nSipTransport < 0)
@@ -646,33 +646,33 @@ namespace _050Plus
                                     nSipTransport = -1;
                                 }
                             }
-                            else if (text2.StartsWith(rtptrans))
+                            else if (strLine.StartsWith(rtptrans))
                             {
-                                nRtpTransport = int.Parse(text2.Substring(rtptrans.Length + 1));
+                                nRtpTransport = int.Parse(strLine.Substring(rtptrans.Length + 1));
                                 if (nRtpTransport > 1 || nRtpTransport < 0)
                                 {
                                     nRtpTransport = -1;
                                 }
                             }
-                            else if (text2.StartsWith(rtpint))
+                            else if (strLine.StartsWith(rtpint))
                             {
-                                nRtpInterval = int.Parse(text2.Substring(rtpint.Length + 1));
+                                nRtpInterval = int.Parse(strLine.Substring(rtpint.Length + 1));
                             }
-                            else if (text2.StartsWith(rtpcrypt))
+                            else if (strLine.StartsWith(rtpcrypt))
                             {
-                                nRtpCrypt = int.Parse(text2.Substring(rtpcrypt.Length + 1));
+                                nRtpCrypt = int.Parse(strLine.Substring(rtpcrypt.Length + 1));
                                 if (nRtpCrypt > 1 || nRtpCrypt < 0)
                                 {
                                     nRtpCrypt = -1;
                                 }
                             }
-                            else if (text2.StartsWith(dummyrtpint))
+                            else if (strLine.StartsWith(dummyrtpint))
                             {
-                                nDummyRtpInterval = int.Parse(text2.Substring(dummyrtpint.Length + 1));
+                                nDummyRtpInterval = int.Parse(strLine.Substring(dummyrtpint.Length + 1));
                             }
-                            else if (text2.StartsWith(codec))
+                            else if (strLine.StartsWith(codec))
                             {
-                                nCodec = int.Parse(text2.Substring(codec.Length + 1));
+                                nCodec = int.Parse(strLine.Substring(codec.Length + 1));
                                 // The codec range starts at 1, unlike the other enums here. So 0
                                 // is rejected too, and 1 and 2 are the only values kept.
                                 if (nCodec > 2 || nCodec < 1)
@@ -680,9 +680,9 @@ namespace _050Plus
                                     nCodec = -1;
                                 }
                             }
-                            else if (text2.StartsWith(rtpena))
+                            else if (strLine.StartsWith(rtpena))
                             {
-                                nRtpEnable = int.Parse(text2.Substring(rtpena.Length + 1));
+                                nRtpEnable = int.Parse(strLine.Substring(rtpena.Length + 1));
                                 // Any non-zero value, including negatives, is stored as 1. This
                                 // makes the setting a strict 0/1 flag.
                                 if (nRtpEnable != 0)
@@ -690,39 +690,39 @@ namespace _050Plus
                                     nRtpEnable = 1;
                                 }
                             }
-                            else if (text2.StartsWith(sipport))
+                            else if (strLine.StartsWith(sipport))
                             {
                                 // The cast keeps only the low 16 bits without checking. For
                                 // example, 70000 becomes 4464, and -1 becomes 65535.
-                                usServerPort = (ushort)int.Parse(text2.Substring(sipport.Length + 1));
+                                usServerPort = (ushort)int.Parse(strLine.Substring(sipport.Length + 1));
                             }
-                            else if (text2.StartsWith(siplocalport))
+                            else if (strLine.StartsWith(siplocalport))
                             {
-                                usSipLocalPort = (ushort)int.Parse(text2.Substring(siplocalport.Length + 1));
+                                usSipLocalPort = (ushort)int.Parse(strLine.Substring(siplocalport.Length + 1));
                             }
-                            else if (text2.StartsWith(rtpport))
+                            else if (strLine.StartsWith(rtpport))
                             {
-                                usRtpServerPort = (ushort)int.Parse(text2.Substring(rtpport.Length + 1));
+                                usRtpServerPort = (ushort)int.Parse(strLine.Substring(rtpport.Length + 1));
                             }
-                            else if (text2.StartsWith(testport))
+                            else if (strLine.StartsWith(testport))
                             {
-                                usTestServerPort = (ushort)int.Parse(text2.Substring(testport.Length + 1));
+                                usTestServerPort = (ushort)int.Parse(strLine.Substring(testport.Length + 1));
                             }
-                            else if (text2.StartsWith(inittel))
+                            else if (strLine.StartsWith(inittel))
                             {
-                                strInitTelNum = text2.Substring(inittel.Length + 1);
+                                strInitTelNum = strLine.Substring(inittel.Length + 1);
                             }
-                            else if (text2.StartsWith(ppena))
+                            else if (strLine.StartsWith(ppena))
                             {
-                                nPpEnable = int.Parse(text2.Substring(ppena.Length + 1));
+                                nPpEnable = int.Parse(strLine.Substring(ppena.Length + 1));
                             }
-                            else if (text2.StartsWith(certcheck))
+                            else if (strLine.StartsWith(certcheck))
                             {
-                                nCertcheck = int.Parse(text2.Substring(certcheck.Length + 1));
+                                nCertcheck = int.Parse(strLine.Substring(certcheck.Length + 1));
                             }
-                            else if (text2.StartsWith(testtimerRec))
+                            else if (strLine.StartsWith(testtimerRec))
                             {
-                                nTestRecordTimer = int.Parse(text2.Substring(testtimerRec.Length + 1));
+                                nTestRecordTimer = int.Parse(strLine.Substring(testtimerRec.Length + 1));
                                 // Zero or negative test timers fall back to fixed defaults: 10 for
                                 // recording and 12 for playback. This differs from other fields,
                                 // which fall back to -1.
@@ -731,84 +731,84 @@ namespace _050Plus
                                     nTestRecordTimer = 10;
                                 }
                             }
-                            else if (text2.StartsWith(testtimerPlay))
+                            else if (strLine.StartsWith(testtimerPlay))
                             {
-                                nTestPlayTimer = int.Parse(text2.Substring(testtimerPlay.Length + 1));
+                                nTestPlayTimer = int.Parse(strLine.Substring(testtimerPlay.Length + 1));
                                 if (nTestPlayTimer <= 0)
                                 {
                                     nTestPlayTimer = 12;
                                 }
                             }
-                            else if (text2.StartsWith(regtimer))
+                            else if (strLine.StartsWith(regtimer))
                             {
-                                nRegTimer = int.Parse(text2.Substring(regtimer.Length + 1));
+                                nRegTimer = int.Parse(strLine.Substring(regtimer.Length + 1));
                                 // Zero or negative registration timer values become 30.
                                 if (nRegTimer <= 0)
                                 {
                                     nRegTimer = 30;
                                 }
                             }
-                            else if (text2.StartsWith(l1atimer))
+                            else if (strLine.StartsWith(l1atimer))
                             {
-                                nL1Atimer = int.Parse(text2.Substring(l1atimer.Length + 1));
+                                nL1Atimer = int.Parse(strLine.Substring(l1atimer.Length + 1));
                             }
-                            else if (text2.StartsWith(l2atimer))
+                            else if (strLine.StartsWith(l2atimer))
                             {
-                                nL2Atimer = int.Parse(text2.Substring(l2atimer.Length + 1));
+                                nL2Atimer = int.Parse(strLine.Substring(l2atimer.Length + 1));
                             }
-                            else if (text2.StartsWith(timerP))
+                            else if (strLine.StartsWith(timerP))
                             {
                                 // The protocol timers are stored as given, with no range check.
                                 // Negative values pass through to callers.
-                                nTimerP = int.Parse(text2.Substring(timerP.Length + 1));
+                                nTimerP = int.Parse(strLine.Substring(timerP.Length + 1));
                             }
-                            else if (text2.StartsWith(timerQ))
+                            else if (strLine.StartsWith(timerQ))
                             {
-                                nTimerQ = int.Parse(text2.Substring(timerQ.Length + 1));
+                                nTimerQ = int.Parse(strLine.Substring(timerQ.Length + 1));
                             }
-                            else if (text2.StartsWith(timerN))
+                            else if (strLine.StartsWith(timerN))
                             {
-                                nTimerN = int.Parse(text2.Substring(timerN.Length + 1));
+                                nTimerN = int.Parse(strLine.Substring(timerN.Length + 1));
                             }
-                            else if (text2.StartsWith(timerX21))
+                            else if (strLine.StartsWith(timerX21))
                             {
-                                nTimerX21 = int.Parse(text2.Substring(timerX21.Length + 1));
+                                nTimerX21 = int.Parse(strLine.Substring(timerX21.Length + 1));
                             }
-                            else if (text2.StartsWith(timerX22))
+                            else if (strLine.StartsWith(timerX22))
                             {
-                                nTimerX22 = int.Parse(text2.Substring(timerX22.Length + 1));
+                                nTimerX22 = int.Parse(strLine.Substring(timerX22.Length + 1));
                             }
-                            else if (text2.StartsWith(timerR))
+                            else if (strLine.StartsWith(timerR))
                             {
-                                nTimerR = int.Parse(text2.Substring(timerR.Length + 1));
+                                nTimerR = int.Parse(strLine.Substring(timerR.Length + 1));
                             }
-                            else if (text2.StartsWith(timerS))
+                            else if (strLine.StartsWith(timerS))
                             {
-                                nTimerS = int.Parse(text2.Substring(timerS.Length + 1));
+                                nTimerS = int.Parse(strLine.Substring(timerS.Length + 1));
                             }
-                            else if (text2.StartsWith(timerU))
+                            else if (strLine.StartsWith(timerU))
                             {
-                                nTimerU = int.Parse(text2.Substring(timerU.Length + 1));
+                                nTimerU = int.Parse(strLine.Substring(timerU.Length + 1));
                             }
-                            else if (text2.StartsWith(timerV))
+                            else if (strLine.StartsWith(timerV))
                             {
-                                nTimerV = int.Parse(text2.Substring(timerV.Length + 1));
+                                nTimerV = int.Parse(strLine.Substring(timerV.Length + 1));
                             }
-                            else if (text2.StartsWith(timerWbase))
+                            else if (strLine.StartsWith(timerWbase))
                             {
-                                nTimerWbase = int.Parse(text2.Substring(timerWbase.Length + 1));
+                                nTimerWbase = int.Parse(strLine.Substring(timerWbase.Length + 1));
                             }
-                            else if (text2.StartsWith(timerWmax))
+                            else if (strLine.StartsWith(timerWmax))
                             {
-                                nTimerWmax = int.Parse(text2.Substring(timerWmax.Length + 1));
+                                nTimerWmax = int.Parse(strLine.Substring(timerWmax.Length + 1));
                             }
-                            else if (text2.StartsWith(logdir))
+                            else if (strLine.StartsWith(logdir))
                             {
-                                strLogDir = text2.Substring(logdir.Length + 1);
+                                strLogDir = strLine.Substring(logdir.Length + 1);
                             }
-                            else if (text2.StartsWith(loglevel))
+                            else if (strLine.StartsWith(loglevel))
                             {
-                                nLogLevel = int.Parse(text2.Substring(loglevel.Length + 1));
+                                nLogLevel = int.Parse(strLine.Substring(loglevel.Length + 1));
                                 // The log level is clamped into 0 to 5, not reset, so 9 becomes 5
                                 // and -3 becomes 0.
                                 if (nLogLevel > 5)
@@ -820,9 +820,9 @@ namespace _050Plus
                                     nLogLevel = 0;
                                 }
                             }
-                            else if (text2.StartsWith(logoutput))
+                            else if (strLine.StartsWith(logoutput))
                             {
-                                nLogOutput = int.Parse(text2.Substring(logoutput.Length + 1));
+                                nLogOutput = int.Parse(strLine.Substring(logoutput.Length + 1));
                                 // Log output is clamped into 0 to 3 in the same way.
                                 if (nLogOutput > 3)
                                 {
@@ -833,17 +833,17 @@ namespace _050Plus
                                     nLogOutput = 0;
                                 }
                             }
-                            else if (text2.StartsWith(cclogena))
+                            else if (strLine.StartsWith(cclogena))
                             {
-                                nCcLogEnable = int.Parse(text2.Substring(cclogena.Length + 1));
+                                nCcLogEnable = int.Parse(strLine.Substring(cclogena.Length + 1));
                                 if (nCcLogEnable != 0)
                                 {
                                     nCcLogEnable = 1;
                                 }
                             }
-                            else if (text2.StartsWith(ccloglevel))
+                            else if (strLine.StartsWith(ccloglevel))
                             {
-                                nCcLogLevel = int.Parse(text2.Substring(ccloglevel.Length + 1));
+                                nCcLogLevel = int.Parse(strLine.Substring(ccloglevel.Length + 1));
                                 // The CC log level is clamped into 0 to 2.
                                 if (nCcLogLevel > 2)
                                 {
@@ -854,79 +854,79 @@ namespace _050Plus
                                     nCcLogLevel = 0;
                                 }
                             }
-                            else if (text2.StartsWith(OnsiteServerAddress))
+                            else if (strLine.StartsWith(OnsiteServerAddress))
                             {
-                                strOnisteServerAddress = text2.Substring(OnsiteServerAddress.Length + 1);
+                                strOnisteServerAddress = strLine.Substring(OnsiteServerAddress.Length + 1);
                             }
-                            else if (text2.StartsWith(KasukonServerAddress))
+                            else if (strLine.StartsWith(KasukonServerAddress))
                             {
-                                strKasukonServerAddress = text2.Substring(KasukonServerAddress.Length + 1);
+                                strKasukonServerAddress = strLine.Substring(KasukonServerAddress.Length + 1);
                             }
-                            else if (text2.StartsWith(ConfirmAuthenStateInterval))
+                            else if (strLine.StartsWith(ConfirmAuthenStateInterval))
                             {
                                 // The confirm intervals are kept as raw strings. No number check
                                 // happens here.
-                                strConfirmAuthenStateInterval = text2.Substring(ConfirmAuthenStateInterval.Length + 1);
+                                strConfirmAuthenStateInterval = strLine.Substring(ConfirmAuthenStateInterval.Length + 1);
                             }
-                            else if (text2.StartsWith(ConfirmUserStateInterval))
+                            else if (strLine.StartsWith(ConfirmUserStateInterval))
                             {
-                                strConfirmUserStateInterval = text2.Substring(ConfirmUserStateInterval.Length + 1);
+                                strConfirmUserStateInterval = strLine.Substring(ConfirmUserStateInterval.Length + 1);
                             }
-                            else if (text2.StartsWith(ConfirmElemAuthStateInterval))
+                            else if (strLine.StartsWith(ConfirmElemAuthStateInterval))
                             {
-                                strConfirmElemAuthStateInterval = text2.Substring(ConfirmElemAuthStateInterval.Length + 1);
+                                strConfirmElemAuthStateInterval = strLine.Substring(ConfirmElemAuthStateInterval.Length + 1);
                             }
-                            else if (text2.StartsWith(OnsiteEnable))
+                            else if (strLine.StartsWith(OnsiteEnable))
                             {
                                 // Only the exact text "0" disables the feature. "0 " with a
                                 // trailing space, or "false", leaves it enabled.
-                                if (text2.Substring(OnsiteEnable.Length + 1) == "0")
+                                if (strLine.Substring(OnsiteEnable.Length + 1) == "0")
                                 {
                                     bOnsiteEnable = false;
                                 }
                             }
-                            else if (text2.StartsWith(timerDelayDTMF))
+                            else if (strLine.StartsWith(timerDelayDTMF))
                             {
-                                nTimerDelayDTMF = int.Parse(text2.Substring(timerDelayDTMF.Length + 1));
+                                nTimerDelayDTMF = int.Parse(strLine.Substring(timerDelayDTMF.Length + 1));
                             }
-                            else if (text2.StartsWith(logpassword))
+                            else if (strLine.StartsWith(logpassword))
                             {
-                                strLogPassword = text2.Substring(logpassword.Length + 1);
+                                strLogPassword = strLine.Substring(logpassword.Length + 1);
                             }
-                            else if (text2.StartsWith(logAvailablePeriod))
+                            else if (strLine.StartsWith(logAvailablePeriod))
                             {
                                 // TryParse writes 0 into the field when parsing fails. The 1 to
                                 // 720 check below then turns a failed parse into -1 instead of
                                 // throwing.
-                                int.TryParse(text2.Substring(logAvailablePeriod.Length + 1), out nLogAvailablePeriod);
+                                int.TryParse(strLine.Substring(logAvailablePeriod.Length + 1), out nLogAvailablePeriod);
                                 if (nLogAvailablePeriod < 1 || nLogAvailablePeriod > 720)
                                 {
                                     nLogAvailablePeriod = -1;
                                 }
                             }
-                            else if (text2.StartsWith(OnsiteHTTPTimeOut))
+                            else if (strLine.StartsWith(OnsiteHTTPTimeOut))
                             {
                                 // The timeout accepts 1 to 600. A failed parse gives 0, which this
                                 // check turns into -1.
-                                int.TryParse(text2.Substring(OnsiteHTTPTimeOut.Length + 1), out nOnsiteHTTPTimeOut);
+                                int.TryParse(strLine.Substring(OnsiteHTTPTimeOut.Length + 1), out nOnsiteHTTPTimeOut);
                                 if (nOnsiteHTTPTimeOut < 1 || nOnsiteHTTPTimeOut > 600)
                                 {
                                     nOnsiteHTTPTimeOut = -1;
                                 }
                             }
-                            else if (text2.StartsWith(OnsiteIgnoreCertErr))
+                            else if (strLine.StartsWith(OnsiteIgnoreCertErr))
                             {
                                 // A failed parse stores 0, and 0 passes the 0-or-1 check. So
                                 // non-numeric text here reads the same as an explicit 0.
-                                int.TryParse(text2.Substring(OnsiteIgnoreCertErr.Length + 1), out nOnsiteIgnoreCertErr);
+                                int.TryParse(strLine.Substring(OnsiteIgnoreCertErr.Length + 1), out nOnsiteIgnoreCertErr);
                                 if (nOnsiteIgnoreCertErr != 0 && nOnsiteIgnoreCertErr != 1)
                                 {
                                     nOnsiteIgnoreCertErr = -1;
                                 }
                             }
-                            else if (text2.StartsWith(creditcardurl))
+                            else if (strLine.StartsWith(creditcardurl))
                             {
-                                strCreaditcardUrl = text2.Substring(creditcardurl.Length + 1);
+                                strCreaditcardUrl = strLine.Substring(creditcardurl.Length + 1);
                             }
                         }
                     }

@@ -152,7 +152,7 @@ namespace _050Plus {
       this.MinimizeBox = false;
       this.Name = "IncomingPopup";
       this.TopMost = true;
-      this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormClosing1);
+      this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.IncomingPopup_FormClosing);
       this.panel1.ResumeLayout(false);
       ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
       this.panel2.ResumeLayout(false);

@@ -11,7 +11,7 @@ using System.Timers;
 
 namespace _050Plus {
   public partial class IncomingPopup : Form {
-    private System.Timers.Timer myTimer;
+    private System.Timers.Timer acceptDelayTimer;
     public String strTelNum = ""; // 電話番号
     private FileIO file = new FileIO();
     private Point mousePoint;
@@ -140,13 +140,13 @@ namespace _050Plus {
 
       // 通話許可遅延時間が設定されている場合
       if( MainForm.nL2aTimer > 0 ) {
-        this.myTimer = new System.Timers.Timer();
-        this.myTimer.Enabled = true;
+        this.acceptDelayTimer = new System.Timers.Timer();
+        this.acceptDelayTimer.Enabled = true;
         // The delay fires once; the accept button stays enabled after that.
-        this.myTimer.AutoReset = false;
-        this.myTimer.Interval = MainForm.nL2aTimer;
-        this.myTimer.Elapsed += new ElapsedEventHandler(OnTimerEvent);
-        this.myTimer.Start();
+        this.acceptDelayTimer.AutoReset = false;
+        this.acceptDelayTimer.Interval = MainForm.nL2aTimer;
+        this.acceptDelayTimer.Elapsed += new ElapsedEventHandler(OnTimerEvent);
+        this.acceptDelayTimer.Start();
       }
       // 通話許可遅延時間が設定されてない場合
       else {
@@ -297,12 +297,12 @@ namespace _050Plus {
         return cp;
       }
     }
-    private void FormClosing1(object sender, System.Windows.Forms.FormClosingEventArgs e) {
+    private void IncomingPopup_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e) {
       // The timer exists only when a delay is set. Stopping it on close keeps a pending delay from
       // firing against the closed form.
-      if( this.myTimer != null ) {
-        this.myTimer.Stop();
-        this.myTimer.Dispose();
+      if( this.acceptDelayTimer != null ) {
+        this.acceptDelayTimer.Stop();
+        this.acceptDelayTimer.Dispose();
       }
     }
   }

@@ -88,22 +88,22 @@ namespace _050Plus
             }
             const int n = 800;
             MemoryStream ms = new MemoryStream();
-            BinaryWriter w = new BinaryWriter(ms);
-            w.Write(Encoding.ASCII.GetBytes("RIFF"));
-            w.Write(36 + n * 2);
-            w.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
-            w.Write(16);
-            w.Write((short)1);
-            w.Write((short)1);
-            w.Write(8000);
-            w.Write(16000);
-            w.Write((short)2);
-            w.Write((short)16);
-            w.Write(Encoding.ASCII.GetBytes("data"));
-            w.Write(n * 2);
+            BinaryWriter writer = new BinaryWriter(ms);
+            writer.Write(Encoding.ASCII.GetBytes("RIFF"));
+            writer.Write(36 + n * 2);
+            writer.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
+            writer.Write(16);
+            writer.Write((short)1);
+            writer.Write((short)1);
+            writer.Write(8000);
+            writer.Write(16000);
+            writer.Write((short)2);
+            writer.Write((short)16);
+            writer.Write(Encoding.ASCII.GetBytes("data"));
+            writer.Write(n * 2);
             for (int t = 0; t < n; t++)
             {
-                w.Write((short)(8000 * (Math.Sin(2 * Math.PI * ROW_HZ[i / 3] * t / 8000) + Math.Sin(2 * Math.PI * COL_HZ[i % 3] * t / 8000))));
+                writer.Write((short)(8000 * (Math.Sin(2 * Math.PI * ROW_HZ[i / 3] * t / 8000) + Math.Sin(2 * Math.PI * COL_HZ[i % 3] * t / 8000))));
             }
             ms.Position = 0;
             try

@@ -9,7 +9,7 @@ using System.Management;
 namespace _050Plus {
     public static class Log {
         //まずはトレース作る 27/8/1
-        private static readonly string LogFilePrefix = "LOG_ZIP_PASSWORD_PREFIX";
+        private static readonly string LogZipPasswordPrefix = "LOG_ZIP_PASSWORD_PREFIX";
         /// <summary>
         /// all is the highest level, so by default every message passes the level checks.
         /// </summary>
@@ -83,11 +83,11 @@ namespace _050Plus {
             logFile = logFolder + @"\Log" + time.ToString("yyyyMMddHHmmss") + ".txt";
             // This returns -1 when the folder is missing; that is never above MAXFILECOUNT, so no
             // delete is tried.
-            int flcnt = GetFolderFileCount(logFolder);
+            int fileCount = GetFolderFileCount(logFolder);
             // Trimming here can remove several archives at once, because zips may have piled up
             // since the last run.
-            if (MAXFILECOUNT < flcnt) {        // MAXFILECOUNTを超えた分だけLogのzipファイルを削除する（古い順）
-                int delcount = flcnt - MAXFILECOUNT;    //消す数
+            if (MAXFILECOUNT < fileCount) {        // MAXFILECOUNTを超えた分だけLogのzipファイルを削除する（古い順）
+                int delcount = fileCount - MAXFILECOUNT;    //消す数
                 for (int i = 0; i < delcount; i++) {
                     string oldFile = GetMostOldFile(logFolder, "*.zip");
                     // An empty name means no zip was found or the scan failed, so there is nothing
@@ -138,8 +138,8 @@ namespace _050Plus {
                     Error("WriteLog:CreateZipFile Error" + ret.ToString());
                 }
                 //10個を超えたg場合は古いログを削除 /21/8/9
-                int flcnt = GetFolderFileCount(logFolder);
-                if (MAXFILECOUNT < flcnt) {
+                int fileCount = GetFolderFileCount(logFolder);
+                if (MAXFILECOUNT < fileCount) {
                     string oldFile = GetMostOldFile(logFolder, "*.zip");
                     if (oldFile.Length != 0) {
                         File.Delete(oldFile);    //古いファイルの削除
@@ -202,8 +202,8 @@ namespace _050Plus {
                             Error("WriteLog:CreateZipFile Error" + ret.ToString());
                         }
                         //10個を超えたg場合は古いログを削除 /21/8/9
-                        int flcnt = GetFolderFileCount(logFolder);
-                        if (MAXFILECOUNT < flcnt) {
+                        int fileCount = GetFolderFileCount(logFolder);
+                        if (MAXFILECOUNT < fileCount) {
                             string oldFile = GetMostOldFile(logFolder, "*.zip");
                             if (oldFile.Length != 0) {
                                 File.Delete(oldFile);    //古いファイルの削除
@@ -221,7 +221,7 @@ namespace _050Plus {
         public static string GetMostOldFile(string path, string Extension) {
             // The search starts from the current time, so a file whose creation time is not
             // earlier than now is never picked.
-            DateTime newestDate = DateTime.Now;
+            DateTime oldestDate = DateTime.Now;
             string oldestFile = "";
 
             try {
@@ -233,8 +233,8 @@ namespace _050Plus {
 
                     // With the strict comparison, if two files have the same creation time, the
                     // first one listed wins.
-                    if (fileDate < newestDate) { //より古ければ代入
-                        newestDate = fileDate;
+                    if (fileDate < oldestDate) { //より古ければ代入
+                        oldestDate = fileDate;
                         oldestFile = file;
                     }
                 }
@@ -249,7 +249,7 @@ namespace _050Plus {
             DateTime time = DateTime.Now;
             // The password changes with the local date, so an archive made just before midnight
             // and one made just after use different suffixes in yyMMdd form.
-            return LogFilePrefix + time.ToString("yyMMdd");
+            return LogZipPasswordPrefix + time.ToString("yyMMdd");
         }
 
         //ログ送信用
@@ -517,7 +517,7 @@ namespace _050Plus {
         /// <param name="path"></param>
         /// <returns></returns>
         public static int GetFolderFileCount(string path) {
-            int colune = 0;
+            int nCount = 0;
             try {
                 if (!Directory.Exists(path)) {//指定したディレクトリが存在しない
                     // -1 tells a missing folder apart from an empty one; after a caught exception
@@ -525,12 +525,12 @@ namespace _050Plus {
                     return -1;
                 }
                 foreach (string file in Directory.GetFiles(path, "*.zip")) {
-                    colune++;
+                    nCount++;
                 }
             } catch (Exception e) {
                 Console.WriteLine("The process failed: {0}", e.ToString());
             }
-            return colune;
+            return nCount;
         }
 
         /// <summary>
@@ -539,19 +539,19 @@ namespace _050Plus {
         /// <param name="path"></param>
         /// <returns></returns>
         public static int GetFolderFileCountForTempLogFiles(string path) {
-            int colune = 0;
+            int nCount = 0;
             try {
                 if (!Directory.Exists(path)) {//指定したディレクトリが存在しない
                     return -1;
                 }
                 // This counts every file in the folder, not just zips.
                 foreach (string file in Directory.GetFiles(path)) {
-                    colune++;
+                    nCount++;
                 }
             } catch (Exception e) {
                 Console.WriteLine("The process failed: {0}", e.ToString());
             }
-            return colune;
+            return nCount;
         }
     }
 

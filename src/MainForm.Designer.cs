@@ -178,7 +178,7 @@ namespace _050Plus
             this.notifyIcon1.ContextMenuStrip = this.contextMenuStrip1;
             this.notifyIcon1.Icon = this.Icon;
             this.notifyIcon1.Visible = true;
-            this.notifyIcon1.DoubleClick += new System.EventHandler(this.OnTaskiconContextMenu);
+            this.notifyIcon1.DoubleClick += new System.EventHandler(this.OnTaskiconDoubleClick);
             this.contextMenuStrip1.ResumeLayout(false);
             this.tabItemFavorites.ResumeLayout(false);
             this.tabControlMain.ResumeLayout(false);

@@ -236,7 +236,7 @@ namespace _050Plus
                 }
 
                 string strSvrAddress = "";
-                int nSvrPort = 0;
+                int nTimerVal = 0;
                 ushort usSvrPort = 0;
                 strSvrAddress = file.getTestServerAddress();
                 if (strSvrAddress.Length != 0)
@@ -248,15 +248,15 @@ namespace _050Plus
                 {
                     usTestcallServerPort = usSvrPort;
                 }
-                nSvrPort = file.getTestRecordtimer();
-                if (-1 != nSvrPort)
+                nTimerVal = file.getTestRecordtimer();
+                if (-1 != nTimerVal)
                 {
-                    nTestRecordtimer = nSvrPort;
+                    nTestRecordtimer = nTimerVal;
                 }
-                nSvrPort = file.getTestPlaytimer();
-                if (-1 != nSvrPort)
+                nTimerVal = file.getTestPlaytimer();
+                if (-1 != nTimerVal)
                 {
-                    nTestPlaytimer = nSvrPort;
+                    nTestPlaytimer = nTimerVal;
                 }
 
                 string strLogPassword = file.getLogPassword();
@@ -264,10 +264,10 @@ namespace _050Plus
                 {
                     LogPassword = strLogPassword;
                 }
-                string sstrIfVer = file.getIFVersion();
-                if (sstrIfVer.Length != 0)
+                string strIfVer = file.getIFVersion();
+                if (strIfVer.Length != 0)
                 {
-                    strIFVersionNo = sstrIfVer;
+                    strIFVersionNo = strIfVer;
                 }
             }
             else
@@ -1250,9 +1250,9 @@ namespace _050Plus
                 {
                     string strWk1 = strWk.Substring(strInitset.Length);
                     string strEdit = "";
-                    string strAddress = "";
+                    string strTelNum = "";
                     string strTime = "";
-                    string strYaku = "";
+                    string strPassword = "";
                     if (strWk1.StartsWith("?info="))
                     {
                         strEdit = strWk1.Substring("?info=".Length);
@@ -1280,29 +1280,29 @@ namespace _050Plus
                             if (strSplitURL.Length == 1)
                             {
                                 //1パラメータ
-                                strAddress = strSplitURL[0];
+                                strTelNum = strSplitURL[0];
                                 strTime = "";
-                                strYaku = "";
+                                strPassword = "";
                             }
                             else if (strSplitURL.Length == 2)
                             {
                                 //2パラメータ
-                                strAddress = strSplitURL[0];
+                                strTelNum = strSplitURL[0];
                                 strTime = strSplitURL[1];
-                                strYaku = "";
+                                strPassword = "";
                             }
                             else if (strSplitURL.Length == 3)
                             {
                                 //3パラメータ
-                                strAddress = strSplitURL[0];
+                                strTelNum = strSplitURL[0];
                                 strTime = strSplitURL[1];
-                                strYaku = strSplitURL[2];
+                                strPassword = strSplitURL[2];
                             }
                             else
                             {
                                 Log.Error("UriScheme[initset] is invalid value");
-                                strAddress = "";
-                                strYaku = "";
+                                strTelNum = "";
+                                strPassword = "";
                                 strTime = "";
                             }
                             if (strTime.Length == 12)
@@ -1327,27 +1327,27 @@ namespace _050Plus
                                     if (nOutSeconds > nInitsetTime || nOutSeconds < -nInitsetTime)
                                     {
                                         //期限切れの場合は値を削除する
-                                        strAddress = "";
-                                        strYaku = "";
+                                        strTelNum = "";
+                                        strPassword = "";
                                     }
                                 }
                                 catch
                                 {
                                     //日付を変換できない場合
                                     Log.Error("UriScheme[initset] is Date Format Error");
-                                    strAddress = "";
-                                    strYaku = "";
+                                    strTelNum = "";
+                                    strPassword = "";
                                 }
                             }
                             else if (strTime.Length != 0)
                             {
                                 //期限切れの場合は値を削除する
                                 Log.Error("UriScheme[initset] is Date is null");
-                                strAddress = "";
-                                strYaku = "";
+                                strTelNum = "";
+                                strPassword = "";
                             }
                         }
-                        settings.setDefaultPageSetText(strAddress, strYaku);
+                        settings.setDefaultPageSetText(strTelNum, strPassword);
                     }
                     else
                     {
@@ -1908,12 +1908,12 @@ namespace _050Plus
 
         private void timerProcConfirmUserState(object state)
         {
-            int nDcRet = CallControl.GetInstance().GetCallState();
+            int nCallState = CallControl.GetInstance().GetCallState();
             // While a call is connecting, alerting or active, this tick is skipped and IF25
             // sending is paused. The incoming-call hang-up path resumes it.
-            if (nDcRet == (int)CallControl.EnumCCCallState.CCCALL_STATE_CONNECTING ||
-                nDcRet == (int)CallControl.EnumCCCallState.CCCALL_STATE_ALERTING ||
-                nDcRet == (int)CallControl.EnumCCCallState.CCCALL_STATE_ACTIVE)
+            if (nCallState == (int)CallControl.EnumCCCallState.CCCALL_STATE_CONNECTING ||
+                nCallState == (int)CallControl.EnumCCCallState.CCCALL_STATE_ALERTING ||
+                nCallState == (int)CallControl.EnumCCCallState.CCCALL_STATE_ACTIVE)
             {
                 OnsiteKasukonController.GetInstance(OnsiteKasukonController.InstanceType.IF25).PauseSendingConfirmStatus();
                 return;
@@ -2288,10 +2288,10 @@ namespace _050Plus
         /// ネットワーク状態取得処理
         private int NetworkInterface_get(string input_address)
         {
-            bool address_BananaFish = false;	//入力IPと一致
-            bool address_Fish = false;			//変更
+            bool bInputAddressFound = false;	//入力IPと一致
+            bool bAddressChanged = false;			//変更
             int count = 0;						//IP個数
-            int nic_AFTER = 0;					//OS上のIP個数
+            int nUpInterfaceCount = 0;					//OS上のIP個数
             int returnStatus = 0;
             foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces())
             {
@@ -2300,7 +2300,7 @@ namespace _050Plus
                     (ni.NetworkInterfaceType != NetworkInterfaceType.Loopback) &&
                     (ni.NetworkInterfaceType != NetworkInterfaceType.Tunnel))
                 {
-                    nic_AFTER = nic_AFTER + 1;
+                    nUpInterfaceCount = nUpInterfaceCount + 1;
                     IPInterfaceProperties ipProp = ni.GetIPProperties();
                     if (ipProp != null)
                     {
@@ -2315,17 +2315,17 @@ namespace _050Plus
                                 if (0 != strIPAddress[count].CompareTo(ipinformation.Address.ToString()))
                                 {
                                     strIPAddress[count] = ipinformation.Address.ToString();
-                                    address_Fish = true;
+                                    bAddressChanged = true;
                                 }
                             }
                             else
                             {
                                 strIPAddress[count] = ipinformation.Address.ToString();
-                                address_Fish = true;
+                                bAddressChanged = true;
                             }
                             if (0 == input_address.CompareTo(ipinformation.Address.ToString()))
                             {
-                                address_BananaFish = true;
+                                bInputAddressFound = true;
                             }
                             count = count + 1;
                         }
@@ -2335,7 +2335,7 @@ namespace _050Plus
             //前回よりIPが減っていた場合の処理
             if (null != strIPAddress[count])
             {
-                address_Fish = true;
+                bAddressChanged = true;
                 for (; count < 256; ++count)
                 {
                     if (null == strIPAddress[count]) break;
@@ -2343,17 +2343,17 @@ namespace _050Plus
                 }
             }
 
-            // nic_AFTER counts interfaces that are up and not loopback or tunnel, even ones with
+            // nUpInterfaceCount counts interfaces that are up and not loopback or tunnel, even ones with
             // no unicast address. Only when there are none is the result 2 and the whole cache
             // cleared.
-            if (0 != nic_AFTER)
+            if (0 != nUpInterfaceCount)
             {
-                if (address_Fish)         //IP変更
+                if (bAddressChanged)         //IP変更
                 {
                     // Result codes: 0 means the engine's address is still present or nothing
                     // changed. 3 means the addresses changed while the engine still reports
                     // 0.0.0.0. 1 means the engine's address is gone.
-                    if (address_BananaFish) returnStatus = 0; //入力IP一致
+                    if (bInputAddressFound) returnStatus = 0; //入力IP一致
                     else if (0 == input_address.CompareTo("0.0.0.0")) returnStatus = 3; //次IP割振りまで遅延
                     else returnStatus = 1; //入力IP削除
                 }
@@ -2819,18 +2819,18 @@ namespace _050Plus
             DataCommon.DC_RESULT ret;
 
             StringBuilder param = new StringBuilder(32);
-            StringBuilder strRtpAddr = new StringBuilder(32);
-            StringBuilder strSipAddr = new StringBuilder(32);
-            StringBuilder sipPw = new StringBuilder(256);
-            StringBuilder strAddress = new StringBuilder(32);
+            StringBuilder strSipId = new StringBuilder(32);
+            StringBuilder strSipPw = new StringBuilder(32);
+            StringBuilder strAddress = new StringBuilder(256);
             StringBuilder strPayPort = new StringBuilder(32);
             StringBuilder strFreePort = new StringBuilder(32);
             StringBuilder strDispName = new StringBuilder(32);
             StringBuilder strTimerP = new StringBuilder(32);
-            StringBuilder strTimerQ = new StringBuilder(256);
-            StringBuilder strExpiratedDate = new StringBuilder(32);
+            StringBuilder strTimerQ = new StringBuilder(32);
+            StringBuilder strExpiratedDate = new StringBuilder(256);
             StringBuilder strIntroCode = new StringBuilder(32);
             StringBuilder strCharge = new StringBuilder(32);
+            StringBuilder strTelNumber = new StringBuilder(32);
             StringBuilder strOnsitePass = new StringBuilder(32);
 
             //050+申込者の友紹コードをメールへ挿入する情報を取得する
@@ -2859,13 +2859,13 @@ namespace _050Plus
             }
 
             //DCODE:SIP ID
-            ret = DataCommon.getInstance().ConfigGetValue(DCSettingParameter.SIP_ID, strRtpAddr, strRtpAddr.Capacity);
+            ret = DataCommon.getInstance().ConfigGetValue(DCSettingParameter.SIP_ID, strSipId, strSipId.Capacity);
             if (ret == DataCommon.DC_RESULT.DC_OK)
             {
                 // Missing SIP ID, SIP password, gateway address, nickname, phone number or onsite
                 // password returns -1. Ports, timers, ticket, referral code and plan only log on
                 // failure.
-                strAuthenUser = strRtpAddr.ToString();
+                strAuthenUser = strSipId.ToString();
                 if (strAuthenUser.Length == 0)
                 {
                     DebugDialog("認証ID設定がありません");
@@ -2880,10 +2880,10 @@ namespace _050Plus
             }
 
             //DCODE:SIP Password
-            ret = DataCommon.getInstance().ConfigGetValue(DCSettingParameter.SIP_PASSWORD, strSipAddr, strSipAddr.Capacity);
+            ret = DataCommon.getInstance().ConfigGetValue(DCSettingParameter.SIP_PASSWORD, strSipPw, strSipPw.Capacity);
             if (ret == DataCommon.DC_RESULT.DC_OK)
             {
-                strAuthenPass = strSipAddr.ToString();
+                strAuthenPass = strSipPw.ToString();
                 if (strAuthenPass.Length == 0)
                 {
                     DebugDialog("認証PW設定がありません");
@@ -2898,10 +2898,10 @@ namespace _050Plus
             }
 
             //DCODE:Gateway address
-            ret = DataCommon.getInstance().ConfigGetValue(DCSettingParameter.TRANSFER_GATEWAY_ADDRESS, sipPw, sipPw.Capacity);
+            ret = DataCommon.getInstance().ConfigGetValue(DCSettingParameter.TRANSFER_GATEWAY_ADDRESS, strAddress, strAddress.Capacity);
             if (ret == DataCommon.DC_RESULT.DC_OK)
             {
-                strServerAddress = sipPw.ToString();
+                strServerAddress = strAddress.ToString();
                 Log.Trace("DC GET TRANSFER_GATEWAY_ADDRESS:" + strServerAddress);
                 if (strServerAddress.Length == 0)
                 {
@@ -2917,10 +2917,10 @@ namespace _050Plus
             }
 
             //DCODE:Gateway Pay Port
-            ret = DataCommon.getInstance().ConfigGetValue(DCSettingParameter.TRANSFER_GATEWAY_PAY_PORT_NUMBER, strAddress, strAddress.Capacity);
+            ret = DataCommon.getInstance().ConfigGetValue(DCSettingParameter.TRANSFER_GATEWAY_PAY_PORT_NUMBER, strPayPort, strPayPort.Capacity);
             if (ret == DataCommon.DC_RESULT.DC_OK)
             {
-                usPayGWPort = (ushort)Int32.Parse(strAddress.ToString());
+                usPayGWPort = (ushort)Int32.Parse(strPayPort.ToString());
                 Log.Trace("DC GET TRANSFER_GATEWAY_PAY_PORT_NUMBER:" + usPayGWPort);
             }
             else
@@ -2930,10 +2930,10 @@ namespace _050Plus
             }
 
             //DCODE:Gateway Free Port
-            ret = DataCommon.getInstance().ConfigGetValue(DCSettingParameter.TRANSFER_GATEWAY_FREE_PORT_NUMBER, strPayPort, strPayPort.Capacity);
+            ret = DataCommon.getInstance().ConfigGetValue(DCSettingParameter.TRANSFER_GATEWAY_FREE_PORT_NUMBER, strFreePort, strFreePort.Capacity);
             if (ret == DataCommon.DC_RESULT.DC_OK)
             {
-                usFreeGWPort = (ushort)Int32.Parse(strPayPort.ToString());
+                usFreeGWPort = (ushort)Int32.Parse(strFreePort.ToString());
                 Log.Trace("DC GET TRANSFER_GATEWAY_FREE_PORT_NUMBER:" + usFreeGWPort);
             }
             else
@@ -2943,10 +2943,10 @@ namespace _050Plus
             }
 
             //DCODE:NIC Name
-            ret = DataCommon.getInstance().ConfigGetValue(DCSettingParameter.NIC_NAME, strFreePort, strFreePort.Capacity);
+            ret = DataCommon.getInstance().ConfigGetValue(DCSettingParameter.NIC_NAME, strDispName, strDispName.Capacity);
             if (ret == DataCommon.DC_RESULT.DC_OK)
             {
-                strNicName = strFreePort.ToString();
+                strNicName = strDispName.ToString();
                 if (strNicName.Length == 0)
                 {
                     DebugDialog("ニックネーム設定がありません");
@@ -2961,11 +2961,11 @@ namespace _050Plus
             }
 
             //DCODE: PingInterval
-            ret = DataCommon.getInstance().ConfigGetValue(DCSettingParameter.PING_INTERVAL, strDispName, strDispName.Capacity);
+            ret = DataCommon.getInstance().ConfigGetValue(DCSettingParameter.PING_INTERVAL, strTimerP, strTimerP.Capacity);
             if (ret == DataCommon.DC_RESULT.DC_OK)
             {
                 // The config holds seconds and the engine timers use ms, so "30" becomes 30000.
-                nTimerP = 1000 * Int32.Parse(strDispName.ToString());
+                nTimerP = 1000 * Int32.Parse(strTimerP.ToString());
                 Log.Trace("DC GET PING_INTERVAL:" + nTimerP);
             }
             else
@@ -2975,10 +2975,10 @@ namespace _050Plus
             }
 
             //DCODE: PongInterval
-            ret = DataCommon.getInstance().ConfigGetValue(DCSettingParameter.PONG_INTERVAL, strTimerP, strTimerP.Capacity);
+            ret = DataCommon.getInstance().ConfigGetValue(DCSettingParameter.PONG_INTERVAL, strTimerQ, strTimerQ.Capacity);
             if (ret == DataCommon.DC_RESULT.DC_OK)
             {
-                nTimerQ = 1000 * Int32.Parse(strTimerP.ToString());
+                nTimerQ = 1000 * Int32.Parse(strTimerQ.ToString());
                 Log.Trace("DC GET PONG_INTERVAL:" + nTimerQ);
             }
             else
@@ -2988,15 +2988,15 @@ namespace _050Plus
             }
 
             //DCODE: CallTicketExpiratedDate
-            ret = DataCommon.getInstance().ConfigGetValue(DCSettingParameter.CALL_TICKET_EXPIRATION_DATE, strTimerQ, strTimerQ.Capacity);
+            ret = DataCommon.getInstance().ConfigGetValue(DCSettingParameter.CALL_TICKET_EXPIRATION_DATE, strExpiratedDate, strExpiratedDate.Capacity);
             if (ret == DataCommon.DC_RESULT.DC_OK)
             {
-                string strWk = strTimerQ.ToString();
+                string strWk = strExpiratedDate.ToString();
                 Log.Trace("DC GET CALL_TICKET_EXPIRATION_DATE:" + strWk);
                 // An empty ticket expiry keeps the previous nTicketDate (-1 initially).
                 if (strWk.Length != 0)
                 {
-                    nTicketDate = Int32.Parse(strTimerQ.ToString());
+                    nTicketDate = Int32.Parse(strExpiratedDate.ToString());
                 }
             }
             else
@@ -3006,10 +3006,10 @@ namespace _050Plus
             }
 
             //DCODE:FriendIntroductionCode
-            ret = DataCommon.getInstance().ConfigGetValue(DCSettingParameter.FRIEND_INTRODUCTION_CODE, strExpiratedDate, strExpiratedDate.Capacity);
+            ret = DataCommon.getInstance().ConfigGetValue(DCSettingParameter.FRIEND_INTRODUCTION_CODE, strIntroCode, strIntroCode.Capacity);
             if (ret == DataCommon.DC_RESULT.DC_OK)
             {
-                strIntroductionCode = strExpiratedDate.ToString();
+                strIntroductionCode = strIntroCode.ToString();
                 Log.Trace("DC GET FRIEND_INTRODUCTION_CODE:" + strIntroductionCode);
             }
             else
@@ -3020,10 +3020,10 @@ namespace _050Plus
 
             //キャリア情報・課金プラン
             //DCODE:ChargePlan
-            ret = DataCommon.getInstance().ConfigGetValue(DCSettingParameter.CHARGE_PLAN, strIntroCode, strIntroCode.Capacity);
+            ret = DataCommon.getInstance().ConfigGetValue(DCSettingParameter.CHARGE_PLAN, strCharge, strCharge.Capacity);
             if (ret == DataCommon.DC_RESULT.DC_OK)
             {
-                nChargePlan = Int32.Parse(strIntroCode.ToString());
+                nChargePlan = Int32.Parse(strCharge.ToString());
                 Log.Trace("DC GET CHARGE_PLAN:" + nChargePlan);
             }
             else
@@ -3032,10 +3032,10 @@ namespace _050Plus
             }
 
             //DCODE:TelNumber
-            ret = DataCommon.getInstance().ConfigGetValue(DCSettingParameter.TEL_NUMBER, strCharge, strCharge.Capacity);
+            ret = DataCommon.getInstance().ConfigGetValue(DCSettingParameter.TEL_NUMBER, strTelNumber, strTelNumber.Capacity);
             if (ret == DataCommon.DC_RESULT.DC_OK)
             {
-                MainForm.strMyNumber = strCharge.ToString();
+                MainForm.strMyNumber = strTelNumber.ToString();
                 Log.Trace("DC GET TEL_NUMBER:" + MainForm.strMyNumber);
                 if (MainForm.strMyNumber.Length == 0)
                 {
@@ -3556,7 +3556,7 @@ namespace _050Plus
             }
         }
 
-        private void OnTaskiconContextMenu(object sender, EventArgs e)
+        private void OnTaskiconDoubleClick(object sender, EventArgs e)
         {
             this.WindowState = FormWindowState.Normal;
         }
@@ -3602,8 +3602,8 @@ namespace _050Plus
             if (Visible)
             {
                 // Keypadへの切り替わりが成功する確率を高めるために一時的にタブの切り替え可能をスリープさせる
-                Thread thContactThrd = new Thread(new System.Threading.ThreadStart(callEndSleep));
-                thContactThrd.Start();
+                Thread thCallEndSleep = new Thread(new System.Threading.ThreadStart(callEndSleep));
+                thCallEndSleep.Start();
             }
         }
 

@@ -157,7 +157,7 @@ namespace _050Plus
         {
             this.cookieContainer = new CookieContainer();
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-            ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback( AcceptAllCertifications );
+            ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback( ValidateServerCertificate );
         }
 
         private static OnsiteKasukonController theInstance;
@@ -194,8 +194,8 @@ namespace _050Plus
 
         public void SetOnsiteIgnoreCertError(bool isIgnore)
         {
-            theInstance.bIgnoreIgnoreCertErr = isIgnore;
-            theIF25Instance.bIgnoreIgnoreCertErr = isIgnore;
+            theInstance.bIgnoreCertErr = isIgnore;
+            theIF25Instance.bIgnoreCertErr = isIgnore;
         }
 
         public void Cancel()
@@ -737,9 +737,9 @@ namespace _050Plus
          * @brief Server certificate validation callback
          * @return true when certificate errors are ignored or no SSL policy error occurred.
          */
-        private bool AcceptAllCertifications( object sender, X509Certificate certification, X509Chain chain, SslPolicyErrors sslPolicyErrors )
+        private bool ValidateServerCertificate( object sender, X509Certificate certification, X509Chain chain, SslPolicyErrors sslPolicyErrors )
         {
-            if (bIgnoreIgnoreCertErr)
+            if (bIgnoreCertErr)
             {
                 return true;
             }
@@ -2029,7 +2029,7 @@ namespace _050Plus
         private bool bWaitForResponse = false;
         private object objLock = new object();
         private bool bTimedOut = false;
-        private bool bIgnoreIgnoreCertErr = false;
+        private bool bIgnoreCertErr = false;
 
         //    Change payment info link.
         public const string CHANGE_PAYMENT_INFO_URL = "https://welcome.onsite.example/web/cardInfoInput.do";

@@ -139,9 +139,9 @@ namespace _050Plus
                 {
                     xmlDoc.LoadXml(strXml);
                 }
-                catch (XmlException oE)
+                catch (XmlException ex)
                 {
-                    throw oE;
+                    throw ex;
                 }
             }
             
@@ -423,7 +423,7 @@ namespace _050Plus
         private static readonly string XPATH_USER_STATUS_TRANSFER_GATEWAY_NICKNAME  = "/replyInfo/userInfo/tranGwInfo/nicNm";
         private static readonly string XPATH_USER_STATUS_TRANSFER_GATEWAY_PING_INTERVAL  = "/replyInfo/userInfo/tranGwInfo/pingTm";
         private static readonly string XPATH_USER_STATUS_TRANSFER_GATEWAY_PONG_TIMEOUT  = "/replyInfo/userInfo/tranGwInfo/pongTm";
-        private static readonly string XPATH_USER_STATUS  = "/replyInfo/cancelUm";
+        private static readonly string XPATH_CANCEL_UM  = "/replyInfo/cancelUm";
         private static readonly string XPATH_ACCESS_TIME  = "/replyInfo/accessDTime";
 
         private static readonly string XPATH_SMS_AUTH_INFO  = "/replyInfo/smsAuthInfo";
@@ -629,10 +629,10 @@ namespace _050Plus
                         // Parse does not return before then.
                         Program.GetMainForm().Invoke(new MethodInvoker(() => 
                         {
-                            var w_box = new CommonDialog(EJGetString.getString("STR_C_ERR"), strErrorMessage, "");
+                            var errorDialog = new CommonDialog(EJGetString.getString("STR_C_ERR"), strErrorMessage, "");
                             // Owning the dialog by the main form keeps it in front of that form.
-                            w_box.Owner = Program.GetMainForm(); //表示したい場所に動く
-                            w_box.ShowDialog(); 
+                            errorDialog.Owner = Program.GetMainForm(); //表示したい場所に動く
+                            errorDialog.ShowDialog(); 
                         }));
                     }
                         
@@ -1803,7 +1803,7 @@ namespace _050Plus
                     xmlParser.getElementValueFromXPath(XPATH_USER_STATUS_TRANSFER_GATEWAY_NICKNAME, out _nicNm);
                     xmlParser.getElementValueFromXPath(XPATH_USER_STATUS_TRANSFER_GATEWAY_PING_INTERVAL, out _pingTm);
                     xmlParser.getElementValueFromXPath(XPATH_USER_STATUS_TRANSFER_GATEWAY_PONG_TIMEOUT, out _pongTm);
-                    xmlParser.getElementValueFromXPath(XPATH_USER_STATUS, out _cancelUm);
+                    xmlParser.getElementValueFromXPath(XPATH_CANCEL_UM, out _cancelUm);
                     xmlParser.getElementValueFromXPath(XPATH_ACCESS_TIME, out _accessDTime);
                 }
                 catch (Exception ex)

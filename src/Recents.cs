@@ -216,46 +216,46 @@ namespace _050Plus
         private int getRecentsId(int index)
         {
             int result = -1;
-            DataCommon.DC_RESULT dC_RESULT = DataCommon.DC_RESULT.DC_RESULT_OK;
+            DataCommon.DC_RESULT dcResult = DataCommon.DC_RESULT.DC_RESULT_OK;
             IntPtr recentCallObj = IntPtr.Zero;
             DataCommon instance = DataCommon.getInstance();
-            dC_RESULT = instance.RecentsSetup(DataCommon.DC_RECENTS_DIR.DC_RECENTS_DIR_RECV);
-            if (dC_RESULT == DataCommon.DC_RESULT.DC_RESULT_OK)
+            dcResult = instance.RecentsSetup(DataCommon.DC_RECENTS_DIR.DC_RECENTS_DIR_RECV);
+            if (dcResult == DataCommon.DC_RESULT.DC_RESULT_OK)
             {
-                dC_RESULT = instance.RecentCallCreate(ref recentCallObj);
-                if (dC_RESULT == DataCommon.DC_RESULT.DC_RESULT_OK)
+                dcResult = instance.RecentCallCreate(ref recentCallObj);
+                if (dcResult == DataCommon.DC_RESULT.DC_RESULT_OK)
                 {
-                    dC_RESULT = instance.RecentsGetCall(index, recentCallObj);
-                    if (dC_RESULT == DataCommon.DC_RESULT.DC_RESULT_OK)
+                    dcResult = instance.RecentsGetCall(index, recentCallObj);
+                    if (dcResult == DataCommon.DC_RESULT.DC_RESULT_OK)
                     {
                         result = instance.RecentCallGetId(recentCallObj);
                         Log.Debug("RecentCallGetId = \"" + result + "\"");
                     }
                     else
                     {
-                        Log.Error("RecentsGetCall error " + dC_RESULT);
+                        Log.Error("RecentsGetCall error " + dcResult);
                     }
                 }
                 else
                 {
-                    Log.Error("RecentCallCreate error " + dC_RESULT);
+                    Log.Error("RecentCallCreate error " + dcResult);
                 }
             }
             else
             {
-                Log.Error("RecentsSetup error value = " + DataCommon.DC_RECENTS_DIR.DC_RECENTS_DIR_RECV + " " + dC_RESULT);
+                Log.Error("RecentsSetup error value = " + DataCommon.DC_RECENTS_DIR.DC_RECENTS_DIR_RECV + " " + dcResult);
             }
             // The call object is released and the list closed on every path, including after a
             // failed setup or create.
-            dC_RESULT = instance.RecentCallDelete(recentCallObj);
-            if (dC_RESULT != 0)
+            dcResult = instance.RecentCallDelete(recentCallObj);
+            if (dcResult != 0)
             {
-                Log.Error("RecentCallDelete error " + dC_RESULT);
+                Log.Error("RecentCallDelete error " + dcResult);
             }
-            dC_RESULT = instance.RecentsClear();
-            if (dC_RESULT != 0)
+            dcResult = instance.RecentsClear();
+            if (dcResult != 0)
             {
-                Log.Error("RecentsClear error " + dC_RESULT);
+                Log.Error("RecentsClear error " + dcResult);
             }
             return result;
         }
@@ -276,44 +276,44 @@ namespace _050Plus
             {
                 return;
             }
-            DataCommon.DC_RESULT dC_RESULT = DataCommon.DC_RESULT.DC_RESULT_OK;
+            DataCommon.DC_RESULT dcResult = DataCommon.DC_RESULT.DC_RESULT_OK;
             IntPtr recentCallObj = IntPtr.Zero;
             DataCommon instance = DataCommon.getInstance();
-            dC_RESULT = instance.RecentsSetup(DataCommon.DC_RECENTS_DIR.DC_RECENTS_DIR_RECV);
-            if (dC_RESULT != DataCommon.DC_RESULT.DC_RESULT_OK)
+            dcResult = instance.RecentsSetup(DataCommon.DC_RECENTS_DIR.DC_RECENTS_DIR_RECV);
+            if (dcResult != DataCommon.DC_RESULT.DC_RESULT_OK)
             {
-                Log.Error("RecentsSetup error value = " + DataCommon.DC_RECENTS_DIR.DC_RECENTS_DIR_RECV + " " + dC_RESULT);
+                Log.Error("RecentsSetup error value = " + DataCommon.DC_RECENTS_DIR.DC_RECENTS_DIR_RECV + " " + dcResult);
                 return;
             }
-            dC_RESULT = instance.RecentCallCreate(ref recentCallObj);
-            if (dC_RESULT == DataCommon.DC_RESULT.DC_RESULT_OK)
+            dcResult = instance.RecentCallCreate(ref recentCallObj);
+            if (dcResult == DataCommon.DC_RESULT.DC_RESULT_OK)
             {
-                int num = instance.RecentsGetCallCount();
-                Log.Debug("RecentsGetCallCount = \"" + num + "\"");
+                int count = instance.RecentsGetCallCount();
+                Log.Debug("RecentsGetCallCount = \"" + count + "\"");
                 // Entries are matched by id, not by position, and the scan stops at the first
                 // match or the first read error.
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < count; i++)
                 {
-                    dC_RESULT = instance.RecentsGetCall(i, recentCallObj);
-                    if (dC_RESULT != 0)
+                    dcResult = instance.RecentsGetCall(i, recentCallObj);
+                    if (dcResult != 0)
                     {
-                        Log.Error("RecentsGetCall error " + dC_RESULT);
+                        Log.Error("RecentsGetCall error " + dcResult);
                         break;
                     }
-                    int num2 = instance.RecentCallGetId(recentCallObj);
-                    Log.Debug("RecentCallGetId = \"" + num2 + "\"");
-                    if (this.recentsId == num2)
+                    int callId = instance.RecentCallGetId(recentCallObj);
+                    Log.Debug("RecentCallGetId = \"" + callId + "\"");
+                    if (this.recentsId == callId)
                     {
-                        dC_RESULT = instance.RecentCallSetCallbackFlag(recentCallObj, DataCommon.DC_CALL_CALLBACK_FLAG.ADD);
-                        if (dC_RESULT != 0)
+                        dcResult = instance.RecentCallSetCallbackFlag(recentCallObj, DataCommon.DC_CALL_CALLBACK_FLAG.ADD);
+                        if (dcResult != 0)
                         {
-                            Log.Error("RecentCallSetCallbackFlag error " + dC_RESULT);
+                            Log.Error("RecentCallSetCallbackFlag error " + dcResult);
                             break;
                         }
-                        dC_RESULT = instance.RecentsUpdateCall(recentCallObj);
-                        if (dC_RESULT != 0)
+                        dcResult = instance.RecentsUpdateCall(recentCallObj);
+                        if (dcResult != 0)
                         {
-                            Log.Error("RecentsUpdateCall error " + dC_RESULT);
+                            Log.Error("RecentsUpdateCall error " + dcResult);
                         }
                         break;
                     }
@@ -321,17 +321,17 @@ namespace _050Plus
             }
             else
             {
-                Log.Error("RecentCallCreate error " + dC_RESULT);
+                Log.Error("RecentCallCreate error " + dcResult);
             }
-            dC_RESULT = instance.RecentCallDelete(recentCallObj);
-            if (dC_RESULT != 0)
+            dcResult = instance.RecentCallDelete(recentCallObj);
+            if (dcResult != 0)
             {
-                Log.Error("RecentCallDelete error " + dC_RESULT);
+                Log.Error("RecentCallDelete error " + dcResult);
             }
-            dC_RESULT = instance.RecentsClear();
-            if (dC_RESULT != 0)
+            dcResult = instance.RecentsClear();
+            if (dcResult != 0)
             {
-                Log.Error("RecentsClear error " + dC_RESULT);
+                Log.Error("RecentsClear error " + dcResult);
             }
             // The pending id is cleared whether or not the flag was written, so each redial is
             // flagged at most once.

@@ -71,7 +71,7 @@ namespace _050Plus
 
             DataCommon d = DataCommon.getInstance();
 
-            int n = 0;
+            int contactCount = 0;
             this.btnConnect.Show();
             this.btnAdd.Show();
             this.btnModify.Show();
@@ -79,7 +79,7 @@ namespace _050Plus
             this.id = id;
 
             // The contact count is read through a temporary group handle. If the group cannot be
-            // created, n stays 0 and Modify is hidden for an unnamed entry.
+            // created, contactCount stays 0 and Modify is hidden for an unnamed entry.
             DataCommon.DC_RESULT result = d.ContactGroupCreate(ref g);
             if (result != DataCommon.DC_RESULT.DC_OK)
             {
@@ -102,9 +102,9 @@ namespace _050Plus
                     Log.Error("ContactBookSetupContact error " + result);
                 }
 
-                n = d.ContactBookGetContactCount();
+                contactCount = d.ContactBookGetContactCount();
 
-                Log.Debug("ContactBookGetContactCount = \"" + n + "\"");
+                Log.Debug("ContactBookGetContactCount = \"" + contactCount + "\"");
 
                 // Frees the handle created above once the count has been read.
                 result = d.ContactGroupDelete(g);
@@ -135,7 +135,7 @@ namespace _050Plus
             {
                 this.labelName.Text = number;
                 // Modify stays hidden while the contact book is empty.
-                if(n <= 0)
+                if(contactCount <= 0)
                 {
                     this.btnModify.Hide();
                 }

@@ -186,11 +186,11 @@ namespace _050Plus
 						}
 						if (itemResult != 0)
 						{
-							StringBuilder stringBuilder2 = new StringBuilder(64);
-							itemResult = DataCommon.getInstance().PhoneTransformNumber(prefixedNumber, stringBuilder2, stringBuilder2.Capacity);
+							StringBuilder transformed184 = new StringBuilder(64);
+							itemResult = DataCommon.getInstance().PhoneTransformNumber(prefixedNumber, transformed184, transformed184.Capacity);
 							if (itemResult == 0)
 							{
-								searchNumber = stringBuilder2.ToString();
+								searchNumber = transformed184.ToString();
 								itemResult = instance.ContactBookFindContactByPhoneNumber(searchNumber, contact);
 							}
 						}
@@ -206,11 +206,11 @@ namespace _050Plus
 						}
 						if (itemResult != 0)
 						{
-							StringBuilder stringBuilder3 = new StringBuilder(64);
-							itemResult = DataCommon.getInstance().PhoneTransformNumber(prefixedNumber, stringBuilder3, stringBuilder3.Capacity);
+							StringBuilder transformed186 = new StringBuilder(64);
+							itemResult = DataCommon.getInstance().PhoneTransformNumber(prefixedNumber, transformed186, transformed186.Capacity);
 							if (itemResult == 0)
 							{
-								searchNumber = stringBuilder3.ToString();
+								searchNumber = transformed186.ToString();
 								itemResult = instance.ContactBookFindContactByPhoneNumber(searchNumber, contact);
 							}
 						}

@@ -128,7 +128,7 @@ namespace _050Plus
             }
             else if (name == "btnCancelSetting")
             {
-                UnsetElemAuthenticatio();
+                UnsetElemAuthentication();
             }
         }
         private void BeginSMSAuthentication()
@@ -192,16 +192,16 @@ namespace _050Plus
             settings2StepPhoneCall.BringToFront();
         }
 
-        private void UnsetElemAuthenticatio()
+        private void UnsetElemAuthentication()
         {
             UnsetElemAuthenticationRequest request = new UnsetElemAuthenticationRequest();
             request.no050 = MainForm.strMyNumber;
             request.pw050 = MainForm.strOnsitePassword;
             request.trigger = ElemAuthTrigger.Setup;
-            OnsiteKasukonController.GetInstance(OnsiteKasukonController.InstanceType.Default).UnsetElemAuthentication(request, onUnsetElemAuthenticatio);
+            OnsiteKasukonController.GetInstance(OnsiteKasukonController.InstanceType.Default).UnsetElemAuthentication(request, onUnsetElemAuthentication);
         }
 
-        private void onUnsetElemAuthenticatio(UnsetElemAuthenticationResponse result)
+        private void onUnsetElemAuthentication(UnsetElemAuthenticationResponse result)
         {
             if (result.nHTTTErrorCode != 0 || result.resCd != RESPONSE_CODE_SUCCESS)
             {
@@ -273,18 +273,18 @@ namespace _050Plus
                 moveToRelogin();
                 return;
             }
-            CommonDialog commandDialog = null;
+            CommonDialog commonDialog = null;
             // Only VP_AUTH_SUCCESS turns verification on and shows a dialog. Every other state
             // returns to management without a message.
             if (result.vpAuthState == VP_AUTH_SUCCESS)
             {
                 MainForm.strElemAuthState = ELEM_AUTH_STATE_ON;
-                commandDialog = new CommonDialog(EJGetString.getString("STR_ELEM_AUTH_PHONE"), EJGetString.getString("STR_ELEM_AUTH_PHONE_33_01"), "");
+                commonDialog = new CommonDialog(EJGetString.getString("STR_ELEM_AUTH_PHONE"), EJGetString.getString("STR_ELEM_AUTH_PHONE_33_01"), "");
             }
-            if (commandDialog != null)
+            if (commonDialog != null)
             {
-                commandDialog.Owner = Program.GetMainForm();
-                commandDialog.ShowDialog();
+                commonDialog.Owner = Program.GetMainForm();
+                commonDialog.ShowDialog();
             }
             settings2StepPhoneCall.Hide();
             ((SettingsManagement)this.Parent).showManagement();

@@ -92,18 +92,18 @@ namespace _050Plus
 
             this.Invoke(new MethodInvoker(() =>
             {
-                CommonDialog commandDialog = null;
+                CommonDialog commonDialog = null;
                 // While the call is still pending, this screen stays up so the user can check
                 // again. The message key differs by trigger.
                 if (result.vpAuthState == OnsiteKasukonMessageParser.VP_AUTH_WAITING)
                 {
                     if (authTrigger == OnsiteKasukonMessageParser.ElemAuthTrigger.Setup)
                     {
-                        commandDialog = new CommonDialog(EJGetString.getString("STR_ELEM_AUTH_PHONE"), EJGetString.getString("STR_ELEM_AUTH_PHONE_33_02"), "");
+                        commonDialog = new CommonDialog(EJGetString.getString("STR_ELEM_AUTH_PHONE"), EJGetString.getString("STR_ELEM_AUTH_PHONE_33_02"), "");
                     }
                     else
                     {
-                        commandDialog = new CommonDialog(EJGetString.getString("STR_ELEM_AUTH_PHONE"), EJGetString.getString("STR_ELEM_AUTH_PHONE_25_02"), "");
+                        commonDialog = new CommonDialog(EJGetString.getString("STR_ELEM_AUTH_PHONE"), EJGetString.getString("STR_ELEM_AUTH_PHONE_25_02"), "");
                     }
 
                 }
@@ -111,11 +111,11 @@ namespace _050Plus
                 {//실패했을 때
                     if (authTrigger == OnsiteKasukonMessageParser.ElemAuthTrigger.Setup)
                     {
-                        commandDialog = new CommonDialog(EJGetString.getString("STR_ELEM_AUTH_PHONE"), EJGetString.getString("STR_ELEM_AUTH_PHONE_33_03"), "");
+                        commonDialog = new CommonDialog(EJGetString.getString("STR_ELEM_AUTH_PHONE"), EJGetString.getString("STR_ELEM_AUTH_PHONE_33_03"), "");
                     }
                     else
                     {
-                        commandDialog = new CommonDialog(EJGetString.getString("STR_ELEM_AUTH_PHONE"), EJGetString.getString("STR_ELEM_AUTH_PHONE_25_03"), "");
+                        commonDialog = new CommonDialog(EJGetString.getString("STR_ELEM_AUTH_PHONE"), EJGetString.getString("STR_ELEM_AUTH_PHONE_25_03"), "");
                     }
                     // On retry, this screen is hidden and the parent raised before the modal
                     // message appears.
@@ -124,10 +124,10 @@ namespace _050Plus
                 }
                 // States with no dialog, such as a confirmed call, close this screen and pass the
                 // result on.
-                if (commandDialog != null)
+                if (commonDialog != null)
                 {
-                    commandDialog.Owner = Program.GetMainForm();
-                    commandDialog.ShowDialog();
+                    commonDialog.Owner = Program.GetMainForm();
+                    commonDialog.ShowDialog();
                 }
                 else
                 {

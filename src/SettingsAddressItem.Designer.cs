@@ -27,7 +27,7 @@ namespace _050Plus
             this.lbAddress.Size = new System.Drawing.Size(249, 44);
             this.lbAddress.TabIndex = 0;
             this.lbAddress.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.lbAddress.Click += new System.EventHandler(this.OnButtonClick);
+            this.lbAddress.Click += new System.EventHandler(this.OnItemClick);
             // 
             // cbSelect
             // 
@@ -37,7 +37,7 @@ namespace _050Plus
             this.cbSelect.Size = new System.Drawing.Size(15, 14);
             this.cbSelect.TabIndex = 1;
             this.cbSelect.UseVisualStyleBackColor = true;
-            this.cbSelect.Click += new System.EventHandler(this.OnButtonClick);
+            this.cbSelect.Click += new System.EventHandler(this.OnItemClick);
             // 
             // SettingsAddressItem
             // 
@@ -49,7 +49,7 @@ namespace _050Plus
             this.Margin = new System.Windows.Forms.Padding(2);
             this.Name = "SettingsAddressItem";
             this.Size = new System.Drawing.Size(283, 42);
-            this.Click += new System.EventHandler(this.OnButtonClick);
+            this.Click += new System.EventHandler(this.OnItemClick);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -23,7 +23,7 @@ namespace _050Plus
         /// Shared by the label, the checkbox and the item itself. A checkbox click has already
         /// toggled it, so only other senders flip it. Without a subscriber nothing changes.
         /// </summary>
-        private void OnButtonClick(object sender, EventArgs e)
+        private void OnItemClick(object sender, EventArgs e)
         {
             // Clicks raised from the keyboard carry plain EventArgs and pass through.
             if (e.GetType() == typeof(MouseEventArgs) && ((MouseEventArgs)e).Button != MouseButtons.Left)

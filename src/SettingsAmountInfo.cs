@@ -152,12 +152,12 @@ namespace _050Plus {
 				lblCalls.Text = string.Format( EJGetString.getString( "STR_S6_3_6" ), times[0], times[1], times[2] );
 
 				// This divides by 100 and rounds up, so 250 shows 3, 200 shows 2 and 0 shows 0.
-				uint Charged10000 = payment % 100 > 0 ? ( payment / 100 ) + 1 : ( payment / 100 );
-				lblCharged.Text = string.Format( EJGetString.getString( "STR_S6_3_8" ), Charged10000 );
+				uint roundedPayment = payment % 100 > 0 ? ( payment / 100 ) + 1 : ( payment / 100 );
+				lblCharged.Text = string.Format( EJGetString.getString( "STR_S6_3_8" ), roundedPayment );
 
 				// The same rounding up applies here, so 1 shows 1 and 101 shows 2.
-				uint Charged1 = packetSize % 100 > 0 ? ( packetSize / 100 ) + 1 : ( packetSize / 100 );
-				lblRuikei.Text = Charged1.ToString() + EJGetString.getString( "STR_S6_3_22" );
+				uint roundedPacketSize = packetSize % 100 > 0 ? ( packetSize / 100 ) + 1 : ( packetSize / 100 );
+				lblRuikei.Text = roundedPacketSize.ToString() + EJGetString.getString( "STR_S6_3_22" );
 
 				lblPlan.Text = DataCommon.getMobilePlanString( plan );
 			}
@@ -285,20 +285,20 @@ namespace _050Plus {
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
 		private void Button_Paint( object sender, PaintEventArgs e ) {
-			Button _sender;
-			_sender = (Button)sender;
+			Button btn;
+			btn = (Button)sender;
 			// The face is drawn by hand so the BackgroundImage swapped on MouseDown and MouseUp
 			// shows, with the text centred over it.
-			e.Graphics.DrawImage( _sender.BackgroundImage, _sender.ClientRectangle );
+			e.Graphics.DrawImage( btn.BackgroundImage, btn.ClientRectangle );
 
 			StringFormat sf = new StringFormat();
 			sf.Alignment = StringAlignment.Center;
 			sf.LineAlignment = StringAlignment.Center;
 
-			Brush brush = new SolidBrush( _sender.ForeColor );
+			Brush brush = new SolidBrush( btn.ForeColor );
 			// The size is given in pixels, so the text does not scale with the system font size.
 			Font fnt = new Font( "MS UI Gothic", 14.5f, GraphicsUnit.Pixel );
-			e.Graphics.DrawString( _sender.Text, fnt, brush, _sender.ClientRectangle, sf );
+			e.Graphics.DrawString( btn.Text, fnt, brush, btn.ClientRectangle, sf );
 			brush.Dispose();
 		}
 

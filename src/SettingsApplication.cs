@@ -146,17 +146,17 @@ namespace _050Plus {
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
 		private void Button_Paint( object sender, PaintEventArgs e ) {
-			Button _sender;
-			_sender = (Button)sender;
-			e.Graphics.DrawImage( _sender.BackgroundImage, _sender.ClientRectangle );
+			Button btn;
+			btn = (Button)sender;
+			e.Graphics.DrawImage( btn.BackgroundImage, btn.ClientRectangle );
 
 			StringFormat sf = new StringFormat();
 			sf.Alignment = StringAlignment.Center;
 			sf.LineAlignment = StringAlignment.Center;
 
-			Brush brush = new SolidBrush( _sender.ForeColor );
-			Font fnt = new Font( "MS UI Gothic", 14.5f, GraphicsUnit.Pixel );
-			e.Graphics.DrawString( _sender.Text, fnt, brush, _sender.ClientRectangle, sf );
+			Brush brush = new SolidBrush( btn.ForeColor );
+			Font font = new Font( "MS UI Gothic", 14.5f, GraphicsUnit.Pixel );
+			e.Graphics.DrawString( btn.Text, font, brush, btn.ClientRectangle, sf );
 			brush.Dispose();
 		}
 

@@ -286,16 +286,16 @@ namespace _050Plus
                     lbBillingDateValue.Text = tempDate.Year.ToString() + EJGetString.getString("STR_S7_10B_17") + tempDate.Month.ToString("D2") + EJGetString.getString("STR_S7_10B_18");
                     lbTotalAmountValue.Text = result.demdTotal + EJGetString.getString("STR_S7_10B_19") + EJGetString.getString("STR_S7_10B_20");
                     lvBillingDetails.View = System.Windows.Forms.View.Details;
-                    ListViewItem item1 = null;
+                    ListViewItem item = null;
 
                     // Display following order number of server side
-                    List<OnsiteKasukonMessageParser.DisplayBillingInfoResponse.BillingDetailsInfo> orgArray = result.billingDetailsInfos.OrderBy(c => Convert.ToInt32(c.showOrder)).ToList();
+                    List<OnsiteKasukonMessageParser.DisplayBillingInfoResponse.BillingDetailsInfo> sortedDetails = result.billingDetailsInfos.OrderBy(c => Convert.ToInt32(c.showOrder)).ToList();
                     // Rows come from the first demdCnt entries after sorting by showOrder. demdCnt
-                    // must not exceed the number of detail entries, or indexing orgArray throws.
+                    // must not exceed the number of detail entries, or indexing sortedDetails throws.
                     for (int i = 0; i < Convert.ToInt32(result.demdCnt); i++)
                     {
-                        item1 = new ListViewItem(new string[] { orgArray[i].demdName, orgArray[i].taxName, orgArray[i].demdSum });
-                        lvBillingDetails.Items.Add(item1);
+                        item = new ListViewItem(new string[] { sortedDetails[i].demdName, sortedDetails[i].taxName, sortedDetails[i].demdSum });
+                        lvBillingDetails.Items.Add(item);
                     }
 
                     lvBillingDetails.EndUpdate();

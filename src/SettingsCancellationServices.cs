@@ -274,15 +274,15 @@ namespace _050Plus
                             }));
                         }
 
-                        StringBuilder sbPasswordNoticeHeader = new StringBuilder(2);
-                        DataCommon.getInstance().ConfigGetValue(DCSettingParameter.PASSWORD_CHANGED, sbPasswordNoticeHeader, sbPasswordNoticeHeader.Capacity);
+                        StringBuilder sbPasswordChanged = new StringBuilder(2);
+                        DataCommon.getInstance().ConfigGetValue(DCSettingParameter.PASSWORD_CHANGED, sbPasswordChanged, sbPasswordChanged.Capacity);
                         // An empty value or "0" means false, and any other stored value means
                         // true.
-                        bool isNotChangedPassword = string.IsNullOrEmpty(sbPasswordNoticeHeader.ToString()) || sbPasswordNoticeHeader.ToString() == "0" ? false : true;
+                        bool isPasswordChanged = string.IsNullOrEmpty(sbPasswordChanged.ToString()) || sbPasswordChanged.ToString() == "0" ? false : true;
 
                         // On E4000, the password flags are reset to "0" first, but only when the
                         // flag was set. The screen then always hides and hands over to re-login.
-                        if (result.resCd == "E4000" && isNotChangedPassword)
+                        if (result.resCd == "E4000" && isPasswordChanged)
                         {
                             DataCommon.getInstance().ConfigSetValue(DCSettingParameter.PASSWORD_OMISSION, "0");
                             DataCommon.getInstance().ConfigSetValue(DCSettingParameter.PASSWORD_CHANGED, "0");

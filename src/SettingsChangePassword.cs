@@ -88,14 +88,14 @@ namespace _050Plus
                             System.Text.StringBuilder sbLoginPassword = new System.Text.StringBuilder(21);
                             DataCommon.getInstance().ConfigGetValue(DCSettingParameter.ONSITE_PASSWORD, sbLoginPassword, sbLoginPassword.Capacity);
 
-                            System.Text.StringBuilder sbItem050 = new System.Text.StringBuilder(21);
-                            DataCommon.getInstance().ConfigGetValue(DCSettingParameter.ONSITE_MYNUMBER, sbItem050, sbItem050.Capacity);
+                            System.Text.StringBuilder sbMyNumber = new System.Text.StringBuilder(21);
+                            DataCommon.getInstance().ConfigGetValue(DCSettingParameter.ONSITE_MYNUMBER, sbMyNumber, sbMyNumber.Capacity);
 
                             OnsiteKasukonMessageParser.ForcePasswordChangeInfoRequest request = new OnsiteKasukonMessageParser.ForcePasswordChangeInfoRequest();
-                            request.no050  = sbItem050.ToString();
+                            request.no050  = sbMyNumber.ToString();
                             request.oPw050 = sbLoginPassword.ToString();
                             request.nPw050 = tbNewPassword.Text;
-                            OnsiteKasukonController.GetInstance(OnsiteKasukonController.InstanceType.Default).ForcePasswordChangeInfo(request, onForcePasswordChangeInfoRequest);
+                            OnsiteKasukonController.GetInstance(OnsiteKasukonController.InstanceType.Default).ForcePasswordChangeInfo(request, onForcePasswordChangeInfoResponse);
                         }
                         else
                         {
@@ -110,7 +110,7 @@ namespace _050Plus
                             OnsiteKasukonMessageParser.UpdateAuthentiacationInfoRequest request = new OnsiteKasukonMessageParser.UpdateAuthentiacationInfoRequest();
                             request.oPw050 = tbOldPassword.Text;
                             request.nPw050 = tbNewPassword.Text;
-                            OnsiteKasukonController.GetInstance(OnsiteKasukonController.InstanceType.Default).UpdateAuthenticationInfo(request, onUpdateAuthentiacationInfoRequest);
+                            OnsiteKasukonController.GetInstance(OnsiteKasukonController.InstanceType.Default).UpdateAuthenticationInfo(request, onUpdateAuthenticationInfoResponse);
                         }
                         break;
                     }
@@ -185,7 +185,7 @@ namespace _050Plus
         }
 
         // パスワード変更リクエスト レスポンス処理
-        private void onUpdateAuthentiacationInfoRequest(OnsiteKasukonMessageParser.UpdateAuthenticationInfoResponse result)
+        private void onUpdateAuthenticationInfoResponse(OnsiteKasukonMessageParser.UpdateAuthenticationInfoResponse result)
         {
             LeaveWaitGUI();
 
@@ -290,7 +290,7 @@ namespace _050Plus
         }
 
         // 強制パスワード変更リクエスト レスポンス処理
-        private void onForcePasswordChangeInfoRequest(OnsiteKasukonMessageParser.ForcePasswordChangeInfoResponse result)
+        private void onForcePasswordChangeInfoResponse(OnsiteKasukonMessageParser.ForcePasswordChangeInfoResponse result)
         {
             LeaveWaitGUI();
 

@@ -48,8 +48,8 @@ namespace _050Plus
             if (result.payMeans == PAYMENT_METHOD_CREDIT_CARD || result.payMeans == PAYMENT_METHOD_OCN)
             {
                 DateTime dt = DateTime.Now;
-                string strDateTime = dt.ToString("yyyy");
-                int nYear = int.Parse(strDateTime);
+                string strYear = dt.ToString("yyyy");
+                int nYear = int.Parse(strYear);
                 string strMonth = dt.ToString("MM");
                 // Both lists are cleared first so repeated calls do not append duplicate entries.
                 cbExpireMonth.Items.Clear();
@@ -77,8 +77,8 @@ namespace _050Plus
                 // are Y through Y+15, and index 0 is Y.
                 for (int i = 0; i < 16; i++)
                 {
-                    strDateTime = nYear.ToString();
-                    this.cbExpireYear.Items.Add(strDateTime);
+                    strYear = nYear.ToString();
+                    this.cbExpireYear.Items.Add(strYear);
                     nYear++;
                 }
                 cbExpireYear.SelectedIndex = 0;
@@ -232,10 +232,10 @@ namespace _050Plus
 
                 // A capacity of 2 reads a short flag. Any non-empty value other than "0" counts as
                 // a changed password.
-                StringBuilder timesbuf = new StringBuilder(2);
-                DataCommon.getInstance().ConfigGetValue(DCSettingParameter.PASSWORD_CHANGED, timesbuf, timesbuf.Capacity);
+                StringBuilder sbPasswordChanged = new StringBuilder(2);
+                DataCommon.getInstance().ConfigGetValue(DCSettingParameter.PASSWORD_CHANGED, sbPasswordChanged, sbPasswordChanged.Capacity);
                 bool passwordChanged = false;
-                if (!String.IsNullOrEmpty(timesbuf.ToString()) && timesbuf.ToString() != "0")
+                if (!String.IsNullOrEmpty(sbPasswordChanged.ToString()) && sbPasswordChanged.ToString() != "0")
                 {
                     passwordChanged = true;
                 }

@@ -87,32 +87,32 @@ namespace _050Plus
             }
 
             DataCommon dataCommon = DataCommon.getInstance();
-            // These are two scratch handles. InContactGroup holds a contact from ContactCreate and
-            // OutContactGroup a group from ContactGroupCreate. Failures along the way are logged
+            // These are two scratch handles. pContact holds a contact from ContactCreate and
+            // pGroup a group from ContactGroupCreate. Failures along the way are logged
             // but never stop the run.
-            IntPtr InContactGroup = IntPtr.Zero;
-            IntPtr OutContactGroup = IntPtr.Zero;
+            IntPtr pContact = IntPtr.Zero;
+            IntPtr pGroup = IntPtr.Zero;
 
-            DataCommon.DC_RESULT result = dataCommon.ContactGroupCreate(ref OutContactGroup);
+            DataCommon.DC_RESULT result = dataCommon.ContactGroupCreate(ref pGroup);
             if (result != DataCommon.DC_RESULT.DC_RESULT_OK)
             {
                 Log.Error("ContactGroupCreate error " + result.ToString());
             }
 
-            result = dataCommon.ContactCreate(ref InContactGroup);
+            result = dataCommon.ContactCreate(ref pContact);
             if (result != DataCommon.DC_RESULT.DC_RESULT_OK)
             {
                 Log.Error("ContactCreate error " + result.ToString());
             }
 
-            result = dataCommon.ContactBookGetGroup(0, OutContactGroup);
+            result = dataCommon.ContactBookGetGroup(0, pGroup);
 
             if (result != DataCommon.DC_RESULT.DC_RESULT_OK)
             {
                 Log.Error("ContactBookGetGroup error value = " + 0.ToString() + " " + result.ToString());
             }
 
-            result = dataCommon.ContactBookSetupContact(OutContactGroup);
+            result = dataCommon.ContactBookSetupContact(pGroup);
             if (result != DataCommon.DC_RESULT.DC_RESULT_OK)
             {
                 Log.Error("ContactBookSetupContact error " + result.ToString());
@@ -123,13 +123,13 @@ namespace _050Plus
             Log.Debug("ContactBookGetContactCount = \"" + nContactCount.ToString() + "\"");
             for (int i = 0; i < nContactCount; i++)
             {
-                result = dataCommon.ContactBookGetContact(i, InContactGroup);
+                result = dataCommon.ContactBookGetContact(i, pContact);
                 if (result != DataCommon.DC_RESULT.DC_RESULT_OK)
                 {
                     Log.Error("ContactBookGetContact error value = " + i.ToString() + " " + result.ToString());
                 }
 
-                result = dataCommon.ContactBookDeleteContact(InContactGroup);
+                result = dataCommon.ContactBookDeleteContact(pContact);
                 if (result != DataCommon.DC_RESULT.DC_RESULT_OK)
                 {
                     Log.Error("ContactBookDeleteContact error value = " + i.ToString() + " " + result.ToString());
@@ -142,14 +142,14 @@ namespace _050Plus
             int j = 0;
             while (nGroupCount > 0 && nGroupCount > j)
             {
-                result = dataCommon.ContactBookGetGroup(j, OutContactGroup);
+                result = dataCommon.ContactBookGetGroup(j, pGroup);
                 if (result != DataCommon.DC_RESULT.DC_RESULT_OK)
                 {
                     Log.Error("ContactBookGetGroup error value = " + j.ToString() + " " + result.ToString());
                     break;
                 }
 
-                DataCommon.DC_CONTACT_GROUP_TYPE groupType = dataCommon.ContactGroupGetType(OutContactGroup);
+                DataCommon.DC_CONTACT_GROUP_TYPE groupType = dataCommon.ContactGroupGetType(pGroup);
                 Log.Debug("ContactGroupGetType = \"" + groupType.ToString() + "\"");
                 if (groupType == DataCommon.DC_CONTACT_GROUP_TYPE.DC_CONTACT_GROUP_TYPE_CUSTOM)
                 {
@@ -170,15 +170,15 @@ namespace _050Plus
                 }
 
                 // 削除できないはずなので、色だけ変更する
-                int groupColor = dataCommon.ContactGroupGetColor(OutContactGroup);
+                int groupColor = dataCommon.ContactGroupGetColor(pGroup);
                 Log.Debug("ContactGroupGetColor = \"" + groupColor.ToString() + "\"");
-                result = dataCommon.ContactGroupSetColor(OutContactGroup, 0);
+                result = dataCommon.ContactGroupSetColor(pGroup, 0);
                 if (result != DataCommon.DC_RESULT.DC_RESULT_OK)
                 {
                     Log.Error("ContactGroupSetColor error value = " + j.ToString() + " " + result.ToString());
                 }
 
-                result = dataCommon.ContactBookUpdateGroup(OutContactGroup);
+                result = dataCommon.ContactBookUpdateGroup(pGroup);
                 if (result != DataCommon.DC_RESULT.DC_RESULT_OK)
                 {
                     Log.Error("ContactBookUpdateGroup error " + result.ToString());
@@ -189,8 +189,8 @@ namespace _050Plus
 
             // This releases the scratch handles from the start of the method. Every path past the
             // confirmation reaches here, including the breaks out of the group loop.
-            dataCommon.ContactGroupDelete(OutContactGroup);
-            dataCommon.ContactDelete(InContactGroup);
+            dataCommon.ContactGroupDelete(pGroup);
+            dataCommon.ContactDelete(pContact);
             mainForm.setContacts();
         }
 

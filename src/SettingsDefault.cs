@@ -146,13 +146,13 @@ namespace _050Plus
             {
                 // A new recovery screen is added on top at each click. When it succeeds, this
                 // whole control is hidden.
-                SettingsIssueTemporaryPassword rsisueTemporaryPassword = new SettingsIssueTemporaryPassword(
+                SettingsIssueTemporaryPassword issueTemporaryPassword = new SettingsIssueTemporaryPassword(
                     OnsiteKasukonMessageParser.OriginalScreen.OriginalScreenInitialize,
                     OnIssueTemporaryPasswordSuccess,
                     onMoveToSettings);
-                Controls.Add(rsisueTemporaryPassword);
-                rsisueTemporaryPassword.Show();
-                rsisueTemporaryPassword.BringToFront();
+                Controls.Add(issueTemporaryPassword);
+                issueTemporaryPassword.Show();
+                issueTemporaryPassword.BringToFront();
             }
             else if (strName == "btnWelcomeMenu")
             {

@@ -341,15 +341,15 @@ namespace _050Plus
         {
             Button uButton = (Button)sender;
             e.Graphics.DrawImage(uButton.BackgroundImage, uButton.ClientRectangle);
-            StringFormat strFMT = new StringFormat();
-            strFMT.Alignment = StringAlignment.Center;
-            strFMT.LineAlignment = StringAlignment.Center;
-            Brush brs = new SolidBrush(uButton.ForeColor);
-            Font _ButtonFont = new Font("MS UI Gothic", 14.5f, GraphicsUnit.Pixel);
+            StringFormat sf = new StringFormat();
+            sf.Alignment = StringAlignment.Center;
+            sf.LineAlignment = StringAlignment.Center;
+            Brush brush = new SolidBrush(uButton.ForeColor);
+            Font font = new Font("MS UI Gothic", 14.5f, GraphicsUnit.Pixel);
 
-            e.Graphics.DrawString(uButton.Text, _ButtonFont, brs, uButton.ClientRectangle, strFMT);
+            e.Graphics.DrawString(uButton.Text, font, brush, uButton.ClientRectangle, sf);
 
-            brs.Dispose();
+            brush.Dispose();
         }
 
         /// <summary>

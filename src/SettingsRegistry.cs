@@ -72,17 +72,17 @@ namespace _050Plus
 			// Every uninstall entry is opened in turn and matched on an exact DisplayName of "050
 			// plus". An entry that cannot be opened gives a null key, and its
 			// NullReferenceException skips just that entry.
-			RegistryKey hOldapl = Registry.LocalMachine.OpenSubKey(OLDAPL_KEY_NAME);
-			string[] name = hOldapl.GetSubKeyNames();
-			hOldapl.Close();
+			RegistryKey hUninstall = Registry.LocalMachine.OpenSubKey(OLDAPL_KEY_NAME);
+			string[] name = hUninstall.GetSubKeyNames();
+			hUninstall.Close();
 
 			foreach (string each in name) {
 				try {
 					string keyName = OLDAPL_KEY_NAME + each;
-					RegistryKey hEaps = Registry.LocalMachine.OpenSubKey(keyName);
-					hEaps.GetSubKeyNames();
-					string appName = (string)hEaps.GetValue("DisplayName");
-					hEaps.Close();
+					RegistryKey hEntry = Registry.LocalMachine.OpenSubKey(keyName);
+					hEntry.GetSubKeyNames();
+					string appName = (string)hEntry.GetValue("DisplayName");
+					hEntry.Close();
 
 					if (appName != null && appName == "050 plus") {
 						return true;
@@ -617,15 +617,15 @@ namespace _050Plus
 			RegistryKey mailer = Registry.ClassesRoot.OpenSubKey(@"mailto\shell\open\command");
 			if (mailer != null)
 			{
-				string promean = (string)mailer.GetValue(string.Empty);
-				if (promean == null)
+				string strCommand = (string)mailer.GetValue(string.Empty);
+				if (strCommand == null)
 				{
 					return path;
 				}
 				else
 				{
-					promean = promean.Trim();
-					if (promean.Length == 0)
+					strCommand = strCommand.Trim();
+					if (strCommand.Length == 0)
 					{
 						return path;
 					}
@@ -635,20 +635,20 @@ namespace _050Plus
 				// "\"C:\\Mail App\\m.exe\" /x" that is C:\Mail App\m.exe. An unquoted one is cut
 				// at the first space, so "m.exe /x" gives m.exe. A leading quote with no closing
 				// quote leaves path empty.
-				if (promean[0] == '\"') {
-					int col = promean.IndexOf( '\"', 1 );
-					if (col != -1) {
-						path = promean.Substring(1, col-1);
+				if (strCommand[0] == '\"') {
+					int closeQuote = strCommand.IndexOf( '\"', 1 );
+					if (closeQuote != -1) {
+						path = strCommand.Substring(1, closeQuote-1);
 					}
 				} else {
-					int spc = promean.IndexOf(' ');
-					if (spc != -1)
+					int spaceIndex = strCommand.IndexOf(' ');
+					if (spaceIndex != -1)
 					{
-						path = promean.Substring(0, spc);
+						path = strCommand.Substring(0, spaceIndex);
 					}
 					else
 					{
-						path = promean;
+						path = strCommand;
 					}
 				}
 			}

@@ -61,7 +61,7 @@ namespace _050Plus
 
             // From here on, every reload through setDeviceVolume that changes a slider value also
             // runs these handlers, which apply the volume and write it to the registry again.
-            trackBar_Spk.ValueChanged += new EventHandler(trackBar_Incoming_ValueChanged);
+            trackBar_Spk.ValueChanged += new EventHandler(trackBar_Spk_ValueChanged);
             trackBar_Mic.ValueChanged += new EventHandler(trackBar_Mic_ValueChanged);
         }
 
@@ -98,7 +98,7 @@ namespace _050Plus
         }
 
         // スライダー操作 ///////////////////////////
-        private void trackBar_Incoming_ValueChanged(object sender, EventArgs e)
+        private void trackBar_Spk_ValueChanged(object sender, EventArgs e)
         {
             // スピーカーボリュームテスト
             int val = trackBar_Spk.Value;

@@ -12,7 +12,7 @@ namespace _050Plus
     public static String hold_waveFile = "";
     public static int hold_waveIndex = 0;
 
-    private static object MyObject = new object();
+    private static object playerLock = new object();
 
     public enum Sound
     {
@@ -271,7 +271,7 @@ namespace _050Plus
       {
         // Stopping and clearing the shared player happens under the lock so that two callers
         // cannot dispose the same instance twice.
-        lock (MyObject)
+        lock (playerLock)
         {
           if (player != null)
           {
