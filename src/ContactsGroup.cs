@@ -90,7 +90,7 @@ namespace _050Plus
 				button.ForeColor = Color.Black;
 				button.Text = getName(type, titles[i]) + Environment.NewLine + "(" + dc.ContactBookGetContactCountInGroup(group) + ")";
 				int color = dc.ContactGroupGetColor(group);
-				button.BackgroundImage = (color != 0) ? Gradation.CreateGradation(color, Color.White, 96, 46) : Properties.Resources.group_btn_footer;
+				button.BackgroundImage = (color != DataCommon.DC_CONTACT_GROUP_COLOR_INITIAL) ? Gradation.CreateGradation(color, Color.White, 96, 46) : Properties.Resources.group_btn_footer;
 				button.Click += OnGroupClick;
 				button.Paint += Button_Paint;
 				panelGroup.Controls.Add(button);

@@ -98,7 +98,7 @@ namespace _050Plus
 
             // A colour of 0 is shown with no preview image. Pressing OK before any swatch is
             // picked writes 0 to the group.
-            this.selectColor = 0;
+            this.selectColor = DataCommon.DC_CONTACT_GROUP_COLOR_INITIAL;
 
             // The handle is created, filled from the group, and deleted at the end. A failure is
             // only logged, and the later calls still run on the handle.
@@ -153,7 +153,7 @@ namespace _050Plus
 
             // The preview is a gradient from the group colour to white, sized to the sample
             // button.
-            if (color != 0)
+            if (color != DataCommon.DC_CONTACT_GROUP_COLOR_INITIAL)
             {
                 btnSample.Image = Gradation.CreateGradation(color, Color.White, btnSample.Width, btnSample.Height);
             }
@@ -273,76 +273,76 @@ namespace _050Plus
                     // Each case stores the swatch colour packed as 0xRRGGBB, matching the swatch's
                     // BackColor in the designer. For example, 0xF2E760 is 242, 231, 96 for
                     // colorLemon. A changed colour must be updated in both places.
-                    selectColor = 0xF2E760;
+                    selectColor = DataCommon.DC_CONTACT_GROUP_COLOR_LEMON;
                     break;
                 case "colorYellow":
-                    selectColor = 0xF3D425;
+                    selectColor = DataCommon.DC_CONTACT_GROUP_COLOR_YELLOW;
                     break;
                 case "colorMandarinOrange":
-                    selectColor = 0xFCA63B;
+                    selectColor = DataCommon.DC_CONTACT_GROUP_COLOR_MANDARIN_ORANGE;
                     break;
                 case "colorOrange":
-                    selectColor = 0xFF8944;
+                    selectColor = DataCommon.DC_CONTACT_GROUP_COLOR_ORANGE;
                     break;
                 case "colorBeige":
-                    selectColor = 0xFEDCBD;
+                    selectColor = DataCommon.DC_CONTACT_GROUP_COLOR_BEIGE;
                     break;
                 case "colorBrown":
-                    selectColor = 0x7C5642;
+                    selectColor = DataCommon.DC_CONTACT_GROUP_COLOR_BROWN;
                     break;
                 case "colorOcher":
-                    selectColor = 0xB98744;
+                    selectColor = DataCommon.DC_CONTACT_GROUP_COLOR_OCHER;
                     break;
                 case "colorDarkBrown":
-                    selectColor = 0x57453A;
+                    selectColor = DataCommon.DC_CONTACT_GROUP_COLOR_DARK_BROWN;
                     break;
                 case "colorVermilion":
-                    selectColor = 0xE05645;
+                    selectColor = DataCommon.DC_CONTACT_GROUP_COLOR_VERMILION;
                     break;
                 case "colorRed":
-                    selectColor = 0xC2383F;
+                    selectColor = DataCommon.DC_CONTACT_GROUP_COLOR_RED;
                     break;
                 case "colorPeach":
-                    selectColor = 0xD882A5;
+                    selectColor = DataCommon.DC_CONTACT_GROUP_COLOR_PEACH;
                     break;
                 case "colorReddishPurple":
-                    selectColor = 0xF067A6;
+                    selectColor = DataCommon.DC_CONTACT_GROUP_COLOR_REDDISH_PURPLE;
                     break;
                 case "colorPurple":
-                    selectColor = 0x4A3F75;
+                    selectColor = DataCommon.DC_CONTACT_GROUP_COLOR_PURPLE;
                     break;
                 case "colorAqua":
-                    selectColor = 0x5EA5C4;
+                    selectColor = DataCommon.DC_CONTACT_GROUP_COLOR_AQUA;
                     break;
                 case "colorYellowGreen":
-                    selectColor = 0x94A639;
+                    selectColor = DataCommon.DC_CONTACT_GROUP_COLOR_YELLOW_GREEN;
                     break;
                 case "colorGreen":
-                    selectColor = 0x008954;
+                    selectColor = DataCommon.DC_CONTACT_GROUP_COLOR_GREEN;
                     break;
                 case "colorDarkGreen":
-                    selectColor = 0x235D50;
+                    selectColor = DataCommon.DC_CONTACT_GROUP_COLOR_DARK_GREEN;
                     break;
                 case "colorBlue":
-                    selectColor = 0x436BA1;
+                    selectColor = DataCommon.DC_CONTACT_GROUP_COLOR_BLUE;
                     break;
                 case "colorUltramarine":
-                    selectColor = 0x005394;
+                    selectColor = DataCommon.DC_CONTACT_GROUP_COLOR_ULTRAMARINE;
                     break;
                 case "colorIndigo":
-                    selectColor = 0x244974;
+                    selectColor = DataCommon.DC_CONTACT_GROUP_COLOR_INDIGO;
                     break;
                 case "colorGray":
-                    selectColor = 0x767676;
+                    selectColor = DataCommon.DC_CONTACT_GROUP_COLOR_GRAY;
                     break;
                 case "colorRusset":
-                    selectColor = 0x847461;
+                    selectColor = DataCommon.DC_CONTACT_GROUP_COLOR_RUSSET;
                     break;
                 case "colorBlack":
-                    selectColor = 0x3E3E3E;
+                    selectColor = DataCommon.DC_CONTACT_GROUP_COLOR_BLACK;
                     break;
                 case "colorWhite":
-                    selectColor = 0xE1E2E2;
+                    selectColor = DataCommon.DC_CONTACT_GROUP_COLOR_WHITE;
                     break;
 
                 // An unknown name leaves selectColor as it was, and the preview is redrawn with

@@ -73,7 +73,7 @@ namespace _050Plus
         public static bool bAmount = true;
         public static bool bStartup = true;
         public static bool bRingtone = true;
-        public static int nPrivacy = 0;
+        public static int nPrivacy = (int)CallControl.Privacy.PRIVACY_DISABLE;
 
         public static string strIFVersionNo = "7.0";
         public static string strVersionNo = "";

@@ -98,7 +98,7 @@ namespace _050Plus
 			}
 			// A contact that already holds three or more phones is not extended; the picker stays
 			// visible so another contact can be chosen.
-			if (instance.ContactGetPhoneCount(contact) >= 3)
+			if (instance.ContactGetPhoneCount(contact) >= DataCommon.DC_CONTACT_MAX_PHONE)
 			{
 				CommonDialog commonDialog = new CommonDialog(EJGetString.getString("STR_C_ERR"), EJGetString.getString("STR_S3_6_8"), "");
 				commonDialog.Owner = Program.GetMainForm();

@@ -142,7 +142,7 @@ namespace _050Plus
         private void tbNumber_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Only digits and backspace (0x8) get through. Other keys are swallowed.
-            if ((e.KeyChar < '0' || '9' < e.KeyChar) && e.KeyChar != 0x8)
+            if ((e.KeyChar < '0' || '9' < e.KeyChar) && e.KeyChar != ValidateInput.KEY_PRESS_BACKSPACE_KEY)
             {
                 e.Handled = true;
             }

@@ -128,7 +128,7 @@ namespace _050Plus
         private void tbCode_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Only digits and backspace (0x8) get through.
-            if ((e.KeyChar < '0' || '9' < e.KeyChar) && e.KeyChar != 0x8)
+            if ((e.KeyChar < '0' || '9' < e.KeyChar) && e.KeyChar != ValidateInput.KEY_PRESS_BACKSPACE_KEY)
             {
                 e.Handled = true;
             }

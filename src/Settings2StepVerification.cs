@@ -229,12 +229,12 @@ namespace _050Plus
             }
 
             CommonDialog commonDialog;
-            if (result.smsAuthState == "01")
+            if (result.smsAuthState == SMS_AUTH_SUCCESS)
             {
                 MainForm.strElemAuthState = ELEM_AUTH_STATE_ON;
                 commonDialog = new CommonDialog(EJGetString.getString("STR_ELEM_AUTH_SMS"), EJGetString.getString("STR_ELEM_AUTH_SMS_31_01"), "");
             }
-            else if (result.smsAuthState == "02")
+            else if (result.smsAuthState == SMS_AUTH_RETRY)
             {
                 commonDialog = new CommonDialog(EJGetString.getString("STR_ELEM_AUTH_SMS"), EJGetString.getString("STR_ELEM_AUTH_SMS_31_02"), "");
             }
@@ -246,7 +246,7 @@ namespace _050Plus
             commonDialog.Owner = Program.GetMainForm();
             commonDialog.ShowDialog();
             
-            if (result.smsAuthState != "02") //Retry인 경우에만 화면에 남아있도록 변경
+            if (result.smsAuthState != SMS_AUTH_RETRY) //Retry인 경우에만 화면에 남아있도록 변경
             {
                 settings2StepSMS.Hide();
                 ((SettingsManagement)this.Parent).showManagement();

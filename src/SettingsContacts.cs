@@ -172,7 +172,7 @@ namespace _050Plus
                 // 削除できないはずなので、色だけ変更する
                 int groupColor = dataCommon.ContactGroupGetColor(pGroup);
                 Log.Debug("ContactGroupGetColor = \"" + groupColor.ToString() + "\"");
-                result = dataCommon.ContactGroupSetColor(pGroup, 0);
+                result = dataCommon.ContactGroupSetColor(pGroup, DataCommon.DC_CONTACT_GROUP_COLOR_INITIAL);
                 if (result != DataCommon.DC_RESULT.DC_RESULT_OK)
                 {
                     Log.Error("ContactGroupSetColor error value = " + j.ToString() + " " + result.ToString());

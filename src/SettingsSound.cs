@@ -112,7 +112,7 @@ namespace _050Plus
             }
             // The first argument selects the direction, 0 for output and 1 for input, matching
             // GetSoundDeviceCount in OutNumDevs and InNumDevs.
-            int ret = CallControl.GetInstance().SetVolume(0, strDevice, val);
+            int ret = CallControl.GetInstance().SetVolume(CallControl.CC_DEVTYPE_SPEAKER, strDevice, val);
 
             Log.Trace("SetVolume(SPK) ret = " + ret.ToString() + " / val = " + val.ToString() + " / DeviceName = " + strDevice);
             this.lbSpk.Text = val.ToString();
@@ -133,7 +133,7 @@ namespace _050Plus
                 strDevice = "DefaultDevice";  // Default
             }
 
-            int ret = CallControl.GetInstance().SetVolume(1, strDevice, val);
+            int ret = CallControl.GetInstance().SetVolume(CallControl.CC_DEVTYPE_MIC, strDevice, val);
 
             Log.Trace("SetVolume(MIC) ret = " + ret.ToString() + "/ val = " + val.ToString() + " / DeviceName = " + strDevice);
             this.lbMic.Text = val.ToString();
@@ -339,7 +339,7 @@ namespace _050Plus
                     SettingsRegistry.setOutDevice(strOutName);
 
                     int val = trackBar_Spk.Value;
-                    ret = CallControl.GetInstance().SetVolume(0, strOutName, val);
+                    ret = CallControl.GetInstance().SetVolume(CallControl.CC_DEVTYPE_SPEAKER, strOutName, val);
 
                     Log.Trace("SetVolume(SPK) ret = " + ret.ToString() + "/ val = " + val.ToString() + " / DeviceName = " + strOutName);
                 }
@@ -383,7 +383,7 @@ namespace _050Plus
                     SettingsRegistry.setInDevice(strInName);
 
                     int val = trackBar_Mic.Value;
-                    ret = CallControl.GetInstance().SetVolume(1, strInName, val);
+                    ret = CallControl.GetInstance().SetVolume(CallControl.CC_DEVTYPE_MIC, strInName, val);
 
                     Log.Trace("SetVolume(MIC) ret = " + ret.ToString() + "/ val = " + val.ToString() + " / DeviceName = " + strInName);
                 }
@@ -402,7 +402,7 @@ namespace _050Plus
         {
             get
             {
-                return CallControl.GetInstance().GetSoundDeviceCount(1);
+                return CallControl.GetInstance().GetSoundDeviceCount(CallControl.CC_DEVTYPE_MIC);
             }
         }
 
@@ -423,7 +423,7 @@ namespace _050Plus
                 name.Clear();
                 // Passes 127 for a 128-character buffer, leaving room for the terminator. A failed
                 // lookup gives "No Name", so the list always has one entry per index.
-                int ret = CallControl.GetInstance().GetSoundDeviceName(1, i, name, name.Capacity - 1);
+                int ret = CallControl.GetInstance().GetSoundDeviceName(CallControl.CC_DEVTYPE_MIC, i, name, name.Capacity - 1);
 
                 item = new DeviceItem();
                 item.Name = (ret == 0) ? (name.ToString()) : "No Name";
@@ -437,7 +437,7 @@ namespace _050Plus
         {
             get
             {
-                return CallControl.GetInstance().GetSoundDeviceCount(0);
+                return CallControl.GetInstance().GetSoundDeviceCount(CallControl.CC_DEVTYPE_SPEAKER);
             }
         }
 
@@ -449,7 +449,7 @@ namespace _050Plus
             {
                 StringBuilder name = new StringBuilder(128);
                 name.Clear();
-                int ret = CallControl.GetInstance().GetSoundDeviceName(0, i, name, name.Capacity - 1);
+                int ret = CallControl.GetInstance().GetSoundDeviceName(CallControl.CC_DEVTYPE_SPEAKER, i, name, name.Capacity - 1);
 
                 item = new DeviceItem();
                 item.Name = (ret == 0) ? (name.ToString()) : "No Name";
@@ -597,7 +597,7 @@ namespace _050Plus
                         }
                         this.trackBar_Mic.Value = val;
                         this.lbMic.Text = this.trackBar_Mic.Value.ToString();
-                        CallControl.GetInstance().SetVolume(1, strDev, val);
+                        CallControl.GetInstance().SetVolume(CallControl.CC_DEVTYPE_MIC, strDev, val);
 
                     }
                 }
@@ -679,7 +679,7 @@ namespace _050Plus
 
                         this.trackBar_Spk.Value = val;
                         this.lbSpk.Text = this.trackBar_Spk.Value.ToString();
-                        CallControl.GetInstance().SetVolume(0, strDev, val);
+                        CallControl.GetInstance().SetVolume(CallControl.CC_DEVTYPE_SPEAKER, strDev, val);
                     }
                 }
                 else
