@@ -164,8 +164,7 @@ namespace _050Plus
 			this.panelList.Width = width;
 			// The index panel is kept 20 pixels in from the right edge. With width 320 and a panel
 			// 87 wide, it sits at x = 213.
-			int x = width - (this.indexPanel.Width + 20);
-			this.indexPanel.Left = x;
+			this.indexPanel.Left = width - (this.indexPanel.Width + 20);
 			this.searchItem.setWidth(width);
 		}
 
@@ -704,9 +703,8 @@ namespace _050Plus
 						{
 							// Headers and contacts share one running y. A header placed after 20
 							// contacts and 2 earlier headers sits at 50*20 + 17*2 = 1034.
-							int y = UNIT_MAX_COUNT * itemCount + 17 * headerCount;
 							RecentsDate recentsDate = new RecentsDate(getIndexTitle(range));
-							recentsDate.Top = y;
+							recentsDate.Top = UNIT_MAX_COUNT * itemCount + 17 * headerCount;
 							recentsDate.Width = this.Width;
 							recentsDate.TabStop = false;
 							panel.Controls.Add(recentsDate);
@@ -2548,22 +2546,22 @@ namespace _050Plus
 			if (control == null) return;
 			Control[] items = new Control[control.Controls.Count];
 			control.Controls.CopyTo(items, 0);
-			foreach (var c in items)
+			foreach (Control c in items)
 			{
-				if (((Control)c).Controls.Count > 0)
+				if (c.Controls.Count > 0)
 				{
-					if (((Control)c).GetType() == typeof(ContactsItem))
+					if (c.GetType() == typeof(ContactsItem))
 					{
 						((ContactsItem)c).Changed -= OnChanged;
 					}
-					else if (((Control)c).GetType() == typeof(ContactsGroupAddItem))
+					else if (c.GetType() == typeof(ContactsGroupAddItem))
 					{
 						((ContactsGroupAddItem)c).Changed -= OnChanged;
 					}
-					controlRelease(((Control)c));
+					controlRelease(c);
 				}
-				((Control)c).Controls.Clear();
-				((Control)c).Dispose();
+				c.Controls.Clear();
+				c.Dispose();
 			}
 			// GC.Collect runs once per container level visited, so a deep tree triggers several
 			// collections.

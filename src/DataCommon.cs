@@ -2651,8 +2651,7 @@ namespace _050Plus
         public static DateTime TimeGet()
         {
             long epochTime = DCTimeGet();
-            DateTime timeStamp = new DateTime(1970, 1, 1).AddSeconds(epochTime);
-            return timeStamp;
+            return new DateTime(1970, 1, 1).AddSeconds(epochTime);
         }
     }
 

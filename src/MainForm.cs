@@ -707,7 +707,7 @@ namespace _050Plus
                 str = str + "(" + code + ")";
             }
             CommonDialog dialog = new CommonDialog(EJGetString.getString("STR_C_ERR"), str, "");
-            dialog.Owner = (MainForm)Program.GetMainForm();
+            dialog.Owner = Program.GetMainForm();
             dialog.ShowDialog();
             Log.Error(str);
         }
@@ -1109,7 +1109,7 @@ namespace _050Plus
         private void DebugDialog(string mes)
         {
             CommonDialog dialog = new CommonDialog(EJGetString.getString("STR_C_ERR"), mes, "");
-            dialog.Owner = (MainForm)Program.GetMainForm();
+            dialog.Owner = Program.GetMainForm();
             dialog.ShowDialog();
             Log.Trace(mes);
         }
@@ -1971,7 +1971,7 @@ namespace _050Plus
                                 delegate
                                 {
                                     CommonDialog dialog = new CommonDialog(EJGetString.getString("APPLICATION_NAME"), strErrorMessage, EJGetString.getString("STR_C_OK"));
-                                    dialog.Owner = (MainForm)Program.GetMainForm();
+                                    dialog.Owner = Program.GetMainForm();
                                     dialog.ShowDialog();
                                 }
                                 )
@@ -2078,7 +2078,7 @@ namespace _050Plus
                                  delegate
                                  {
                                      UpdateNotify vdlg = new UpdateNotify();
-                                     vdlg.Owner = (MainForm)this;
+                                     vdlg.Owner = this;
                                      vdlg.ShowDialog();
                                      if (vdlg.DialogResult == DialogResult.OK)
                                      {
@@ -2552,7 +2552,7 @@ namespace _050Plus
                     if (bEndflg == false)
                     {
                         CommonDialog dlg = new CommonDialog(EJGetString.getString("STR_C_KAKUNIN"), EJGetString.getString("STR_APLEND_1"), EJGetString.getString("STR_C_YES"), EJGetString.getString("STR_C_NO"));
-                        dlg.Owner = (MainForm)Program.GetMainForm();
+                        dlg.Owner = Program.GetMainForm();
                         dlg.ShowDialog();
                         if (dlg.DialogResult != DialogResult.Yes)
                         {

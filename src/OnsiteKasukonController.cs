@@ -1971,7 +1971,7 @@ namespace _050Plus
         private void showErrorMessageBox( string strErrorMessage )
         {            
             CommonDialog popup = new CommonDialog( EJGetString.getString( "STR_C_ERR" ), strErrorMessage, "" );
-            popup.Owner = (Form)Program.GetMainForm();
+            popup.Owner = Program.GetMainForm();
             popup.ShowDialog();
         }
 

@@ -494,7 +494,7 @@ namespace _050Plus
                     EJGetString.getString("STR_S3_1_2");
                 }
                 CommonDialog commonDialog = new CommonDialog(EJGetString.getString("STR_S3_5_4"), EJGetString.getString("STR_S3_11_5"), "", "");
-                commonDialog.Owner = (Form)Program.GetMainForm();
+                commonDialog.Owner = Program.GetMainForm();
                 // The dialog is modal and owned by the main form. Entries are deleted only when
                 // the answer is Yes.
                 commonDialog.ShowDialog();

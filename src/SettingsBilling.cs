@@ -139,7 +139,7 @@ namespace _050Plus
 
             // These can be 0 or -1. The year wrap is applied only when the request month is built
             // in btnBillingDate_CheckedChanged.
-            nPreMonth = Convert.ToInt32(billingDate.Month) - 1;
+            nPreMonth = billingDate.Month - 1;
             nPrePreMonth = nPreMonth - 1;
 
             // Clearing an already checked tab first makes the next line raise CheckedChanged
@@ -367,7 +367,7 @@ namespace _050Plus
                 // nPreMonth 0 gives "2023" + "12" = "202312".
                 requestData.inDemdYM = nPreMonth > 0 ?
                     billingDate.Year.ToString() + nPreMonth.ToString("D2") :
-                    (Convert.ToInt32(billingDate.Year) - 1).ToString() + (12 + nPreMonth).ToString("D2");
+                    (billingDate.Year - 1).ToString() + (12 + nPreMonth).ToString("D2");
             }
             else if (radioButton.Name == "btnPrePreMonth")
             {
@@ -375,7 +375,7 @@ namespace _050Plus
                 // (-1) gives "202311"; for 2024-02, 12 + 0 gives "202312".
                 requestData.inDemdYM = nPrePreMonth > 0 ?
                     billingDate.Year.ToString() + nPrePreMonth.ToString("D2") :
-                    (Convert.ToInt32(billingDate.Year) - 1).ToString() + (12 + nPrePreMonth).ToString("D2");
+                    (billingDate.Year - 1).ToString() + (12 + nPrePreMonth).ToString("D2");
             }
 
             OnsiteKasukonController controller = OnsiteKasukonController.GetInstance(OnsiteKasukonController.InstanceType.Default);

@@ -270,7 +270,7 @@ namespace _050Plus
                 {
                     var dialog = new CommonDialog(EJGetString.getString("STR_S7_3_2"), EJGetString.getString("STR_S7_3"), "");
                     {
-                        dialog.Owner = (Form)Program.GetMainForm();
+                        dialog.Owner = Program.GetMainForm();
                         dialog.ShowDialog();
                     }
 
@@ -353,7 +353,7 @@ namespace _050Plus
                 {
                     var dialog = new CommonDialog(EJGetString.getString("STR_S7_3_2"), EJGetString.getString("STR_S7_3"), "");
                     {
-                        dialog.Owner = (Form)Program.GetMainForm();
+                        dialog.Owner = Program.GetMainForm();
                         dialog.ShowDialog();
                     }
 

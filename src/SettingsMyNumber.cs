@@ -58,7 +58,7 @@ namespace _050Plus
                 StringBuilder strBuilder = new StringBuilder(64);
                 // Formats the number into a 64-character buffer. On a non-zero result the label
                 // keeps its previous text.
-                if ((int)DataCommon.getInstance().PhoneTransformNumber(MainForm.strMyNumber, strBuilder, (int)strBuilder.Capacity) == 0)
+                if ((int)DataCommon.getInstance().PhoneTransformNumber(MainForm.strMyNumber, strBuilder, strBuilder.Capacity) == 0)
                 {
                     lblMyNumber.Text = strBuilder.ToString();
                 }

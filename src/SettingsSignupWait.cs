@@ -70,9 +70,8 @@ namespace _050Plus
 
         private bool IsBackToSettingsErrorResponseCode(string strErrorResponseCode)
         {
-            string text1 = strErrorResponseCode;
             // Null or any unlisted code returns false.
-            if (((text1 != null) && ((text1 == "E1012") || ((text1 == "E1013") || ((text1 == "E1021") || ((text1 == "E1022") || ((text1 == "E1023") || ((text1 == "E1031") || ((text1 == "E1032") || ((text1 == "E1033") || (text1 == "E1101")))))))))))
+            if (((strErrorResponseCode != null) && ((strErrorResponseCode == "E1012") || ((strErrorResponseCode == "E1013") || ((strErrorResponseCode == "E1021") || ((strErrorResponseCode == "E1022") || ((strErrorResponseCode == "E1023") || ((strErrorResponseCode == "E1031") || ((strErrorResponseCode == "E1032") || ((strErrorResponseCode == "E1033") || (strErrorResponseCode == "E1101")))))))))))
             {
                 return true;
             }

@@ -113,7 +113,7 @@ namespace _050Plus
 			};
 			Brush brush = new SolidBrush(button.ForeColor);
 			Font font = new Font("MS UI Gothic", 14.5f, GraphicsUnit.Pixel);
-			e.Graphics.DrawString(button.Text, font, brush, (RectangleF)button.ClientRectangle, format);
+			e.Graphics.DrawString(button.Text, font, brush, button.ClientRectangle, format);
 			brush.Dispose();
 		}
 		private void TestCall_Click(object sender, EventArgs e)
