@@ -194,7 +194,7 @@ namespace _050Plus
         {
             RecentsItem recentsItem = (RecentsItem)s;
             this.mainForm.setKeypadTelNumber(recentsItem.getId(), recentsItem.getNumber());
-            this.recentsId = this.viewRecv ? this.getRecentsId(recentsItem.getIndex()) : -1;
+            this.recentsId = this.getRecentsId(recentsItem.getIndex());
         }
 
         private void OnItemDelete(object s, EventArgs e)
@@ -206,16 +206,20 @@ namespace _050Plus
         {
             _ = this.recentsDetail.getNumber();
             this.mainForm.setKeypadTelNumber(this.recentsDetail.getId(), this.recentsDetail.getNumber());
-            this.recentsId = this.viewRecv ? this.getRecentsId(this.recentsDetail.getIndex()) : -1;
+            this.recentsId = this.getRecentsId(this.recentsDetail.getIndex());
         }
 
         /// <summary>
         /// Returns the stored id of the entry at this index in the received list, or -1 if any step
-        /// fails. The lookup always opens the received direction.
+        /// fails. Only received calls are flagged, so an index from the sent list gives -1.
         /// </summary>
         private int getRecentsId(int index)
         {
             int result = -1;
+            if (!this.viewRecv)
+            {
+                return result;
+            }
             DataCommon.DC_RESULT dcResult = DataCommon.DC_RESULT.DC_RESULT_OK;
             IntPtr recentCallObj = IntPtr.Zero;
             DataCommon instance = DataCommon.getInstance();
