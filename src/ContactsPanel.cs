@@ -40,10 +40,16 @@ namespace _050Plus
 		private Panel[] panels = new Panel[3];
 		private int[] startIndexList = new int[3];
 		private int[] endIndexList = new int[3];
+		/// <summary>
+		/// Starts of the pages dropped above slot 0, the last dropped on top. A filtered page
+		/// spans more book positions than it shows, so scrolling back takes its start from here.
+		/// </summary>
+		private Stack<int> droppedStartIndexList = new Stack<int>();
 
 		private Panel[] searchPanels = new Panel[3];
 		private int[] searchStartIndexList = new int[3];
 		private int[] searchEndIndexList = new int[3];
+		private Stack<int> searchDroppedStartIndexList = new Stack<int>();
 
 		private string searchWord = "";
 
@@ -264,6 +270,7 @@ namespace _050Plus
 			// The first two pages go into slots 1 and 2. Slot 0 is for a page above, which
 			// panelMove loads when scrolling up.
 			panels[0] = null;
+			droppedStartIndexList.Clear();
 			panels[1] = getContactPanel(start, out end, "");
 			startIndexList[1] = start;
 			endIndexList[1] = end;
@@ -332,6 +339,7 @@ namespace _050Plus
 			int end = -1;
 
 			panels[0] = null;
+			droppedStartIndexList.Clear();
 			panels[1] = getContactPanel(start, out end, "");
 			startIndexList[1] = start;
 			endIndexList[1] = end;
@@ -487,6 +495,7 @@ namespace _050Plus
 			startIndexList = new int[3];
 			endIndexList = new int[3];
 			panels = new Panel[3];
+			droppedStartIndexList.Clear();
 
 			int start = 0;
 			int end = -1;
@@ -523,6 +532,7 @@ namespace _050Plus
 			int end = -1;
 
 			searchPanels[0] = null;
+			searchDroppedStartIndexList.Clear();
 			searchPanels[1] = getContactPanel(start, out end, searchWord);
 			searchStartIndexList[1] = start;
 			searchEndIndexList[1] = end;
@@ -2228,6 +2238,10 @@ namespace _050Plus
 						panelList.Controls.Remove(panels[0]);
 						controlRelease(panels[0]);
 					}));
+					if (panels[0] != null)
+					{
+						droppedStartIndexList.Push(startIndexList[0]);
+					}
 					// Panels and their start and end indices shift together, so each slot's
 					// indices still describe the page it holds.
 					panels[0] = panels[1];
@@ -2259,9 +2273,10 @@ namespace _050Plus
 					int position = panelList.AutoScrollPosition.Y;
 					if (panels[0] != null)
 					{
-						// From a first page starting at 0 this gives -50, for which
-						// getContactPanel returns null and nothing moves.
-						start = startIndexList[0] - UNIT_MAX_COUNT;
+						// The page dropped last comes back. With none dropped, a first page
+						// starting at 0 gives -50, for which getContactPanel returns null and
+						// nothing moves.
+						start = droppedStartIndexList.Count > 0 ? droppedStartIndexList.Pop() : startIndexList[0] - UNIT_MAX_COUNT;
 					}
 					else
 					{
@@ -2359,6 +2374,7 @@ namespace _050Plus
 
 				int start = startIndex;
 				int end = -1;
+				droppedStartIndexList.Clear();
 				for (int i = 0; i < 3; i++)
 				{
 					panelList.Controls.Remove(panels[i]);
@@ -2427,6 +2443,10 @@ namespace _050Plus
 						panelSearchList.Controls.Remove(searchPanels[0]);
 						controlRelease(searchPanels[0]);
 					}));
+					if (searchPanels[0] != null)
+					{
+						searchDroppedStartIndexList.Push(searchStartIndexList[0]);
+					}
 					searchPanels[0] = searchPanels[1];
 					searchPanels[1] = searchPanels[2];
 					searchPanels[2] = null;
@@ -2454,7 +2474,7 @@ namespace _050Plus
 					int position = panelSearchList.AutoScrollPosition.Y;
 					if (searchPanels[0] != null)
 					{
-						start = searchStartIndexList[0] - UNIT_MAX_COUNT;
+						start = searchDroppedStartIndexList.Count > 0 ? searchDroppedStartIndexList.Pop() : searchStartIndexList[0] - UNIT_MAX_COUNT;
 					}
 					else
 					{

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -17,6 +18,7 @@ public class ContactsTests
 {
     static readonly MethodInfo click = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
     static readonly MethodInfo keyUp = typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance);
+    static readonly MethodInfo scroll = typeof(ScrollableControl).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance);
     readonly AppFixture app;
     readonly DataCommon dc = DataCommon.getInstance();
 
@@ -245,6 +247,86 @@ public class ContactsTests
         Tap(detail, "btnBack");
         app.Main.setFavorites();
         Assert.Equal(new[] { "0312341001" }, order());
+    }
+
+    /// <summary>Moves a list's scroll bar to its end or its start and waits for the pages it loads.</summary>
+    string[] ScrollTo(Panel list, bool end, int shown)
+    {
+        app.UI(() =>
+        {
+            list.AutoScrollPosition = new Point(0, end ? list.DisplayRectangle.Height : 0);
+            scroll.Invoke(list, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, 0) });
+        });
+        string[] names = null;
+        Assert.True(AppFixture.WaitUntil(() => (names = app.UI(() => app.FindAll<ContactsItem>(list).Select(i => i.getName()).ToArray())).Length == shown));
+        return names;
+    }
+
+    /// <summary>
+    /// A filtered page holds 50 matches from more book positions. Scrolling down until the first
+    /// page is dropped and back up again brings that page back, with no match shown twice: in the
+    /// search results (J7) and in the favourites' group-filtered list (J10).
+    /// </summary>
+    [Fact]
+    public void FilteredPagesScrollBackToTheFirstPage()
+    {
+        IntPtr c = IntPtr.Zero, g = IntPtr.Zero;
+        dc.ContactGroupCreate(ref g);
+        dc.ContactGroupSetLabel(g, "Scrollgroup");
+        dc.ContactBookInsertGroup(g);
+        int[] ids = new int[320];
+        for (int i = 0; i < ids.Length; i++)
+        {
+            dc.ContactCreate(ref c);
+            dc.ContactSetFamilyName(c, "Scroll" + i.ToString("000") + (i % 2 == 0 ? "qhit" : "miss"));
+            dc.ContactBookInsertContact(c);
+            if (i % 2 == 0) dc.ContactJoinGroup(c, g);
+            ids[i] = dc.ContactGetId(c);
+            dc.ContactDelete(c);
+        }
+        int group = Enumerable.Range(0, dc.ContactBookGetGroupCount()).First(i =>
+        {
+            IntPtr h = IntPtr.Zero;
+            dc.ContactGroupCreate(ref h);
+            dc.ContactBookGetGroup(i, h);
+            bool found = dc.ContactGroupGetLabel(h) == "Scrollgroup";
+            dc.ContactGroupDelete(h);
+            return found;
+        });
+        FavoritesAddContact add = null;
+        try
+        {
+            Action<Panel> downAndBack = pages =>
+            {
+                Assert.True(AppFixture.WaitUntil(() => app.FindAll<ContactsItem>(pages).Length == 100));
+                ScrollTo(pages, true, 150);
+                ScrollTo(pages, true, 110);
+                string[] names = ScrollTo(pages, false, 150);
+                Assert.Equal(150, names.Distinct().Count());
+                Assert.Contains(names, n => n.StartsWith("Scroll000qhit"));
+            };
+            Contacts list = ContactList();
+            Type(Wait(() => app.Find<SearchItem>(list)), "textBox", "qhit");
+            downAndBack(Named<Panel>(list, "panelSearchList"));
+            Favorites fav = Tab<Favorites>(0);
+            Tap(fav, "btnAdd");
+            add = Wait(() => app.Find<FavoritesAddContact>(fav));
+            app.UI(() => app.Find<ContactsList>(add).setContactsGroup(new[] { group }));
+            downAndBack(Named<Panel>(add, "panelList"));
+        }
+        finally
+        {
+            if (add != null) app.UI(() => add.Hide());
+            dc.ContactCreate(ref c);
+            foreach (int id in ids)
+            {
+                dc.ContactBookRetrieveContact(id, c);
+                dc.ContactBookDeleteContact(c);
+            }
+            dc.ContactDelete(c);
+            dc.ContactBookDeleteGroupByIndex(group);
+            dc.ContactGroupDelete(g);
+        }
     }
 
     [Fact]
