@@ -212,6 +212,7 @@ namespace _050Plus
 		public void setContacts(int groupIndex, bool useMyNumber)
 		{
 			Log.Debug(Name + " setContacts >>");
+			waitPanelMove(mutex);
 			DataCommon pDc = DataCommon.getInstance();
 
 			// moveIndex is the number of fixed rows ahead of the pages in panelList: 1 for the
@@ -291,6 +292,7 @@ namespace _050Plus
 				this.panelList.Controls.Add(panels[2]);
 			}
 
+			mutex.ReleaseMutex();
 			Log.Debug(Name + " setContacts <<");
 		}
 
@@ -301,6 +303,7 @@ namespace _050Plus
 		/// <param name="selectIndex">選択済みのグループ番号</param>
 		public void setContactsGroupAdd(int groupIndex, int selectIndex)
 		{
+			waitPanelMove(mutex);
 			this.groupIndex = groupIndex;
 			this.selectIndex = selectIndex;
 			setType = SET_TYPE.group;
@@ -359,6 +362,7 @@ namespace _050Plus
 				panels[2].Top = utilHeight + panels[1].Height;
 				this.panelList.Controls.Add(panels[2]);
 			}
+			mutex.ReleaseMutex();
 		}
 
 		private void setIdList()
@@ -471,6 +475,7 @@ namespace _050Plus
 		/// <param name="groupList">対象とするグループ番号一覧</param>
 		public void setContactsFavorites(int[] groupList)
 		{
+			waitPanelMove(mutex);
 			this.groupIndex = 0;
 			this.groupList = groupList;
 			setType = SET_TYPE.favorite;
@@ -520,10 +525,12 @@ namespace _050Plus
 				panels[2].Top = utilHeight + panels[1].Height;
 				this.panelList.Controls.Add(panels[2]);
 			}
+			mutex.ReleaseMutex();
 		}
 
 		public void setSearchContact(string searchWord)
 		{
+			waitPanelMove(searchMutex);
 			DataCommon pDc = DataCommon.getInstance();
 			this.searchWord = searchWord;
 			controlRelease(this.panelSearchList);
@@ -554,6 +561,7 @@ namespace _050Plus
 				searchPanels[2].Top = searchPanels[1].Height;
 				this.panelSearchList.Controls.Add(searchPanels[2]);
 			}
+			searchMutex.ReleaseMutex();
 		}
 		/// <summary>
 		/// 連絡先パネル生成
@@ -1818,6 +1826,7 @@ namespace _050Plus
 			DataCommon.DC_CONTACT_RANGE range = getIndexRangeType(btnName);
 
 			int startIndex = mIndex[range];
+			waitPanelMove(mutex);
 			try
 			{
 				// The rebuild starts one page before the page that holds the target, so there is
@@ -1858,6 +1867,7 @@ namespace _050Plus
 			{
 				Log.Error("Index move error");
 			}
+			mutex.ReleaseMutex();
 		}
 
 		private void OnIdle(object? sender, EventArgs e)
@@ -2200,6 +2210,18 @@ namespace _050Plus
 		{
 			Thread thread = new Thread(panelSearchMove);
 			thread.Start();
+		}
+
+		/// <summary>
+		/// Takes the lock that panelMove holds while it moves the pages, so that the UI thread
+		/// does not rebuild them meanwhile. panelMove's Invoke calls go through while waiting.
+		/// </summary>
+		private void waitPanelMove(Mutex moveMutex)
+		{
+			while (!moveMutex.WaitOne(10))
+			{
+				Application.DoEvents();
+			}
 		}
 
 		private void panelMove()
