@@ -207,13 +207,26 @@ public class ContactsTests
         Assert.Equal(-1, GroupColor("Kin"));
     }
 
-    int GroupColor(string label)
+    /// <summary>The book index of the group with this label, or -1.</summary>
+    int GroupIndex(string label)
     {
         IntPtr g = IntPtr.Zero;
         dc.ContactGroupCreate(ref g);
-        int color = -1;
+        int index = -1;
         for (int i = 0; i < dc.ContactBookGetGroupCount(); i++)
-            if (dc.ContactBookGetGroup(i, g) == 0 && dc.ContactGroupGetLabel(g) == label) color = dc.ContactGroupGetColor(g);
+            if (dc.ContactBookGetGroup(i, g) == 0 && dc.ContactGroupGetLabel(g) == label) index = i;
+        dc.ContactGroupDelete(g);
+        return index;
+    }
+
+    int GroupColor(string label)
+    {
+        int index = GroupIndex(label);
+        if (index < 0) return -1;
+        IntPtr g = IntPtr.Zero;
+        dc.ContactGroupCreate(ref g);
+        dc.ContactBookGetGroup(index, g);
+        int color = dc.ContactGroupGetColor(g);
         dc.ContactGroupDelete(g);
         return color;
     }
@@ -284,15 +297,7 @@ public class ContactsTests
             ids[i] = dc.ContactGetId(c);
             dc.ContactDelete(c);
         }
-        int group = Enumerable.Range(0, dc.ContactBookGetGroupCount()).First(i =>
-        {
-            IntPtr h = IntPtr.Zero;
-            dc.ContactGroupCreate(ref h);
-            dc.ContactBookGetGroup(i, h);
-            bool found = dc.ContactGroupGetLabel(h) == "Scrollgroup";
-            dc.ContactGroupDelete(h);
-            return found;
-        });
+        int group = GroupIndex("Scrollgroup");
         FavoritesAddContact add = null;
         try
         {
